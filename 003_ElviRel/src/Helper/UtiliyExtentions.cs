@@ -70,7 +70,7 @@ namespace ElviRel.Helper
         /// <summary>
         /// Unit names for log text. Any value other than the three named ones reads as seconds.
         /// </summary>
-        public static string FrequencyTypeToStr(Models.FrequencyType pFrequencyType)
+        public static string FrequencyTypeToStr(this Models.FrequencyType pFrequencyType)
         {
             switch (pFrequencyType)
             {
