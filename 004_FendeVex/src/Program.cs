@@ -8,8 +8,6 @@ namespace FendeVex
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new ManagerForm());
         }
     }

@@ -18,11 +18,6 @@ namespace Dorlevel.Framework.Service.Client
         protected abstract string Msg_ServiceFaulted();
         protected abstract TService CreateChannel(string addr, TimeSpan? operationTimeout);
 
-        /// <summary>
-        /// Null keeps the binding's own per-call timeout.
-        /// </summary>
-        public TimeSpan? OperationTimeout { get; set; }
-
         protected virtual SecurityMode WcfSecurityMode()
         {
             return SecurityMode.None;
@@ -38,7 +33,7 @@ namespace Dorlevel.Framework.Service.Client
             {
                 if (_proxy == null)
                 {
-                    _proxy = CreateChannel(GetEndPointAddress(), OperationTimeout);
+                    _proxy = CreateChannel(GetEndPointAddress(), null);
                     ((ICommunicationObject)_proxy).Faulted += (s, e) => Trace.WriteLine(Msg_ServiceFaulted());
                 }
                 action(_proxy);

@@ -72,7 +72,6 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Response
     [DataContract]
     public class GetAllAppSettingsResponse : BaseResponse
     {
-        [DataMember] public List<AppSettingsDTO> AppSettings { get; set; }
     }
 
     [DataContract]
