@@ -3,6 +3,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("17EF9C7B-A730-4357-A3A4-FD339B54F554")]
+    [CoClass(typeof(AccountIntegrationClass))]
+    public interface AccountIntegration : IAccountIntegration
+    {
+    }
+
     /// <summary>
     /// Creatable COM class. The Guid is its CLSID, so constructing it creates the component. Calls
     /// are dispatched through the IDs below.

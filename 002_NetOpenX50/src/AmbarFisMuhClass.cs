@@ -3,6 +3,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("5D924286-597C-4099-82B0-13D27577E344")]
+    [CoClass(typeof(AmbarFisMuhClass))]
+    public interface AmbarFisMuh : IAmbarFisMuh
+    {
+    }
+
     /// <summary>
     /// CLSID of the component. ComSourceInterfaces names its event interface, whose subscriptions
     /// go through the event provider's connection point.

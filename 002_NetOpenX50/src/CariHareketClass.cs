@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("B356A989-CE2B-40CB-94F8-50B055BB4DD9")]
+    [CoClass(typeof(CariHareketClass))]
+    public interface CariHareket : ICariHareket
+    {
+    }
+
     /// <summary>
     /// The Guid is the COM class id. Constructing this type activates that registered component,
     /// and every member body comes from the COM object, not from managed code.

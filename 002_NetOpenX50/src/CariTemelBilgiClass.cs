@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("F4A74496-1C3D-4655-A897-9F51298AB61C")]
+    [CoClass(typeof(CariTemelBilgiClass))]
+    public interface CariTemelBilgi : ICariTemelBilgi
+    {
+    }
+
     /// <summary>
     /// With ClassInterfaceType.None no class interface is generated, so callers go through the
     /// implemented interfaces.

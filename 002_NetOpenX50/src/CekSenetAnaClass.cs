@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("5832E96E-96E1-4450-A4C4-454D9E962C42")]
+    [CoClass(typeof(CekSenetAnaClass))]
+    public interface CekSenetAna : ICekSenetAna
+    {
+    }
+
     /// <summary>
     /// COM class id. Activation needs the component registered on the machine, and the dispatch ids
     /// below must match its type library for late-bound calls.

@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("9025E795-FF97-4855-AAB4-B88A804DC2F9")]
+    [CoClass(typeof(CekSenetClass))]
+    public interface CekSenet : ICekSenet
+    {
+    }
+
     /// <summary>
     /// CekSenetAnaClass.Evrak and EvrakYeni hand out the CekSenet interface this class implements.
     /// This class id also allows direct creation.

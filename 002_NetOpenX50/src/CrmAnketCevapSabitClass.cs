@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("2F2E1CB9-36A4-421E-8855-9AD19DADC795")]
+    [CoClass(typeof(CrmAnketCevapSabitClass))]
+    public interface CrmAnketCevapSabit : ICrmAnketCevapSabit
+    {
+    }
+
     /// <summary>
     /// COM class id. All method bodies are supplied by the COM object, so it decides what happens
     /// on bad indexes or empty answers, and a failing HRESULT surfaces as COMException.

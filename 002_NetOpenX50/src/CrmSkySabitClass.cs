@@ -1,10 +1,16 @@
-using DorlevelVCL_30;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("F26D1015-5B4D-4977-BEC1-0ED0D986B5B8")]
+    [CoClass(typeof(CrmSkySabitClass))]
+    public interface CrmSkySabit : ICrmSkySabit
+    {
+    }
+
     /// <summary>
     /// COM class id. Constructing the type activates the registered component, and the DispIds must
     /// stay as the type library defines them for dispatch callers.

@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("EF5DF0BB-BFA6-44CD-A72D-4F24DE6C6FD5")]
+    [CoClass(typeof(DagFisOlusClass))]
+    public interface DagFisOlus : IDagFisOlus
+    {
+    }
+
     /// <summary>
     /// The event list is null-separated and ends with a double null, and it names the single source
     /// interface IDagFisOlusEvents. Implementing IDagFisOlusEvents_Event lets .NET handlers

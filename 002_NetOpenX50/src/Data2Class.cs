@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("D90481CA-F1D2-48E0-9A8C-1B73D70C3AAD")]
+    [CoClass(typeof(Data2Class))]
+    public interface Data2 : IData2
+    {
+    }
+
     /// <summary>
     /// COM class id. Constructing it activates the registered component, and each extern body
     /// forwards to that object.

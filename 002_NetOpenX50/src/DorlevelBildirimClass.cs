@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("522CDC0E-4067-485B-A012-8F24F2405313")]
+    [CoClass(typeof(DorlevelBildirimClass))]
+    public interface DorlevelBildirim : IDorlevelBildirim
+    {
+    }
+
     /// <summary>
     /// Creatable COM class. Calls go to the native object, so each DispId here has to keep matching
     /// the one the type library publishes.

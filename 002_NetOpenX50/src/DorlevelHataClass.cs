@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("BF83371B-B845-444D-99E3-13175CB9E743")]
+    [CoClass(typeof(DorlevelHataClass))]
+    public interface DorlevelHata : IDorlevelHata
+    {
+    }
+
     /// <summary>
     /// Hidden in the type library, and unlike the other classes here it is not marked creatable.
     /// </summary>

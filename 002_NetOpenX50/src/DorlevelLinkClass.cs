@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("1654DFC1-5F82-42AF-8DFA-B0E4666D4014")]
+    [CoClass(typeof(DorlevelLinkClass))]
+    public interface DorlevelLink : IDorlevelLink
+    {
+    }
+
     /// <summary>
     /// Creatable, so callers can build a link and pass it to
     /// DorlevelBildirimClass.DorlevelLinkEkle.

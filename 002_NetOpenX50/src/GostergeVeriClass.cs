@@ -4,6 +4,13 @@ namespace NetOpenX50
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+    [ComImport]
+    [Guid("B36CB309-4A34-4E27-8DD0-935F89FA3F98")]
+    [CoClass(typeof(GostergeVeriClass))]
+    public interface GostergeVeri : IGostergeVeri
+    {
+    }
+
     /// <summary>
     /// Creatable coclass, so new GostergeVeriClass() activates the COM object registered under this
     /// GUID. Member order here is free because calls go through the implemented interfaces, but

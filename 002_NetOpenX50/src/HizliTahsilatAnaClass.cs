@@ -4,6 +4,13 @@ namespace NetOpenX50
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+    [ComImport]
+    [Guid("0C7A9FB9-BD8E-4670-8939-4FBFC83D9491")]
+    [CoClass(typeof(HizliTahsilatAnaClass))]
+    public interface HizliTahsilatAna : IHizliTahsilatAna
+    {
+    }
+
     /// <summary>
     /// Creatable coclass bound to this GUID; DispIds and signatures must agree with the interfaces
     /// it implements, whatever the member order.

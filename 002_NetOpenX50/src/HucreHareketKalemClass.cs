@@ -4,6 +4,13 @@ namespace NetOpenX50
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+    [ComImport]
+    [Guid("348544B6-9037-4584-AB62-958CAD35BB30")]
+    [CoClass(typeof(HucreHareketKalemClass))]
+    public interface HucreHareketKalem : IHucreHareketKalem
+    {
+    }
+
     [ClassInterface(ClassInterfaceType.None), Guid("348544B6-9037-4584-AB62-958CAD35BB30"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class HucreHareketKalemClass : IHucreHareketKalem, HucreHareketKalem
     {

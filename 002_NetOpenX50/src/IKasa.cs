@@ -68,5 +68,20 @@ namespace NetOpenX50
         string KasaHTML([In] int DizaynID, [In] TKasaBasimTipi KasaBasimTipi);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x1ca)] [return: MarshalAs(UnmanagedType.Interface)]
         KasaKdv KasaKalemYeni();
+        string KsMas_Kod { [DispId(0x191)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x191)] set; }
+        string IO { [DispId(0x192)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x192)] set; }
+        string Tip { [DispId(0x193)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x193)] set; }
+        string Kod { [DispId(0x194)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x194)] set; }
+        double Tutar { [DispId(0x195)] get; [DispId(0x195)] set; }
+        string Fisno { [DispId(0x196)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x196)] set; }
+        short DovizTipi { [DispId(0x197)] get; [DispId(0x197)] set; }
+        double DovizTut { [DispId(0x198)] get; [DispId(0x198)] set; }
+        double Kur { [DispId(0x199)] get; [DispId(0x199)] set; }
+        string Plasiyer_Kodu { [DispId(0x19a)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x19a)] set; }
+        string Proje_Kodu { [DispId(0x19b)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x19b)] set; }
+        string ReferansKodu { [DispId(0x19c)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x19c)] set; }
+        string Aciklama { [DispId(0x19d)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x19d)] set; }
+        string BankaAciklama { [DispId(0x19e)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x19e)] set; }
+        DateTime Tarih { [DispId(0x19f)] get; [DispId(0x19f)] set; }
     }
 }

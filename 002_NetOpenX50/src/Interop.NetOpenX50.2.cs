@@ -5,6 +5,13 @@ namespace NetOpenX50
     using System.Runtime.CompilerServices;
     
     
+    [ComImport]
+    [Guid("2B507720-0946-4ED2-9C50-606D5BA71A0F")]
+    [CoClass(typeof(BankaSabitClass))]
+    public interface BankaSabit : IBankaSabit
+    {
+    }
+
     /// <summary>
     /// Wrapper for a COM class. TypeLibType 2 marks it creatable, so "new BankaSabitClass()"
     /// activates the COM class whose CLSID is the Guid below. That Guid must stay equal to the
@@ -82,6 +89,13 @@ namespace NetOpenX50
         public virtual extern void EndIPSBlockData();
     }
 
+    [ComImport]
+    [Guid("724F372C-9976-4047-BA5B-3D135800B2E0")]
+    [CoClass(typeof(BankaSubeSabitClass))]
+    public interface BankaSubeSabit : IBankaSubeSabit
+    {
+    }
+
     /// <summary>
     /// Same members and DispIds as BankaSabitClass; only the CLSID and the interfaces differ.
     /// </summary>
@@ -132,6 +146,13 @@ namespace NetOpenX50
         [System.Runtime.InteropServices.DispIdAttribute(311)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void EndIPSBlockData();
+    }
+
+    [ComImport]
+    [Guid("A4DD5FCF-ADB8-48B9-8B51-341ACBB40A2E")]
+    [CoClass(typeof(BasimClass))]
+    public interface Basim : IBasim
+    {
     }
 
     /// <summary>
@@ -247,6 +268,13 @@ namespace NetOpenX50
         public virtual extern void YevmiyeFisBasimDizaynNo([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string @Fisno, [System.Runtime.InteropServices.InAttribute()] int AyKodu, [System.Runtime.InteropServices.InAttribute()] int DizaynNo, [Optional()] [DefaultParameterValue(((int)(0)))] [System.Runtime.InteropServices.InAttribute()] int YilKodu);
     }
 
+    [ComImport]
+    [Guid("4F2F0C83-4A34-42BA-B146-DEC30E0AE642")]
+    [CoClass(typeof(BelgeKilitlemeClass))]
+    public interface BelgeKilitleme : IBelgeKilitleme
+    {
+    }
+
     /// <summary>
     /// The DispIds here run 205, 206, 203, 207, 208, 209. Declaration order does not need to follow
     /// them, because each member is bound by its own number.
@@ -299,6 +327,13 @@ namespace NetOpenX50
         public virtual extern void SeciliKullaniciSilByIndex([System.Runtime.InteropServices.InAttribute()] int @Index);
     }
 
+    [ComImport]
+    [Guid("1A0A378C-C514-440E-BFA6-D358936470DF")]
+    [CoClass(typeof(BscGrafikRaporClass))]
+    public interface BscGrafikRapor : IBscGrafikRapor
+    {
+    }
+
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("1A0A378C-C514-440E-BFA6-D358936470DF")]
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -327,6 +362,13 @@ namespace NetOpenX50
         public virtual extern void ModelCiz();
     }
 
+    [ComImport]
+    [Guid("371DE941-4FD8-473F-A3BE-8870E6DE307F")]
+    [CoClass(typeof(BscTabloRaporClass))]
+    public interface BscTabloRapor : IBscTabloRapor
+    {
+    }
+
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("371DE941-4FD8-473F-A3BE-8870E6DE307F")]
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -344,6 +386,13 @@ namespace NetOpenX50
         public virtual extern void RaporHazirla();
     }
 
+    [ComImport]
+    [Guid("4EA8F4E1-BB88-43D8-834B-13BD91AFB51B")]
+    [CoClass(typeof(CRMCustomFieldsClass))]
+    public interface CRMCustomFields : ICRMCustomFields
+    {
+    }
+
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("4EA8F4E1-BB88-43D8-834B-13BD91AFB51B")]
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -359,6 +408,13 @@ namespace NetOpenX50
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string AlanItem([System.Runtime.InteropServices.InAttribute()] int @Index);
+    }
+
+    [ComImport]
+    [Guid("74479928-4329-4726-843A-44D1A978663E")]
+    [CoClass(typeof(CariClass))]
+    public interface Cari : ICari
+    {
     }
 
     /// <summary>
@@ -445,6 +501,13 @@ namespace NetOpenX50
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern CariRiskBilgi RiskBilgiGetir([System.Runtime.InteropServices.InAttribute()] bool OrtakGruplarKumule, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string CariKodu, [System.Runtime.InteropServices.InAttribute()] System.DateTime Tarih, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string BelgeTipi, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string BelgeNo);
+    }
+
+    [ComImport]
+    [Guid("A83358B8-D188-4838-9BBA-92D864AF8112")]
+    [CoClass(typeof(CariEkBilgiClass))]
+    public interface CariEkBilgi : ICariEkBilgi
+    {
     }
 
     /// <summary>

@@ -388,5 +388,20 @@ namespace NetOpenX50
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(422)]
 		bool BCSDOdeme([In] TCekSenType Tablo);
+		string Proje_Kodu { [DispId(401)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(401)] set; }
+		string Plasiyer_Kodu { [DispId(402)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(402)] set; }
+		string ReferansKodu { [DispId(403)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(403)] set; }
+		double Tutar { [DispId(404)] get; [DispId(404)] set; }
+		short DovizTipi { [DispId(405)] get; [DispId(405)] set; }
+		double DovizKuru { [DispId(406)] get; [DispId(406)] set; }
+		string SC_NO { [DispId(407)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(407)] set; }
+		string Seri { [DispId(408)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(408)] set; }
+		DateTime Dekont_Tarihi { [DispId(409)] get; [DispId(409)] set; }
+		DateTime Islem_Tarihi { [DispId(410)] get; [DispId(410)] set; }
+		string Aciklama { [DispId(411)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(411)] set; }
+		string Fisno { [DispId(412)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(412)] set; }
+		string Banka_Kodu { [DispId(413)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(413)] set; }
+		string VirmanHesapKodu { [DispId(414)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(414)] set; }
+		string C_M { [DispId(415)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(415)] set; }
 	}
 }

@@ -219,11 +219,12 @@ namespace NetOpenX50 {
     public interface IUrunMalzemeMaliyetEvents {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(201)]
-        void OnInfo([MarshalAs(UnmanagedType.BStr)] out string SubeKodu, [MarshalAs(UnmanagedType.BStr)] out string StokKodu, out int Safha);
+        void OnInfo([MarshalAs(UnmanagedType.BStr)] ref string SubeKodu, [MarshalAs(UnmanagedType.BStr)] ref string StokKodu, ref int Safha);
     }
 
     /// <summary>
-    /// This signature must mirror OnInfo parameter for parameter. ComVisible(false) keeps the
+    /// This signature must mirror OnInfo parameter for parameter, with out where OnInfo has ref
+    /// (the sink hands its ref parameters on as out). ComVisible(false) keeps the
     /// delegate out of any COM export. All three parameters are out, so every handler must assign
     /// each one before returning.
     /// </summary>

@@ -427,6 +427,24 @@ namespace NetOpenX50
         csBCEK = 2,
         
         csBSEN = 3,
+        
+        /// <summary>
+        /// The members from here on are the further types that the plug-in's account summary
+        /// picks for cheque and bill lines.
+        /// </summary>
+        csCEKAL = 4,
+        
+        csCEKOD = 5,
+        
+        csSENAL = 6,
+        
+        csSENOD = 7,
+        
+        csBONO = 8,
+        
+        csVCEK = 9,
+        
+        csVBONO = 10,
     }
     
     /// <summary>

@@ -370,6 +370,13 @@ namespace NetOpenX50
 		pkGenel
 	}
 
+	[ComImport]
+	[Guid("5C9B1518-72D8-48E1-9056-9E59B917DE4D")]
+	[CoClass(typeof(TRHaritaClass))]
+	public interface TRHarita : ITRHarita
+	{
+	}
+
 	/// <summary>
 	/// ComImport with FCanCreate lets `new` activate the COM coclass identified by this Guid. The
 	/// extern members have no managed body, and every call is forwarded to that object.
@@ -579,6 +586,13 @@ namespace NetOpenX50
 		vtReserved,
 		vtOracle,
 		vtAS400
+	}
+
+	[ComImport]
+	[Guid("C9F9D498-9505-4DA6-ACBF-F4F1F10263A8")]
+	[CoClass(typeof(TalepTeklifIslemClass))]
+	public interface TalepTeklifIslem : ITalepTeklifIslem
+	{
 	}
 
 	/// <summary>

@@ -251,6 +251,13 @@ namespace NetOpenX50
         void OlcumSil([In] int Index);
     }
 
+    [ComImport]
+    [Guid("67DF3850-BA11-40A7-B536-74817DC2044F")]
+    [CoClass(typeof(IReceteAnaClass))]
+    public interface IReceteAna : IIReceteAna
+    {
+    }
+
     /// <summary>
     /// Reçete
     /// </summary>

@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("B4308B22-32A1-4786-B62F-D5B76A38980B")]
+    [CoClass(typeof(BaglantiAnaClass))]
+    public interface BaglantiAna : IBaglantiAna
+    {
+    }
+
     /// <summary>
     /// Creatable COM class. The Guid is its CLSID, so `new BaglantiAnaClass()` activates the
     /// registered COM server and no managed code runs. ClassInterface None means no interface is
@@ -65,6 +72,13 @@ namespace NetOpenX50
         public virtual extern void Oku([In][MarshalAs(UnmanagedType.BStr)] string CariKod);
     }
 
+    [ComImport]
+    [Guid("86B1BECE-685D-44CB-A971-81ADCE8619B8")]
+    [CoClass(typeof(BakimEmriClass))]
+    public interface BakimEmri : IBakimEmri
+    {
+    }
+
     [ComImport, Guid("86B1BECE-685D-44CB-A971-81ADCE8619B8"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class BakimEmriClass : IBakimEmri, BakimEmri
     {
@@ -94,6 +108,13 @@ namespace NetOpenX50
         public virtual extern BakimEmriIslemi GetBakimIslemi([In] int Index);
     }
 
+    [ComImport]
+    [Guid("D5DA2CF9-CB80-422B-A93D-1461B46050F1")]
+    [CoClass(typeof(BakimEmriIslemPersoneliClass))]
+    public interface BakimEmriIslemPersoneli : IBakimEmriIslemPersoneli
+    {
+    }
+
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("D5DA2CF9-CB80-422B-A93D-1461B46050F1")]
     public class BakimEmriIslemPersoneliClass : IBakimEmriIslemPersoneli, BakimEmriIslemPersoneli
     {
@@ -102,6 +123,13 @@ namespace NetOpenX50
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(205)]
         public virtual extern bool Sil();
+    }
+
+    [ComImport]
+    [Guid("D99A4C64-7852-4736-B5FD-0E46B5811582")]
+    [CoClass(typeof(BakimEmriIslemStoguClass))]
+    public interface BakimEmriIslemStogu : IBakimEmriIslemStogu
+    {
     }
 
     [ComImport, Guid("D99A4C64-7852-4736-B5FD-0E46B5811582"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
@@ -118,6 +146,13 @@ namespace NetOpenX50
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(209)]
         public virtual extern bool StokHareketKaydiOlustur();
+    }
+
+    [ComImport]
+    [Guid("B249300D-660D-4CE7-9DAC-188CC9D582AF")]
+    [CoClass(typeof(BakimEmriIslemiClass))]
+    public interface BakimEmriIslemi : IBakimEmriIslemi
+    {
     }
 
     [ComImport, Guid("B249300D-660D-4CE7-9DAC-188CC9D582AF"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
@@ -146,6 +181,13 @@ namespace NetOpenX50
         public virtual extern BakimEmriIslemPersoneli GetBakimEmriIslemPersoneli([In] int Index);
     }
 
+    [ComImport]
+    [Guid("AF44C1D1-8DE8-46E8-8F3A-2B9028A4C665")]
+    [CoClass(typeof(BakimEmriKilitlemeClass))]
+    public interface BakimEmriKilitleme : IBakimEmriKilitleme
+    {
+    }
+
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("AF44C1D1-8DE8-46E8-8F3A-2B9028A4C665")]
     public class BakimEmriKilitlemeClass : IBakimEmriKilitleme, BakimEmriKilitleme
     {
@@ -172,6 +214,13 @@ namespace NetOpenX50
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(209)]
         public virtual extern void SeciliKullaniciSilByIndex([In] int Index);
+    }
+
+    [ComImport]
+    [Guid("01691DE4-FC9E-4049-BDC0-475EC39749B7")]
+    [CoClass(typeof(BakimTalebiClass))]
+    public interface BakimTalebi : IBakimTalebi
+    {
     }
 
     /// <summary>
@@ -236,6 +285,13 @@ namespace NetOpenX50
         public virtual extern bool Reddet();
     }
 
+    [ComImport]
+    [Guid("3C404350-A21D-4603-9123-9B217E454FCC")]
+    [CoClass(typeof(BankaHavaleEftVirmanClass))]
+    public interface BankaHavaleEftVirman : IBankaHavaleEftVirman
+    {
+    }
+
     [ComImport, Guid("3C404350-A21D-4603-9123-9B217E454FCC"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class BankaHavaleEftVirmanClass : IBankaHavaleEftVirman, BankaHavaleEftVirman
     {
@@ -285,6 +341,13 @@ namespace NetOpenX50
         public virtual extern bool EvrakKaydet();
     }
 
+    [ComImport]
+    [Guid("5118129F-DDEC-4078-9679-2E64D269A0F1")]
+    [CoClass(typeof(BankaHesSabitClass))]
+    public interface BankaHesSabit : IBankaHesSabit
+    {
+    }
+
     [ComImport, Guid("5118129F-DDEC-4078-9679-2E64D269A0F1"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class BankaHesSabitClass : IBankaHesSabit, BankaHesSabit
     {
@@ -317,6 +380,13 @@ namespace NetOpenX50
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(311)]
         public virtual extern void EndIPSBlockData();
+    }
+
+    [ComImport]
+    [Guid("B182A6CF-77CE-407D-BB05-F88A06856947")]
+    [CoClass(typeof(BankaHesTraAnaClass))]
+    public interface BankaHesTraAna : IBankaHesTraAna
+    {
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("B182A6CF-77CE-407D-BB05-F88A06856947"), TypeLibType(TypeLibTypeFlags.FCanCreate)]

@@ -3,6 +3,13 @@ namespace NetOpenX50 {
     using System.Runtime.InteropServices;
     using System;
 
+    [ComImport]
+    [Guid("F2955C66-471D-4808-988B-786F81D25178")]
+    [CoClass(typeof(IsEmriClass))]
+    public interface IsEmri : IIsEmri
+    {
+    }
+
     /// <summary>
     /// With ComImport and ClassInterfaceType.None, this class stands for the COM coclass. The Guid
     /// is its CLSID, new IsEmriClass() creates the COM object by that id, and no class interface is
@@ -63,6 +70,13 @@ namespace NetOpenX50 {
         public virtual extern void EndIPSBlockData();
     }
 
+    [ComImport]
+    [Guid("A4366D1E-14A5-4829-97A9-DB5897570B86")]
+    [CoClass(typeof(IsEmriKilitlemeClass))]
+    public interface IsEmriKilitleme : IIsEmriKilitleme
+    {
+    }
+
     /// <summary>
     /// FCanCreate marks the coclass as creatable, which the creation through its CLSID relies on.
     /// </summary>
@@ -97,6 +111,13 @@ namespace NetOpenX50 {
         public virtual extern void SeciliKullaniciSilByIndex([In] int Index);
     }
 
+    [ComImport]
+    [Guid("84209CED-51C0-4EDD-96E8-EDDAD99CCA44")]
+    [CoClass(typeof(IupCizelgelenemeyenIsListClass))]
+    public interface IupCizelgelenemeyenIsList : IIupCizelgelenemeyenIsList
+    {
+    }
+
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("84209CED-51C0-4EDD-96E8-EDDAD99CCA44")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -109,6 +130,13 @@ namespace NetOpenX50 {
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(202)]
         public virtual extern IupCizelgelenemeyenIs GetIupCizelgelenemeyenIs([In] int Index);
+    }
+
+    [ComImport]
+    [Guid("54618E22-2520-4E89-A062-1D318C4902C2")]
+    [CoClass(typeof(IupCizelgelenenIsListClass))]
+    public interface IupCizelgelenenIsList : IIupCizelgelenenIsList
+    {
     }
 
     /// <summary>

@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("AF4D429E-27E2-4F5B-B99D-B007607501FD")]
+    [CoClass(typeof(MrpClass))]
+    public interface Mrp : IMrp
+    {
+    }
+
     /// <summary>
     /// A ComImport class has no managed body. Creating it with new asks COM for the object
     /// registered under this Guid, and every extern member is forwarded to that object. The Guid
@@ -126,6 +133,12 @@ namespace NetOpenX50
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void TalepDengelemeKaydet();
     }
+    [ComImport]
+    [Guid("3BB6D0B2-7969-4D2F-A5B0-420BE7EB8019")]
+    [CoClass(typeof(MuPlanClass))]
+    public interface MuPlan : IMuPlan
+    {
+    }
     /// <summary>
     /// HataVer and members 301 to 311 carry the same DispIds here as in MustahsilClass and
     /// NetRSClass, so each type library must keep those numbers.
@@ -195,6 +208,12 @@ namespace NetOpenX50
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern MuplanEkBilgi EkBilgi();
     }
+    [ComImport]
+    [Guid("D1A3536C-ABE3-49A0-8791-72E6819D06B7")]
+    [CoClass(typeof(MuplanTemelBilgiClass))]
+    public interface MuplanTemelBilgi : IMuplanTemelBilgi
+    {
+    }
     [Guid("D1A3536C-ABE3-49A0-8791-72E6819D06B7")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(2)]
@@ -205,6 +224,12 @@ namespace NetOpenX50
         [DispId(204)]
         [TypeLibFunc(65)]
         public virtual extern void HataVer([In] int Kod, [MarshalAs(UnmanagedType.BStr), In] string Hata, [MarshalAs(UnmanagedType.BStr), In] string Detay);
+    }
+    [ComImport]
+    [Guid("E774DB02-1B6C-4C0F-8A30-4C68858AED50")]
+    [CoClass(typeof(MustahsilClass))]
+    public interface Mustahsil : IMustahsil
+    {
     }
     /// <summary>
     /// Uses the same COM forwarding as MrpClass. Members 401 to 410 are numbered for this class
@@ -291,6 +316,12 @@ namespace NetOpenX50
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void MakbuzIptal();
     }
+    [ComImport]
+    [Guid("9E76EECD-C1C6-4607-BC1F-AB18DF398E8E")]
+    [CoClass(typeof(MustahsilKalemClass))]
+    public interface MustahsilKalem : IMustahsilKalem
+    {
+    }
     [TypeLibType(2)]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("9E76EECD-C1C6-4607-BC1F-AB18DF398E8E")]
@@ -317,6 +348,12 @@ namespace NetOpenX50
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SeriSil([In] int Index);
     }
+    [ComImport]
+    [Guid("7598CEDB-7BB5-4645-B02D-45157905E425")]
+    [CoClass(typeof(NetGuvenlikClass))]
+    public interface NetGuvenlik : INetGuvenlik
+    {
+    }
     [Guid("7598CEDB-7BB5-4645-B02D-45157905E425")]
     [TypeLibType(2)]
     [ComImport]
@@ -326,6 +363,12 @@ namespace NetOpenX50
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(202)]
         public virtual extern bool ProgramListe([In] int ProgramIndex);
+    }
+    [ComImport]
+    [Guid("F5E9F410-EF12-4F99-8E62-876771DA5ECA")]
+    [CoClass(typeof(NetRSClass))]
+    public interface NetRS : INetRS
+    {
     }
     [TypeLibType(2)]
     [Guid("F5E9F410-EF12-4F99-8E62-876771DA5ECA")]
@@ -424,6 +467,15 @@ namespace NetOpenX50
         [DispId(415)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern NetField Fields([In] int Index);
+
+        public virtual extern bool EOF { [DispId(416)] get; }
+        public virtual extern int FieldCount { [DispId(417)] get; }
+    }
+    [ComImport]
+    [Guid("59B895E9-5EDF-45D2-B61C-4BE8C66C928F")]
+    [CoClass(typeof(NetResimClass))]
+    public interface NetResim : INetResim
+    {
     }
     [TypeLibType(2)]
     [Guid("59B895E9-5EDF-45D2-B61C-4BE8C66C928F")]
@@ -452,6 +504,12 @@ namespace NetOpenX50
         [DispId(204)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string AciklamaGetir([In] int Index);
+    }
+    [ComImport]
+    [Guid("FB23AC4E-3833-4249-9D24-C68B71B75BCE")]
+    [CoClass(typeof(NetStrListClass))]
+    public interface NetStrList : INetStrList
+    {
     }
     [Guid("FB23AC4E-3833-4249-9D24-C68B71B75BCE")]
     [ComImport]

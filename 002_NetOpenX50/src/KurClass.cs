@@ -2,6 +2,13 @@ using System;
 
 namespace NetOpenX50
 {
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("CC18B9A3-B8F2-4AB1-9BFC-5DD117D991CC")]
+    [System.Runtime.InteropServices.CoClass(typeof(KurClass))]
+    public interface Kur : IKur
+    {
+    }
+
     /// <summary>
     /// Created through COM from the Guid below. ClassInterface None means no class interface is
     /// generated, so callers reach members only through IKur and Kur. TypeLibType 2 marks the

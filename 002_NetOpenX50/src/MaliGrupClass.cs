@@ -2,6 +2,13 @@ using System;
 
 namespace NetOpenX50
 {
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("F87455AD-64FB-4588-A87C-693F009BE256")]
+    [System.Runtime.InteropServices.CoClass(typeof(MaliGrupClass))]
+    public interface MaliGrup : IMaliGrup
+    {
+    }
+
     /// <summary>
     /// Same COM contract as KurClass, plus SahalariTemizle. If the Guid does not match a registered
     /// coclass, construction throws a COMException.

@@ -2,6 +2,13 @@ using System;
 
 namespace NetOpenX50
 {
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("CC4A5470-1C58-4115-9179-0332DD4D6824")]
+    [System.Runtime.InteropServices.CoClass(typeof(MaliyetMuhasebesiClass))]
+    public interface MaliyetMuhasebesi : IMaliyetMuhasebesi
+    {
+    }
+
     /// <summary>
     /// ComSourceInterfaces lists event source interfaces by name, separated by NUL and ending in a
     /// double NUL. Together with IMaliyetMuhasebesiEvents_Event, it lets handlers attached in .NET
@@ -51,5 +58,7 @@ namespace NetOpenX50
         /// </summary>
         [System.Runtime.InteropServices.DispId(410)]
         public virtual extern void Calistir();
+
+        public virtual extern event IMaliyetMuhasebesiEvents_OnInfoEventHandler OnInfo;
     }
 }

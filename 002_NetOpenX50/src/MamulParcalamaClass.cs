@@ -2,6 +2,13 @@ using System;
 
 namespace NetOpenX50
 {
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("B9AF83A6-F71F-44B7-8327-D34540AF66B2")]
+    [System.Runtime.InteropServices.CoClass(typeof(MamulParcalamaClass))]
+    public interface MamulParcalama : IMamulParcalama
+    {
+    }
+
     /// <summary>
     /// Slip wrapper with two levels of collections. Lines (Kalem) are addressed by index, and a
     /// line's serials are addressed by line index plus serial index.

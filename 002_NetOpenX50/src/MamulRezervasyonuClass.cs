@@ -2,6 +2,13 @@ using System;
 
 namespace NetOpenX50
 {
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("41D4E378-5E61-4123-BF65-2367DB03BC38")]
+    [System.Runtime.InteropServices.CoClass(typeof(MamulRezervasyonuClass))]
+    public interface MamulRezervasyonu : IMamulRezervasyonu
+    {
+    }
+
     /// <summary>
     /// Unlike the record classes, this class exposes no HataVer or kayit members. Its three calls
     /// take no arguments and return nothing.

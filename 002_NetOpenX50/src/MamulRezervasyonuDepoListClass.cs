@@ -3,6 +3,13 @@ using System;
 namespace NetOpenX50
 {
     [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("7A24A132-5512-480C-9297-D19190765B95")]
+    [System.Runtime.InteropServices.CoClass(typeof(MamulRezervasyonuDepoListClass))]
+    public interface MamulRezervasyonuDepoList : IMamulRezervasyonuDepoList
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.ClassInterface(((System.Int16)(0)))]
     [System.Runtime.InteropServices.Guid("7A24A132-5512-480C-9297-D19190765B95")]
     [System.Runtime.InteropServices.TypeLibType(((System.Int16)(2)))]

@@ -3,6 +3,13 @@ using System;
 namespace NetOpenX50
 {
     [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("DC50D517-6F26-4885-A713-CA7E3FD5C56F")]
+    [System.Runtime.InteropServices.CoClass(typeof(MamulRezervasyonuOlusanBelgelerListClass))]
+    public interface MamulRezervasyonuOlusanBelgelerList : IMamulRezervasyonuOlusanBelgelerList
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.ClassInterface(((System.Int16)(0)))]
     [System.Runtime.InteropServices.Guid("DC50D517-6F26-4885-A713-CA7E3FD5C56F")]
     [System.Runtime.InteropServices.TypeLibType(((System.Int16)(2)))]

@@ -2,6 +2,13 @@ using System;
 
 namespace NetOpenX50
 {
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("24F7E4F4-3740-4935-B6AA-3993730E645D")]
+    [System.Runtime.InteropServices.CoClass(typeof(MamulRezervasyonuSiparisSecimListClass))]
+    public interface MamulRezervasyonuSiparisSecimList : IMamulRezervasyonuSiparisSecimList
+    {
+    }
+
     /// <summary>
     /// Same shape as MamulRezervasyonuDepoListClass, reusing DispIds 202 and 203; ids only need to
     /// be unique within this interface.

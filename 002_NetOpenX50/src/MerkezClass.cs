@@ -2,6 +2,13 @@ using System;
 
 namespace NetOpenX50
 {
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("468A9900-22D4-425F-BEC6-A2B1E07DB661")]
+    [System.Runtime.InteropServices.CoClass(typeof(MerkezClass))]
+    public interface Merkez : IMerkez
+    {
+    }
+
     /// <summary>
     /// TypeLibType 16 marks this coclass as hidden and, unlike the others, not as creatable. Its
     /// only member is the restricted HataVer.

@@ -354,6 +354,12 @@ public interface INetRS : IData
     [System.Runtime.InteropServices.DispIdAttribute(415)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
     NetField Fields([System.Runtime.InteropServices.In()] int Index);
+    
+    [System.Runtime.InteropServices.DispIdAttribute(416)]
+    bool EOF { get; }
+    
+    [System.Runtime.InteropServices.DispIdAttribute(417)]
+    int FieldCount { get; }
 }
 
 [System.Runtime.InteropServices.ComImportAttribute()]

@@ -4,6 +4,13 @@ namespace NetOpenX50
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+    [ComImport]
+    [Guid("B845FC76-0805-4369-B4D5-3AAF8840DEDC")]
+    [CoClass(typeof(IupClass))]
+    public interface Iup : IIup
+    {
+    }
+
     /// <summary>
     /// Guid is the CLSID that new uses to create the COM object, so it must match the registered
     /// class. ClassInterface 0 means no class interface is generated, so callers go through IIup or
@@ -37,6 +44,13 @@ namespace NetOpenX50
         public virtual extern void TaslakYukle([In, MarshalAs(UnmanagedType.BStr)] string Taslak);
     }
 
+    [ComImport]
+    [Guid("4BFF655A-31AC-4C7C-A350-13B8A5A7E862")]
+    [CoClass(typeof(IupIsemriListClass))]
+    public interface IupIsemriList : IIupIsemriList
+    {
+    }
+
     [TypeLibType((short) 2), Guid("4BFF655A-31AC-4C7C-A350-13B8A5A7E862"), ClassInterface((short) 0), ComImport]
     public class IupIsemriListClass : IIupIsemriList, IupIsemriList
     {
@@ -47,6 +61,13 @@ namespace NetOpenX50
         public virtual extern IupIsemri GetIupIsemri([In] int Index);
     }
 
+    [ComImport]
+    [Guid("BD07C4E7-9C4D-4A9A-B62F-FAA2A4F3FE64")]
+    [CoClass(typeof(IupModelListClass))]
+    public interface IupModelList : IIupModelList
+    {
+    }
+
     [ClassInterface((short) 0), TypeLibType((short) 2), Guid("BD07C4E7-9C4D-4A9A-B62F-FAA2A4F3FE64"), ComImport]
     public class IupModelListClass : IIupModelList, IupModelList
     {
@@ -54,6 +75,13 @@ namespace NetOpenX50
         public virtual extern IupModel GetIupModel([In] int Index);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xcb)][return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IupModel GetIupModelByModelAdi([In, MarshalAs(UnmanagedType.BStr)] string ModelAdi);
+    }
+
+    [ComImport]
+    [Guid("58FC4E82-70B9-4477-94EE-6E4D094919EF")]
+    [CoClass(typeof(KaliteKontrolClass))]
+    public interface KaliteKontrol : IKaliteKontrol
+    {
     }
 
     [Guid("58FC4E82-70B9-4477-94EE-6E4D094919EF"), ComImport, ClassInterface((short) 0), TypeLibType((short) 2)]
@@ -93,6 +121,13 @@ namespace NetOpenX50
         public virtual extern KaliteKontrolHareket YeniHareket();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xce)][return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern KaliteKontrolOlcum YeniOlcum([In] int HareketIndex, [In, MarshalAs(UnmanagedType.BStr)] string OlcumKodu);
+    }
+
+    [ComImport]
+    [Guid("C0014B64-F809-4DE9-8D5C-09A6E2FF71B4")]
+    [CoClass(typeof(KasaClass))]
+    public interface Kasa : IKasa
+    {
     }
 
     [TypeLibType((short) 2), ClassInterface((short) 0), Guid("C0014B64-F809-4DE9-8D5C-09A6E2FF71B4"), ComImport]
@@ -142,5 +177,20 @@ namespace NetOpenX50
         public virtual extern int getirAktifNDS([In] TNDSTip NDSTip);
         [DispId(0x131), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DorlevelTransaction([In] TTransactionTipi TransactionTipi);
+        public virtual extern string KsMas_Kod { [DispId(0x191)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x191)] set; }
+        public virtual extern string IO { [DispId(0x192)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x192)] set; }
+        public virtual extern string Tip { [DispId(0x193)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x193)] set; }
+        public virtual extern string Kod { [DispId(0x194)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x194)] set; }
+        public virtual extern double Tutar { [DispId(0x195)] get; [DispId(0x195)] set; }
+        public virtual extern string Fisno { [DispId(0x196)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x196)] set; }
+        public virtual extern short DovizTipi { [DispId(0x197)] get; [DispId(0x197)] set; }
+        public virtual extern double DovizTut { [DispId(0x198)] get; [DispId(0x198)] set; }
+        public virtual extern double Kur { [DispId(0x199)] get; [DispId(0x199)] set; }
+        public virtual extern string Plasiyer_Kodu { [DispId(0x19a)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x19a)] set; }
+        public virtual extern string Proje_Kodu { [DispId(0x19b)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x19b)] set; }
+        public virtual extern string ReferansKodu { [DispId(0x19c)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x19c)] set; }
+        public virtual extern string Aciklama { [DispId(0x19d)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x19d)] set; }
+        public virtual extern string BankaAciklama { [DispId(0x19e)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x19e)] set; }
+        public virtual extern DateTime Tarih { [DispId(0x19f)] get; [DispId(0x19f)] set; }
     }
 }

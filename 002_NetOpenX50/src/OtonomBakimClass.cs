@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("07C25C3D-DB4F-45C0-9132-DD44B0BF2C2B")]
+    [CoClass(typeof(OtonomBakimClass))]
+    public interface OtonomBakim : IOtonomBakim
+    {
+    }
+
     /// <summary>
     /// Creatable wrapper over the native maintenance slip object. The success of each action is
     /// only visible through its bool result.

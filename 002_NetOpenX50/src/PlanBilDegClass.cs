@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("1A5005D0-05F8-4EA0-A83C-040516FE238A")]
+    [CoClass(typeof(PlanBilDegClass))]
+    public interface PlanBilDeg : IPlanBilDeg
+    {
+    }
+
     /// <summary>
     /// Shares HataVer (204) and the record members 301–311 with PlanlamaKayitlariClass and
     /// ProjeClass under the same DispIds. A DispId change here should be matched there.

@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("68142345-A4BB-4BFC-8FC0-0A4C3CF59663")]
+    [CoClass(typeof(PlanlamaKayitlariClass))]
+    public interface PlanlamaKayitlari : IPlanlamaKayitlari
+    {
+    }
+
     /// <summary>
     /// Same 204 and 301–311 members and DispIds as PlanBilDegClass and ProjeClass, plus
     /// PlanlamaKayitGetir at 482.

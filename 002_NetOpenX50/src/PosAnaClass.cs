@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("1322D1A3-2B65-45DC-9E7B-9CF851F6229E")]
+    [CoClass(typeof(PosAnaClass))]
+    public interface PosAna : IPosAna
+    {
+    }
+
     /// <summary>
     /// Creatable wrapper with a single member.
     /// </summary>

@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("31FD0AA4-B4F7-4D66-8C4E-9D54A696EC11")]
+    [CoClass(typeof(ProjeClass))]
+    public interface Proje : IProje
+    {
+    }
+
     /// <summary>
     /// Carries only the shared record members, with the same DispIds as PlanBilDegClass and
     /// PlanlamaKayitlariClass. Keep all three aligned.

@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("C1D1BFF9-EBA3-4D93-BFB1-38CBB1B575CC")]
+    [CoClass(typeof(ProsesKontrolClass))]
+    public interface ProsesKontrol : IProsesKontrol
+    {
+    }
+
     /// <summary>
     /// Creatable wrapper for a process-control document and the measurements it holds.
     /// </summary>

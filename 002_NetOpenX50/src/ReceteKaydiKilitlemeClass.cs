@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("0ACC4C4E-90A8-4A4F-8BB5-F7F3D191ED80")]
+    [CoClass(typeof(ReceteKaydiKilitlemeClass))]
+    public interface ReceteKaydiKilitleme : IReceteKaydiKilitleme
+    {
+    }
+
     /// <summary>
     /// Creatable wrapper for the recipe-record lock and its list of selected users.
     /// </summary>

@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("08A269FB-6024-44DB-B2C2-A4CF43FA42C6")]
+    [CoClass(typeof(RecetedenIsemriClass))]
+    public interface RecetedenIsemri : IRecetedenIsemri
+    {
+    }
+
     /// <summary>
     /// Creatable wrapper that builds work orders from recipes through a selection list.
     /// </summary>

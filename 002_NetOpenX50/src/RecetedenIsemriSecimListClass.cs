@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("3ECFB0DA-9B74-4AC5-A36C-526DD814B3DF")]
+    [CoClass(typeof(RecetedenIsemriSecimListClass))]
+    public interface RecetedenIsemriSecimList : IRecetedenIsemriSecimList
+    {
+    }
+
     [Guid("3ECFB0DA-9B74-4AC5-A36C-526DD814B3DF")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]

@@ -4,6 +4,13 @@ using System.Runtime.InteropServices;
 
 namespace NetOpenX50
 {
+    [ComImport]
+    [Guid("3B7D4C11-8B50-45E0-A1F3-28859B17D341")]
+    [CoClass(typeof(RestServiceManagerClass))]
+    public interface RestServiceManager : IRestServiceManager
+    {
+    }
+
     /// <summary>
     /// Creatable wrapper that starts and stops the REST service.
     /// </summary>

@@ -4,6 +4,13 @@ namespace NetOpenX50
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+    [ComImport]
+    [Guid("36AC4961-90B6-48A0-A27E-BCE14D246CB2")]
+    [CoClass(typeof(SerbestUSKClass))]
+    public interface SerbestUSK : ISerbestUSK
+    {
+    }
+
     /// <summary>
     /// Runtime-callable wrapper for a COM class. ComImport makes new() create the object registered
     /// under this GUID, and every member forwards to it. With ClassInterfaceType.None no class

@@ -5,6 +5,13 @@ namespace NetOpenX50
     using System.Runtime.InteropServices;
     
     
+    [ComImport]
+    [Guid("E98C16F4-A8E7-421E-A569-0D0C2CE66E1B")]
+    [CoClass(typeof(StokSayimIslemeClass))]
+    public interface StokSayimIsleme : IStokSayimIsleme
+    {
+    }
+
     /// <summary>
     /// Stok Sayým Ýþleme
     /// </summary>

@@ -5,6 +5,13 @@ namespace NetOpenX50
     using System.Runtime.InteropServices;
     
     
+    [ComImport]
+    [Guid("43F4164C-6A8C-4636-B098-556295EF3E98")]
+    [CoClass(typeof(StokTemelBilgiClass))]
+    public interface StokTemelBilgi : IStokTemelBilgi
+    {
+    }
+
     /// <summary>
     /// Stok Temel Bilgiler
     /// </summary>

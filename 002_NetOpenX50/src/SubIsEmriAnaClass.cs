@@ -5,6 +5,13 @@ namespace NetOpenX50
     using System.Runtime.InteropServices;
     
     
+    [ComImport]
+    [Guid("AE0C0E4C-ACAB-4764-B89C-04F55E29E625")]
+    [CoClass(typeof(SubIsEmriAnaClass))]
+    public interface SubIsEmriAna : ISubIsEmriAna
+    {
+    }
+
     /// <summary>
     /// Üretim Ýþlemleri Geçen Alt Ýþ Emri
     /// </summary>

@@ -5,6 +5,13 @@ namespace NetOpenX50
     using System.Runtime.InteropServices;
     
     
+    [ComImport]
+    [Guid("F96AB3BF-03B8-4133-94D7-B8663EFE45D6")]
+    [CoClass(typeof(SubIsEmriClass))]
+    public interface SubIsEmri : ISubIsEmri
+    {
+    }
+
     /// <summary>
     /// Üretim Ýþlemleri Geçen Alt Ýþ Emri Detay
     /// </summary>

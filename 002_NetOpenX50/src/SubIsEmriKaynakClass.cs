@@ -5,6 +5,13 @@ namespace NetOpenX50
     using System.Runtime.InteropServices;
     
     
+    [ComImport]
+    [Guid("C2C7154A-24E1-446F-B7DA-24163BDD7465")]
+    [CoClass(typeof(SubIsEmriKaynakClass))]
+    public interface SubIsEmriKaynak : ISubIsEmriKaynak
+    {
+    }
+
     /// <summary>
     /// Üretim Ýþlemleri Geçen Alt Ýþ Emri Kaynaðý
     /// </summary>

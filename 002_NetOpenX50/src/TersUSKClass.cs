@@ -4,6 +4,13 @@ namespace NetOpenX50 {
     using System.Runtime.InteropServices;
     
     
+    [ComImport]
+    [Guid("061D728E-5140-4490-8BC6-44A773D0AF93")]
+    [CoClass(typeof(TersUSKClass))]
+    public interface TersUSK : ITersUSK
+    {
+    }
+
     /// <summary>
     /// ComImport with this Guid makes "new TersUSKClass()" create the COM object by this CLSID, so
     /// changing the Guid points activation at a different class or at none. TypeLibType 2 marks the

@@ -4,6 +4,13 @@ namespace NetOpenX50 {
     using System.Runtime.InteropServices;
     
     
+    [ComImport]
+    [Guid("8A87473F-FFB0-46A4-82BA-5A0DCFBA9491")]
+    [CoClass(typeof(TopluFaturaClass))]
+    public interface TopluFatura : ITopluFatura
+    {
+    }
+
     /// <summary>
     /// The Guid must match the registered CLSID. ClassInterface 0 leaves no class interface, so
     /// calls go through ITopluFatura or TopluFatura.

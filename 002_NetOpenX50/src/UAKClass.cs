@@ -4,6 +4,13 @@ namespace NetOpenX50 {
     using System.Runtime.InteropServices;
     
     
+    [ComImport]
+    [Guid("AEAC1989-9369-472F-AA8D-5528F3DF62A5")]
+    [CoClass(typeof(UAKClass))]
+    public interface UAK : IUAK
+    {
+    }
+
     /// <summary>
     /// Activation follows the same rules as the other classes: the Guid selects the registered
     /// class, and members are reached only through IUAK or UAK.

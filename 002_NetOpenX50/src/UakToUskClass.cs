@@ -4,6 +4,13 @@ namespace NetOpenX50 {
     using System.Runtime.InteropServices;
     
     
+    [ComImport]
+    [Guid("CFF5D3E9-A72B-4497-97FD-7B87868809AD")]
+    [CoClass(typeof(UakToUskClass))]
+    public interface UakToUsk : IUakToUsk
+    {
+    }
+
     [ComImport()]
     [Guid("CFF5D3E9-A72B-4497-97FD-7B87868809AD")]
     [TypeLibType(((short)(2)))]

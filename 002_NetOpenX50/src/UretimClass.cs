@@ -4,6 +4,13 @@ namespace NetOpenX50 {
     using System.Runtime.InteropServices;
     
     
+    [ComImport]
+    [Guid("CAF973D9-E690-4DC8-AC35-E9FC14ABAF89")]
+    [CoClass(typeof(UretimClass))]
+    public interface Uretim : IUretim
+    {
+    }
+
     /// <summary>
     /// Creating this class activates the COM class registered under this Guid. No class interface
     /// is generated, so members are reached through IUretim or Uretim.

@@ -4,6 +4,13 @@ namespace NetOpenX50 {
     using System.Runtime.InteropServices;
     
     
+    [ComImport]
+    [Guid("5DF79533-CA8E-4B54-9F44-19AC301C9DFE")]
+    [CoClass(typeof(UrunMalzemeMaliyetClass))]
+    public interface UrunMalzemeMaliyet : IUrunMalzemeMaliyet
+    {
+    }
+
     /// <summary>
     /// ComSourceInterfaces takes null-separated interface names ending in a double null. Renaming
     /// IUrunMalzemeMaliyetEvents without updating this string breaks event hookup through
@@ -73,5 +80,7 @@ namespace NetOpenX50 {
         [DispId(414)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Calistir();
+
+        public virtual extern event IUrunMalzemeMaliyetEvents_OnInfoEventHandler OnInfo;
     }
 }
