@@ -10,6 +10,14 @@ namespace BaseAlgorithm
 {
     public class AlgorithmImplementation : BaseScheduleAlgorithm
     {
+        // The run's jobs by production order number, its machines, the in-line machines of flow-shop
+        // work centers ("I##" + work center code) and the machines set aside until a new available
+        // time. Made anew in DoBeforeExecuteAlgorithm.
+        private Dictionary<string, Job> JobList;
+        private List<Machine> MachineList;
+        private Dictionary<string, List<Machine>> InlineMachineDic;
+        private Dictionary<Machine, DateTime> PassiveMachineAndNewAvailabledatetimeDic;
+
         /// <summary>
         /// Registers every planner option. Keys must match those read in DoBeforeExecuteAlgorithm,
         /// where each read repeats the default given here.
@@ -339,7 +347,7 @@ namespace BaseAlgorithm
                                         // the normal schedule path runs.
                                         if (candidateOperation.OperationItem.siblingOprmiList.Count(x => x.MachineItem.AvailbleForJobSplittingPolicy) > 1)//birden fazla makinada olduğuna göre burada
                                         {
-                                            NextAvailableStepSchedule = Utility.SplittingAutoScheduling(JobList, candidateOperation, firstAvailableMachine, MachineList, PassiveMachineAndNewAvailabledatetimeDic);
+                                            NextAvailableStepSchedule = Utility.SplittingAutoScheduling(JobList, candidateOperation, firstAvailableMachine, MachineList, PassiveMachineAndNewAvailabledatetimeDic, false);
                                         }
                                         else
                                         {
@@ -355,7 +363,7 @@ namespace BaseAlgorithm
                                         {
                                             // Prerequisites and properties must be prepared before
                                             // TardinessAsHour is read.
-                                            candidateOperation.CheckPreRequrimentsFindCandidateJobUsageAndAvailableTimes();
+                                            candidateOperation.CheckPreRequrimentsFindCandidateJobUsageAndAvailableTimes(false, false);
                                             candidateOperation.PrepareProperties();
                                             // A late operation is split over the alternative
                                             // machines, grouped by machine code, with its full
@@ -372,7 +380,7 @@ namespace BaseAlgorithm
                                             {
                                                 var simmultaneouslyProductList = candidateOperation.PrepareSimmultaneouslyProductJobOperationList(firstAvailableMachine.OperationProdResourceMachineInfos);
                                                 firstAvailableMachine.ScheduleOperationProdResourceMachineInfoItem(simmultaneouslyProductList);
-                                                Utility.AfterSchedule(JobList, MachineList, PassiveMachineAndNewAvailabledatetimeDic, firstAvailableMachine, simmultaneouslyProductList);
+                                                Utility.AfterSchedule(JobList, MachineList, PassiveMachineAndNewAvailabledatetimeDic, firstAvailableMachine, simmultaneouslyProductList, false, false);
                                                 NextAvailableStepSchedule = true;
                                             }
                                         }

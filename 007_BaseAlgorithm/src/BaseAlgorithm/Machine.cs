@@ -715,7 +715,7 @@ namespace BaseAlgorithm
                             IOperation oper = SampleMachine.OperationAfterTime(ControlTime);
                             if (oper != null)
                             {
-                                IScheduleInfo info = Utils.GetFirstScheduleInfo(oper.GetMachineBasedScheduleInfoList(SampleMachine.Code), false);
+                                IJobScheduleInfo info = Utils.GetFirstScheduleInfo(oper.GetMachineBasedScheduleInfoList(SampleMachine.Code), false);
                                 ControlTime = info.StartDate;
                             }
                         }
@@ -736,11 +736,11 @@ namespace BaseAlgorithm
                             // If a scheduled job overlaps the found window, the search repeats
                             // from the date the check returned. It stops once a window is free or
                             // no window remains.
-                            if (Utility.IsItInScheduledJob(SampleMachine, null, tmpIAt.StartTime, tmpIAt.EndTime, ref nextoperDate))
+                            if (Utility.IsItInScheduledJob(SampleMachine, null, tmpIAt.StartTime, tmpIAt.EndTime, ref nextoperDate, null))
                             {
                                 UpdateMachineAvailableTimeAfterSchedule(nextoperDate);
                             }
-                            else if (Utility.AnyScheduledJobBeetwenDatetimes(SampleMachine, null, tmpIAt.StartTime, tmpIAt.EndTime, ref nextoperDate))
+                            else if (Utility.AnyScheduledJobBeetwenDatetimes(SampleMachine, null, tmpIAt.StartTime, tmpIAt.EndTime, ref nextoperDate, null))
                             {
                                 UpdateMachineAvailableTimeAfterSchedule(nextoperDate);
                             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ScheduleDataModel;
 using Dorlevel.Schedule;
 
@@ -97,7 +98,7 @@ namespace BaseAlgorithm
                     {
                         // Only operation entries with zero quantity, or with an end that is not
                         // after the start, are deleted. Setup-time entries always stay.
-                        if (jsiItem.ScheduleInfoType == TScheduleInfoType.sitOperation && (jsiItem.OperationQuantity == 0 || DateTime.Compare(jsiItem.EndDate, jsiItem.StartDate) < 1))
+                        if (jsiItem.ScheduleInfoType == TScheduleInfoType.sitSchedule && (jsiItem.OperationQuantity == 0 || DateTime.Compare(jsiItem.EndDate, jsiItem.StartDate) < 1))
                         {
                             jsiList.RemoveScheduleInfoAt(i);
                             // The removal shifts the next entry into index i, so i is not
@@ -145,6 +146,7 @@ namespace BaseAlgorithm
                             {
                                 HasStartedAndNotFinishedUakRecord = true;
                                 StartedAndNotFinishedUakRecord pUak = new StartedAndNotFinishedUakRecord(lastJsi.MachineCode);
+                                pUak.includesSetupTime = jsiList.ToList().Any(x => x.IsUAKRecord && x.MachineCode == pMachineCode && x.ScheduleInfoType == TScheduleInfoType.sitSetupTime);
 
                                 IProdResourceUsageList pruList = lastJsi.ProdResourceUsageList;
                                 if (pruList != null)
@@ -204,7 +206,7 @@ namespace BaseAlgorithm
                         // Kept entries are all setup-time entries plus operation entries with a
                         // positive quantity and an end strictly after the start. All other types
                         // are dropped.
-                        if (jobScheduleInfo.ScheduleInfoType == TScheduleInfoType.sitSetupTime || (jobScheduleInfo.ScheduleInfoType == TScheduleInfoType.sitOperation && jobScheduleInfo.OperationQuantity > 0 && DateTime.Compare(jobScheduleInfo.EndDate, jobScheduleInfo.StartDate) == 1))
+                        if (jobScheduleInfo.ScheduleInfoType == TScheduleInfoType.sitSetupTime || (jobScheduleInfo.ScheduleInfoType == TScheduleInfoType.sitSchedule && jobScheduleInfo.OperationQuantity > 0 && DateTime.Compare(jobScheduleInfo.EndDate, jobScheduleInfo.StartDate) == 1))
                             ScheduleInfoList.Add(jobScheduleInfo);
                     }
                     else

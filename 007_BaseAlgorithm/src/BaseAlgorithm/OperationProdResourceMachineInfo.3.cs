@@ -113,7 +113,7 @@ namespace BaseAlgorithm
                 AvailableTimeClass availableTimeItem = IntersectAvailableTimeOfMachineAndProdResources(WorkingBaseTime, ScheduleInfoType);
                 if (availableTimeItem != null)
                 {
-                    BoilerStartEndDate boilerItem = new BoilerStartEndDate(availableTimeItem.StartTime, availableTimeItem.EndTime, this, ScheduleInfoType);
+                    BoilerStartEndDate boilerItem = new BoilerStartEndDate(availableTimeItem.StartTime, availableTimeItem.EndTime, this, ScheduleInfoType, null);
 
                     SumOfCompletedPercentage = SumOfCompletedPercentage + availableTimeItem.Percentage;
 

@@ -277,20 +277,20 @@ namespace BaseAlgorithm
                     
                 // Usage marks are only needed during placement. These two loops leave every
                 // candidate touched here with Used false and UsedQuantity 0 before returning.
-                foreach (CandidateUsageClass candidateUsage in usedCandidates)
+                foreach (CandidateUsageClass candidateUsageItem in usedCandidates)
                 {
-                    candidateUsage.Used = false;
-                    candidateUsage.UsedQuantity = 0;
+                    candidateUsageItem.Used = false;
+                    candidateUsageItem.UsedQuantity = 0;
                 }
 
                 foreach (var item in usedCandidateDic)
                 {
-                    CandidateUsageClass candidateUsage = item.Value;
-                    if (!candidateUsage.Used)
-                        if (Utils.CompareValue(candidateUsage.UsedQuantity, 0) == 1)
+                    CandidateUsageClass candidateUsageItem = item.Value;
+                    if (!candidateUsageItem.Used)
+                        if (Utils.CompareValue(candidateUsageItem.UsedQuantity, 0) == 1)
                         {
-                            candidateUsage.Used = false;
-                            candidateUsage.UsedQuantity = 0;
+                            candidateUsageItem.Used = false;
+                            candidateUsageItem.UsedQuantity = 0;
                         }
                 }
 
@@ -576,20 +576,20 @@ namespace BaseAlgorithm
                 this.setupTimeForNextOperationAsMilliSecond = tmpnextSetupTimeAsMilliSecond;
                 this.oldSetupTimeForNextOperationAsMilliSecond = tmpoldSetupTimeForNextOperationAsMilliSecond;
 
-                foreach (CandidateUsageClass candidateUsage in usedCandidates)
+                foreach (CandidateUsageClass candidateUsageItem in usedCandidates)
                 {
-                    candidateUsage.Used = false;
-                    candidateUsage.UsedQuantity = 0;
+                    candidateUsageItem.Used = false;
+                    candidateUsageItem.UsedQuantity = 0;
                 }
 
                 foreach (var item in usedCandidateDic)
                 {
-                    CandidateUsageClass candidateUsage = item.Value;
-                    if (!candidateUsage.Used)
-                        if (Utils.CompareValue(candidateUsage.UsedQuantity, 0) == 1)
+                    CandidateUsageClass candidateUsageItem = item.Value;
+                    if (!candidateUsageItem.Used)
+                        if (Utils.CompareValue(candidateUsageItem.UsedQuantity, 0) == 1)
                         {
-                            candidateUsage.Used = false;
-                            candidateUsage.UsedQuantity = 0;
+                            candidateUsageItem.Used = false;
+                            candidateUsageItem.UsedQuantity = 0;
                         }
                 }
                 // The slots are trimmed to the needed work time only when this placement, added to
@@ -910,10 +910,10 @@ namespace BaseAlgorithm
                             }
                         }
 
-                        foreach (CandidateUsageClass candidateUsage in usedCandidates)
+                        foreach (CandidateUsageClass candidateUsageItem in usedCandidates)
                         {
-                            candidateUsage.Used = false;
-                            candidateUsage.UsedQuantity = 0;
+                            candidateUsageItem.Used = false;
+                            candidateUsageItem.UsedQuantity = 0;
                         }
 
                         // Unlike the oven methods, usedCandidateDic holds lists here, so every
@@ -921,13 +921,13 @@ namespace BaseAlgorithm
                         foreach (var item in usedCandidateDic)
                         {
                             List<CandidateUsageClass> candidateUsages = item.Value;
-                            foreach (CandidateUsageClass candidateUsage in candidateUsages)
+                            foreach (CandidateUsageClass candidateUsageItem in candidateUsages)
                             {
-                                if (!candidateUsage.Used)
-                                    if (candidateUsage.UsedQuantity > 0)
+                                if (!candidateUsageItem.Used)
+                                    if (candidateUsageItem.UsedQuantity > 0)
                                     {
-                                        candidateUsage.Used = false;
-                                        candidateUsage.UsedQuantity = 0;
+                                        candidateUsageItem.Used = false;
+                                        candidateUsageItem.UsedQuantity = 0;
                                     }
                             }
                         }

@@ -246,7 +246,7 @@ namespace BaseAlgorithm
                     double totalLotRate_ = 0;
                     // One batch is the machine's production quantity in the product's unit. Fill
                     // levels below are percentages of it, where 100 is a full batch.
-                    double candidateQuantitiyInMachineUnit = Dorlevel.Schedule.Utils.ConvertQuUnitToQuUnit1(this.Job.Product, this.MachineItem.Machine.ProductionQuantity, this.MachineItem.Machine.ProductionQuantityUnit);
+                    double candidateQuantitiyInMachineUnit = Utils.ConvertQuUnitToQuUnit1(this.Job.Product, this.MachineItem.Machine.ProductionQuantity, this.MachineItem.Machine.ProductionQuantityUnit);
                     //<yerleştirilebilecek miktarlar bitince dönmeyi kıran kısım>
                     while (Utils.CompareValue(lRemainingQuantity, 0) != 0)
                     {

@@ -14,6 +14,41 @@ namespace BaseAlgorithm
         public List<ProdResourceClass> ProdResourceItems;
         public List<AvailableTimeClass> AvailableTimeItems;
         public List<AvailableTimeClass> ScheduledAvailableTimeItems;
+        /// <summary>
+        /// The pieces of this entry scheduled so far (on a continuous oven, one per cycle); empty
+        /// until it is first placed.
+        /// </summary>
+        public List<AvailableTimeClass> ScheduleUsageDescList
+        {
+            get { return ScheduledAvailableTimeItems; }
+        }
+        /// <summary>
+        /// This entry's priority order value among its operation's candidates, recorded when
+        /// they are ordered (OrderListAndSelectFirstAvailableMachineCode).
+        /// </summary>
+        public double sortValueNo1;
+        /// <summary>
+        /// Working time of the pieces scheduled so far, in milliseconds (setup pieces left out).
+        /// </summary>
+        public double ScheduledProductionQuantityAsMilliSecond
+        {
+            get { return ScheduledAvailableTimeItems.Where(x => x.ScheduleInfoType == TScheduleInfoType.sitSchedule).Sum(x => x.TotalMilliSeconds); }
+        }
+        public IProduct Product
+        {
+            get { return Job.Product; }
+        }
+        public IWorkCenter WorkCenter
+        {
+            get { return MachineItem.Machine.WorkCenter; }
+        }
+        /// <summary>
+        /// Order in which an oven or boiler takes its entries into a batch: earliest start first.
+        /// </summary>
+        public DateTime SortByTime
+        {
+            get { return MinStartTime; }
+        }
         public MachineClass MachineItem;
         public double SetupTimeAsMilliSecond;
         public double RunTimeAsMilliSecond;
@@ -602,7 +637,7 @@ namespace BaseAlgorithm
                 if (pIndex < 8)
                 {
                     IUserDefinedField userDefField  = Job.Product.UserDefinedFields.GetUserDefinedField(pIndex);
-                    if (userDefField != null && userDefField.ValueType == TUserDefinedValueType.uvtNumber)
+                    if (userDefField != null && userDefField.ValueType == TUserDefinedValueType.uvtInteger)
                     {
                         // Double.Parse follows the current culture's number format. A value that
                         // fails to parse is caught below and yields 0.

@@ -8,6 +8,13 @@ namespace BaseAlgorithm
     {
         public IRobotProductSetDetail RobotProductSetDetail;
         public OperationProdResourceMachineInfo Oprmi;
+        /// <summary>
+        /// The row's oprmi already has scheduled pieces.
+        /// </summary>
+        public bool RowHasDefinedScheduleUsageDescList
+        {
+            get { return Oprmi.ScheduleUsageDescList.Count > 0; }
+        }
         public RobotProductGroupDetail(IRobotProductSetDetail pRobotProductSetDetail, OperationProdResourceMachineInfo pOprmi)
         {
             RobotProductSetDetail = pRobotProductSetDetail;

@@ -9,6 +9,16 @@ namespace BaseAlgorithm
     {
         public string UakMachineCode;
         public List<string> UakProdResourceUsageCodeList;
+        /// <summary>
+        /// True for a record that ends its operation. Records are made only for UAK pieces that
+        /// continue, so it stays false.
+        /// </summary>
+        public bool isTerminatorUak;
+        /// <summary>
+        /// The started work already holds its setup (a UAK setup piece on this machine), so the
+        /// continuation is placed without a new setup time.
+        /// </summary>
+        public bool includesSetupTime;
 
         public StartedAndNotFinishedUakRecord(string pMachineCode)
         {

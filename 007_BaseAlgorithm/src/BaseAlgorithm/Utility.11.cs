@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dorlevel.Schedule;
 using System.Collections.Concurrent;
-using NsPlanlama.Ortak;
 using ScheduleDataModel;
 
 namespace BaseAlgorithm

@@ -30,7 +30,7 @@ namespace BaseAlgorithm
             // usages, and at least one row with quantity left. Ties are broken by more rows, then
             // the set selection score, then the larger total quantity. Example: a 3-row group
             // beats a 2-row group whatever its quantity.
-            var tmpBestGroup = OperationProdResourceMachineInfoItem.RobotProductGroupList.Where(p => p.DetailList.Count(q => q.Oprmi.MachineItem.Machine.Code == firstAvailableMachine.Code) > 0 && p.DetailList.Count(q => q.Oprmi.ScheduleUsageDescList.Count > 0) == 0 && p.DetailList.Count(q => q.Oprmi.OperationItem.QuantityToSchedule - q.Oprmi.ScheduledQuantity > 0) > 0)
+            var tmpBestGroup = OperationProdResourceMachineInfoItem.RobotProductGroupList.Where(p => p.DetailList.Count(q => q.Oprmi.MachineItem.Machine.Code == firstAvailableMachine.code) > 0 && p.DetailList.Count(q => q.Oprmi.ScheduleUsageDescList.Count > 0) == 0 && p.DetailList.Count(q => q.Oprmi.OperationItem.QuantityToSchedule - q.Oprmi.ScheduledQuantity > 0) > 0)
                                                                       .OrderByDescending(p => p.DetailList.Count)
                                                                       .ThenByDescending(p => OrderFuncOfContinousOvenSets(tmpCurrentSetSelectionPolicy, p))
                                                                       .ThenByDescending(p => p.DetailList.Sum(o => o.Oprmi.OperationItem.QuantityToSchedule))

@@ -262,7 +262,7 @@ namespace BaseAlgorithm
 
                 var firstOPRMI = SortOperationProdResourceMachineInfoListAndGetFirst(
                                             OperationProdResourceMachineInfoList.GroupBy(c => c.Operation)
-                                                .Select(grp => new { OprmiList = grp.ToList(), MinOrderValue = grp.Min(x => x.GetPriorityOrderValue(grp)), Grp = grp }).ToList().
+                                                .Select(grp => new { OprmiList = grp.ToList(), MinOrderValue = grp.Min(x => x.sortValueNo1 = x.GetPriorityOrderValue(grp)), Grp = grp }).ToList().
                                             SelectMany(x => x.OprmiList.Where(c => c.sortValueNo1.Equals(x.MinOrderValue))).ToList()
 
                                             .GroupBy(c => GetGroupByForRobotOrNot(c))

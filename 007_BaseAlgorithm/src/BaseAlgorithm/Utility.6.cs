@@ -1,36 +1,13 @@
-using FloodFillingAlgoritmValueHolderLib;
-using LineerMachine.Machine;
-using LineerMachine.Machine.Shared;
-using LineerMachine.Machine.Utility;
-using MachineFillingLib;
-using MachineGroupScheduleLib;
-using MachineGroupScheduleLib.HierarchicalData;
 using Dorlevel.Schedule;
-using Dorlevel.Schedule.Callback;
-using Dorlevel.Schedule.Parameter;
-using Dorlevel.Schedule.SetupTime;
 using ScheduleDataModel;
-using ScheduleDataModel.CallbackData;
-using ScheduleDataModel.ListData;
-using ScheduleDataModel.ParametricData;
-using ScheduleDataModel.ProdResourceData;
-using ScheduleDataModel.SchedulableData;
-using ScheduledWithJobGroup.Shared;
-using ScheduledWithJobGroup.SpecialRobotGroup;
-using Shared;
-using Shared.Utility;
-using SpecialGroupScheduleLib;
-using SpecialGroupScheduleLib.HierarchicalData;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq.Dynamic;
 using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
 using BaseAlgorithm;
-using ScheduledWithJobGroup;
 
 namespace BaseAlgorithm
 {
@@ -155,7 +132,7 @@ namespace BaseAlgorithm
                         while (tmpOperationBefore != null && afterOovenAvailableTime != null)
                         {
                             //operasyonu iş grubunda patlatıp patlatmadığını bul.Patlatmadığı operasyon, son iş operasyonu. Son iş var mı diye bak?
-                            ScheduleDataModel.IJobScheduleInfo lastJobScheduleInfo = ScheduledWithJobGroup.Utils.GetLastScheduleInfoOnMachine(tmpOperationBefore.ScheduleInfoList, tmpM.code, false);
+                            ScheduleDataModel.IJobScheduleInfo lastJobScheduleInfo = Utils.GetLastScheduleInfoOnMachine(tmpOperationBefore.ScheduleInfoList, tmpM.code, false);
                             // Breaking here keeps the current slot, so its start becomes the
                             // machine's new available time.
                             if (lastJobScheduleInfo == null)//son iş operasyonu olduğu için burada bitti. Patlattığı bir operasyon yok. Yani başlangıç tarihi uygun değil. Makine uygun zamanını bu durumda kaldırdığı yere getirdik.

@@ -1,11 +1,8 @@
 namespace BaseAlgorithm
 {
-    using Dorlevel.Algorithm;
-    using Dorlevel.Infrastructure;
     using Dorlevel.Schedule;
     using ScheduleDataModel;
 
-    using ScheduleDataModel.Settings;
 
     using System;
     using System.Collections.Generic;
@@ -198,7 +195,7 @@ namespace BaseAlgorithm
                     GroupBy(x => x.OperationItem).
                     Select(t => t).
                     ToDictionary(x => x.Key, x => x.
-                        Select(k => k).ToDictionary(i => i.AvailableMachine.MachineInfo.Code, k => new List<OperationProdResourceMachineInfo>(new OperationProdResourceMachineInfo[] { k })).
+                        Select(k => k).ToDictionary(i => i.AvailableMachine.SampleMachine.MachineInfo.Code, k => new List<OperationProdResourceMachineInfo>(new OperationProdResourceMachineInfo[] { k })).
                         Select(t => t).ToDictionary(t => t.Key, t => t.Value));
                 // Each pass schedules the records whose prerequisites are done and removes them.
                 // The pass repeats because scheduling one record can satisfy another's
@@ -260,7 +257,7 @@ namespace BaseAlgorithm
                                             break;
                                         case EJobSplittingPolicy.jsSplittingAuto:
                       
-                                            SplittingAutoScheduling(JobList, oprmi, machine,MachineList);
+                                            SplittingAutoScheduling(JobList, oprmi, machine,MachineList, new Dictionary<Machine, DateTime>(), true);
                                             break;
                                         case EJobSplittingPolicy.jsSplittingToAllAlternative:
                                             //Setup onlarında geçerli olmasını sağlama
@@ -279,15 +276,15 @@ namespace BaseAlgorithm
                                             if (oprmi.TardinessAsHour > 0)
                                             {
                                                 var GroupedSiblingOprmiList = oprmi.OperationItem.siblingOprmiList.
-                                                    GroupBy(x => x.AvailableMachine.MachineInfo.SourceCode).
+                                                    GroupBy(x => x.AvailableMachine.SampleMachine.MachineInfo.SourceCode).
                                                     Select(t => t).ToDictionary(x => x.Key, x => x.ToList());
 
-                                                SplittingToAllAlternativeScheduling(JobList, GroupedSiblingOprmiList, new List<OperationProdResourceMachineInfo>(), oprmi.OperationItem.QuantityToSchedule,false,MachineList);
+                                                SplittingToAllAlternativeScheduling(JobList, GroupedSiblingOprmiList, new List<OperationProdResourceMachineInfo>(), oprmi.OperationItem.QuantityToSchedule,false,MachineList, new Dictionary<Machine, DateTime>(), true);
                                             }
                                             else
                                             {
-                                                List<OperationProdResourceMachineInfo> oprmiList = oprmi.PrepareSimmultaneouslyProductJobOperationList(machine.OperationProdResourceMachineInfos);
-                                                machine.ScheduleOperationProdResourceMachineInfoItem(oprmiList);
+                                                List<OperationProdResourceMachineInfo> simultaneousOprmiList = oprmi.PrepareSimmultaneouslyProductJobOperationList(machine.OperationProdResourceMachineInfos);
+                                                machine.ScheduleOperationProdResourceMachineInfoItem(simultaneousOprmiList);
                                             }
                                             break;
                                     } //switch (Utility.JobSplittingPolicy)
@@ -296,7 +293,7 @@ namespace BaseAlgorithm
                                 {
                                     #region Duruma göre bolunacak
 
-                                    SplittingAutoScheduling(JobList, oprmi, machine,MachineList);
+                                    SplittingAutoScheduling(JobList, oprmi, machine,MachineList, new Dictionary<Machine, DateTime>(), true);
                                     //Diğer makinelerde hem fix çizelgesi hemde sıradaki diğer işlerin çizelgelenmesi riski duruyor.
                                     if (GroupedOperationProdResourceMachineInfoList[oprmi.OperationItem].Any(x => x.Value.Any(k => k.AvailableMachine.ScheduledOperationProdResourceMachineInfos.Contains(k))))
                                     {
@@ -308,11 +305,11 @@ namespace BaseAlgorithm
                                         {
                                             if (item.AvailableMachine.ScheduledOperationProdResourceMachineInfos.Contains(item))
                                             {
-                                                item.UnSchedule();
+                                                item.UnSchedule(true);
                                                 item.AfterUnSchedule(MachineList);
                                             }
                                         }
-                                        SplittingToAllAlternativeScheduling(JobList, GroupedOperationProdResourceMachineInfoList[oprmi.OperationItem], new List<OperationProdResourceMachineInfo>(), oprmi.OperationItem.QuantityToSchedule,false,MachineList);
+                                        SplittingToAllAlternativeScheduling(JobList, GroupedOperationProdResourceMachineInfoList[oprmi.OperationItem], new List<OperationProdResourceMachineInfo>(), oprmi.OperationItem.QuantityToSchedule,false,MachineList, new Dictionary<Machine, DateTime>(), true);
                                     }
 
                                     #endregion

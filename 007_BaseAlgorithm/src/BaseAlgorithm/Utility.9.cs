@@ -6,12 +6,7 @@ using Dorlevel.Schedule;
 using ScheduleDataModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using BaseAlgorithm.BashAlgoritmOptionForm;
 using System.Data.OleDb;
-using BaseAlgorithm.SchedulerResultEvaluation;
-using BaseAlgorithm.Helper;
-using BaseAlgorithm.Settings;
-using IntervalTree;
 
 namespace BaseAlgorithm
 {
@@ -47,7 +42,7 @@ namespace BaseAlgorithm
                     bool uakMachineMatches = forScheduledandNotFinished && OperationProdResourceMachineInfoItem.OperationItem.UakInfoList.Any(x => x.UakMachineCode == OperationProdResourceMachineInfoItem.MachineItem.Machine.Code);
                     if (uakMachineMatches)
                         CacheSetuptimeControl();
-                    OperationProdResourceMachineInfoItem.CheckPreRequrimentsFindCandidateJobUsageAndAvailableTimes(false);
+                    OperationProdResourceMachineInfoItem.CheckPreRequrimentsFindCandidateJobUsageAndAvailableTimes(false, false);
                     OperationProdResourceMachineInfoItem.PrepareProperties();
                     if (uakMachineMatches)
                         ResetSetuptimeControlFromCache();
@@ -258,7 +253,7 @@ namespace BaseAlgorithm
                             // Runs again after the trim, before the item is handed to the machine.
                             OperationProdResourceMachineInfoItem.PrepareProperties();
                             firstAvailableMachine.ScheduleOperationProdResourceMachineInfoItem(OprmiList);
-                            AfterSchedule(JobList, MachineList, PassiveMachineAndNewAvailabledatetimeDic, firstAvailableMachine, OprmiList, forScheduledandNotFinished);
+                            AfterSchedule(JobList, MachineList, PassiveMachineAndNewAvailabledatetimeDic, firstAvailableMachine, OprmiList, forScheduledandNotFinished, false);
                             real_SplittedOprmiList.Add(OperationProdResourceMachineInfoItem);
                             if (SchedulingOfalreadyStarted)
                                 firstAvailableMachine.FixOperationProdResourceMachineInfos.Remove(OperationProdResourceMachineInfoItem);

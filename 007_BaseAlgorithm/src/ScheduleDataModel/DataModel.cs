@@ -6,12 +6,11 @@ namespace ScheduleDataModel
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Embedded interop type: the runtime treats this as the same interface as any other
-    /// declaration carrying this GUID. Changing the GUID makes casts of the COM object to this
+    /// COM interop type; the GUID is its IID. Changing the GUID makes casts of the COM object to this
     /// interface fail. Member order sets the vtable slot each call uses, so members must not be
     /// reordered, inserted or removed.
     /// </summary>
-    [Guid("DDA929FB-BC6B-4F92-8AF1-CBD8F12137E8"), TypeIdentifier]
+    [Guid("DDA929FB-BC6B-4F92-8AF1-CBD8F12137E8")]
     [ComImport]
     public interface IProductionResourceInfo
     {
@@ -64,9 +63,14 @@ namespace ScheduleDataModel
         /// </summary>
         [DispId(0xdf)]
         TProdResourceType ProdResourceType { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xdf)] get; }
+
+        /// <summary>
+        /// Appended from the algorithm's use; its DispId is not known here.
+        /// </summary>
+        DateTime UseExpirationDate { get; }
     }
 
-    [Guid("A9D1FFAC-F35B-4E5B-8253-5C511F4B91CE"), TypeIdentifier]
+    [Guid("A9D1FFAC-F35B-4E5B-8253-5C511F4B91CE")]
     [ComImport]
     public interface IRobotProductSet
     {
@@ -83,7 +87,7 @@ namespace ScheduleDataModel
         bool ScheduleMatchedProductsSimultaneously { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xcc)] get; }
     }
 
-    [Guid("033D718C-4517-46B0-A648-642775E59C04"), TypeIdentifier]
+    [Guid("033D718C-4517-46B0-A648-642775E59C04")]
     [ComImport]
     public interface IRobotProductSetDetail
     {
@@ -100,7 +104,7 @@ namespace ScheduleDataModel
         string ConfigCode { [DispId(0xcc), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
-    [TypeIdentifier, Guid("ACC0971C-6D2D-486A-BDB2-28A8DB74CF1F"), ComImport]
+    [Guid("ACC0971C-6D2D-486A-BDB2-28A8DB74CF1F"), ComImport]
     public interface IRobotProductSetDetailList
     {
         /// <summary>
@@ -115,7 +119,7 @@ namespace ScheduleDataModel
         int RobotProductSetCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xca)] get; }
     }
 
-    [TypeIdentifier, ComImport, Guid("5ABCFF99-474F-4D72-8AC3-C467C58E8BE2")]
+    [ComImport, Guid("5ABCFF99-474F-4D72-8AC3-C467C58E8BE2")]
     public interface IRobotProductSetList
     {
         /// <summary>
@@ -130,7 +134,7 @@ namespace ScheduleDataModel
         int RobotProductSetCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xca)] get; }
     }
 
-    [ComImport, Guid("5F743471-7AB7-4362-B136-2DE9E28A6424"), TypeIdentifier]
+    [ComImport, Guid("5F743471-7AB7-4362-B136-2DE9E28A6424")]
     public interface IScheduleData
     {
         /// <summary>
@@ -197,7 +201,7 @@ namespace ScheduleDataModel
         void AddSortScriptObject([In, MarshalAs(UnmanagedType.BStr)] string pProductionOrderNumber, [In, MarshalAs(UnmanagedType.BStr)] string pOperationCode, [In, MarshalAs(UnmanagedType.BStr)] string pOperationNo, [In, MarshalAs(UnmanagedType.BStr)] string pMachineCode, [In] int pOrginalListIndex, [In] double pSetupTime, [In] double pRemainingTime, [In] double pTardiness, [In] int pJobPriority, [In] double pRunTime, [In] int pRemainingUnScheduledOperationCount);
     }
 
-    [Guid("10339CAB-C171-484F-AAE2-E0A208833D9E"), TypeIdentifier, ComImport]
+    [Guid("10339CAB-C171-484F-AAE2-E0A208833D9E"), ComImport]
     public interface IScheduleOption
     {
         [DispId(0xcb)]
@@ -207,7 +211,7 @@ namespace ScheduleDataModel
         IScheduleOptionValueList ScheduleOptionValueList { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xcc)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [Guid("3608FAC9-A0A1-41B1-84FF-2B0D581DF449"), ComImport, TypeIdentifier]
+    [Guid("3608FAC9-A0A1-41B1-84FF-2B0D581DF449"), ComImport]
     public interface IScheduleOptionList
     {
         /// <summary>
@@ -234,7 +238,7 @@ namespace ScheduleDataModel
         bool NetVersiyonNoBuyukIkili([In] int verXMajor, [In] int verXMinor, [In] int verXRelease);
     }
 
-    [ComImport, Guid("262BDCFC-55E7-46CC-84D7-FA376AFFFDE5"), TypeIdentifier]
+    [ComImport, Guid("262BDCFC-55E7-46CC-84D7-FA376AFFFDE5")]
     public interface IScheduleOptionValue
     {
         [DispId(0xc9)]
@@ -244,7 +248,7 @@ namespace ScheduleDataModel
         string Value { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xcb)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0xcb), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
-    [TypeIdentifier, ComImport, Guid("94972DCE-8E00-4E0E-8083-71AB48E50630")]
+    [ComImport, Guid("94972DCE-8E00-4E0E-8083-71AB48E50630")]
     public interface IScheduleOptionValueList
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xc9)]
@@ -257,7 +261,7 @@ namespace ScheduleDataModel
         int ScheduleOptionValueCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xcb)] get; }
     }
 
-    [Guid("DDB4EEC1-B036-44BA-BD8E-A9349D198546"), ComImport, TypeIdentifier]
+    [Guid("DDB4EEC1-B036-44BA-BD8E-A9349D198546"), ComImport]
     public interface IScheduledMachineCodeList
     {
         /// <summary>
@@ -272,7 +276,7 @@ namespace ScheduleDataModel
         string GetScheduledMachineCode([In] int index);
     }
 
-    [Guid("B303FAEF-51A2-4C31-A4CB-040F854F08D5"), TypeIdentifier, ComImport]
+    [Guid("B303FAEF-51A2-4C31-A4CB-040F854F08D5"), ComImport]
     public interface ISetupTimeParams
     {
         /// <summary>
@@ -299,7 +303,7 @@ namespace ScheduleDataModel
     /// This is the only member the sort result exposes to the caller. Entries are matched back to
     /// the caller's data through this index alone.
     /// </summary>
-    [TypeIdentifier, Guid("8265386D-986C-4899-A82C-9098B909CD1D"), ComImport]
+    [Guid("8265386D-986C-4899-A82C-9098B909CD1D"), ComImport]
     public interface ISortScriptObject
     {
         [DispId(0xcc)]

@@ -9,7 +9,7 @@ namespace ScheduleDataModel
     /// The GUID must match the engine's interface ID, or casting the engine's object to this type
     /// fails.
     /// </summary>
-    [ComImport, Guid("4739C152-6ABF-4FC0-A070-DE5BDA65F9B0"), TypeIdentifier]
+    [ComImport, Guid("4739C152-6ABF-4FC0-A070-DE5BDA65F9B0")]
     public interface IProdResourceProductSet
     {
         /// <summary>

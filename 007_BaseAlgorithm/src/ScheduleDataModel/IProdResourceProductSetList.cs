@@ -5,7 +5,7 @@ namespace ScheduleDataModel
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("64FA1CBC-7328-4D17-B094-25ED78160C7E"), TypeIdentifier]
+    [ComImport, Guid("64FA1CBC-7328-4D17-B094-25ED78160C7E")]
     public interface IProdResourceProductSetList
     {
         [DispId(0xc9)]

@@ -8,7 +8,7 @@ namespace ScheduleDataModel
     /// <summary>
     /// SetPriorityNumber and SetNo are writable, but the pair list can only be read.
     /// </summary>
-    [ComImport, Guid("8AE49FF0-D45E-40FA-A37A-A97E58E07D58"), TypeIdentifier]
+    [ComImport, Guid("8AE49FF0-D45E-40FA-A37A-A97E58E07D58")]
     public interface IProdResourceSet
     {
         [DispId(0xc9)]

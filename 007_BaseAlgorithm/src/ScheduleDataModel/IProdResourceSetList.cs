@@ -5,7 +5,7 @@ namespace ScheduleDataModel
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("05C499D7-C9B4-4CB5-A202-00962D230948"), TypeIdentifier]
+    [ComImport, Guid("05C499D7-C9B4-4CB5-A202-00962D230948")]
     public interface IProdResourceSetList
     {
         [DispId(0xc9)]

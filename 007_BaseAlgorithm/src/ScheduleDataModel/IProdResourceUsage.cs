@@ -5,7 +5,7 @@ namespace ScheduleDataModel
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("2A36A4F9-7A45-434E-B522-29E53744FAE4"), TypeIdentifier]
+    [ComImport, Guid("2A36A4F9-7A45-434E-B522-29E53744FAE4")]
     public interface IProdResourceUsage
     {
         /// <summary>

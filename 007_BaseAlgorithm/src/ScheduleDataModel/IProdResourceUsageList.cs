@@ -5,7 +5,7 @@ namespace ScheduleDataModel
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("CDD2C3B7-4901-4922-9DEA-1CB2448C16E7"), TypeIdentifier]
+    [ComImport, Guid("CDD2C3B7-4901-4922-9DEA-1CB2448C16E7")]
     public interface IProdResourceUsageList
     {
         [DispId(0xc9)]

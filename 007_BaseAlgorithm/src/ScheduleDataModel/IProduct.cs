@@ -10,7 +10,7 @@ namespace ScheduleDataModel
     /// match the engine's interface, so members cannot be reordered, renumbered or inserted without
     /// breaking calls.
     /// </summary>
-    [ComImport, Guid("A3F69D4D-74DA-4009-AAC9-863F8D53B945"), TypeIdentifier]
+    [ComImport, Guid("A3F69D4D-74DA-4009-AAC9-863F8D53B945")]
     public interface IProduct
     {
         /// <summary>

@@ -5,7 +5,7 @@ namespace ScheduleDataModel
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("B4F804FE-014E-4602-8B84-311520C07122"), TypeIdentifier]
+    [ComImport, Guid("B4F804FE-014E-4602-8B84-311520C07122")]
     public interface IProductList
     {
         [DispId(0xc9)]

@@ -9,7 +9,7 @@ namespace ScheduleDataModel
     /// As with the other types here, member order and DispIds must match the engine's interface
     /// exactly.
     /// </summary>
-    [ComImport, Guid("1ED98C87-263B-4406-A9DE-E34905D36602"), TypeIdentifier]
+    [ComImport, Guid("1ED98C87-263B-4406-A9DE-E34905D36602")]
     public interface IProductionOrder
     {
         /// <summary>
@@ -55,5 +55,10 @@ namespace ScheduleDataModel
 
         [DispId(0xd4)]
         string ConfigCode { [MethodImpl(MethodImplOptions.InternalCall), DispId(0xd4)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0xd4)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        /// <summary>
+        /// Appended from the algorithm's use; its DispId is not known here.
+        /// </summary>
+        DateTime ExpectedStartDate { get; }
     }
 }
