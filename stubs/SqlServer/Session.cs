@@ -31,7 +31,7 @@ namespace SqlServerStandIn
         NpgsqlConnection _pg;
         TdsWriter _out;
         string _database = "master", _login = "";
-        int _tranCount, _requestedPacketSize = 4096;
+        int _tranCount;
         long _tranId, _rowCount;
         int _lastError;
         bool _noCount, _fmtOnly;
@@ -129,8 +129,7 @@ namespace SqlServerStandIn
 
         void Login(byte[] data)
         {
-            var r = new TdsReader(data);
-            _requestedPacketSize = BitConverter.ToInt32(data, 8);
+            int requestedPacketSize = BitConverter.ToInt32(data, 8);
             string Field(int at)
             {
                 int offset = BitConverter.ToUInt16(data, at), length = BitConverter.ToUInt16(data, at + 2);
@@ -152,7 +151,10 @@ namespace SqlServerStandIn
                     rd.Close();
                     // A database held as a schema of its own (DORLEVEL) sees its tables first.
                     if (ownSchema)
-                        Command("SELECT set_config('search_path', format('%I, public, tsql', lower($1)), false)", _database).ExecuteNonQuery();
+                    {
+                        using var path = Command("SELECT set_config('search_path', format('%I, public, tsql', lower($1)), false)", _database);
+                        path.ExecuteNonQuery();
+                    }
                 }
             }
             catch (Exception e)
@@ -163,7 +165,7 @@ namespace SqlServerStandIn
                 _wire.Write(Tds.Reply, _out.Finish());
                 return;
             }
-            int size = Math.Clamp(_requestedPacketSize == 0 ? 4096 : _requestedPacketSize, 512, 32767);
+            int size = Math.Clamp(requestedPacketSize == 0 ? 4096 : requestedPacketSize, 512, 32767);
             _out.EnvChange(1, _database, "master");
             _out.EnvChange(7, Tds.Collation, new byte[0]);
             _out.EnvChange(2, "us_english", "");
@@ -503,7 +505,7 @@ namespace SqlServerStandIn
                         result.Rows.Add(row);
                     }
                     result.Columns = Enumerable.Range(0, rd.FieldCount)
-                        .Select(i => Column(rd.GetFieldType(i), rd.GetDataTypeName(i), names?.ColumnName(rd.GetName(i)) ?? rd.GetName(i), result.Rows.Select(r => r[i]))).ToList();
+                        .Select(i => Column(rd.GetFieldType(i), rd.GetDataTypeName(i), names != null ? names.ColumnName(rd.GetName(i)) : Program.Spelling(rd.GetName(i)), result.Rows.Select(r => r[i]))).ToList();
                 }
                 while (rd.NextResult()) { }
             }
