@@ -852,7 +852,7 @@ namespace SqlServerStandIn
                         for (int i = 0; i < count; i++)
                         {
                             if (i > 0) sb.Append(", ");
-                            bool useDefault = row[i] == null && !keepNulls && defaults.TryGetValue(names[i].ToLowerInvariant(), out var d) && d.HasDefault;
+                            bool useDefault = row[i] is null or DBNull && !keepNulls && defaults.TryGetValue(names[i].ToLowerInvariant(), out var d) && d.HasDefault;
                             sb.Append(useDefault ? "DEFAULT" : Literals.Of(row[i]));
                         }
                         sb.Append(')');
