@@ -9,22 +9,22 @@ namespace Program.Tests
     public class SqlClientOnStandInTests
     {
         [Fact]
-        public void BulkCopy_WritesADataTableByColumnNames()
+        public void BulkCopy_WritesADataTableIntoAFixtureTableByColumnNames()
         {
-            SqlServerStandIn.Execute("IF OBJECT_ID('BULKSTOK') IS NOT NULL DROP TABLE BULKSTOK");
-            SqlServerStandIn.Execute("CREATE TABLE BULKSTOK(INCKEYNO INT IDENTITY(1,1) PRIMARY KEY, STOK_KODU VARCHAR(35) NOT NULL, AKTIF bit, FIYAT DECIMAL(18,4), TARIH DATETIME)");
+            SqlServerStandIn.Execute("DELETE FROM TBLKASA WHERE FISNO = @fisno", ("fisno", "BULK01"));
             var rows = new DataTable();
-            rows.Columns.Add("STOK_KODU", typeof(string));
-            rows.Columns.Add("AKTIF", typeof(bool));
-            rows.Columns.Add("FIYAT", typeof(decimal));
+            rows.Columns.Add("KSMAS_KOD", typeof(string));
+            rows.Columns.Add("FISNO", typeof(string));
             rows.Columns.Add("TARIH", typeof(DateTime));
-            rows.Rows.Add("ŞİŞE-01", true, 12.3456m, new DateTime(2024, 5, 6, 7, 8, 9));
-            rows.Rows.Add("KAPAK-02", false, 0.5m, DBNull.Value);
+            rows.Columns.Add("KOD", typeof(string));
+            rows.Columns.Add("TUTAR", typeof(decimal));
+            rows.Rows.Add("K01", "BULK01", new DateTime(2024, 5, 6, 7, 8, 9), "ŞİŞE-01", 12.3456m);
+            rows.Rows.Add("K01", "BULK01", DBNull.Value, "KAPAK-02", 0.5m);
 
             using (var conn = new SqlConnection(SqlServerStandIn.ConnectionString))
             {
                 conn.Open();
-                using (var bulk = new SqlBulkCopy(conn) { DestinationTableName = "dbo.BULKSTOK" })
+                using (var bulk = new SqlBulkCopy(conn) { DestinationTableName = "dbo.TBLKASA" })
                 {
                     foreach (DataColumn column in rows.Columns)
                         bulk.ColumnMappings.Add(column.ColumnName, column.ColumnName);
@@ -32,9 +32,9 @@ namespace Program.Tests
                 }
             }
 
-            Assert.Equal(2, SqlServerStandIn.Execute("SELECT COUNT(*) FROM BULKSTOK"));
-            Assert.Equal(12.3456m, SqlServerStandIn.Execute("SELECT FIYAT FROM BULKSTOK WHERE STOK_KODU = @code AND AKTIF = 1 AND TARIH = @date",
-                ("code", "ŞİŞE-01"), ("date", new DateTime(2024, 5, 6, 7, 8, 9))));
+            Assert.Equal(2, SqlServerStandIn.Execute("SELECT COUNT(*) FROM TBLKASA WHERE FISNO = @fisno", ("fisno", "BULK01")));
+            Assert.Equal(12.3456m, SqlServerStandIn.Execute("SELECT TUTAR FROM TBLKASA WHERE KOD = @code AND DOVIZTIPI = 0 AND TARIH = @date",
+                ("code", "şişe-01"), ("date", new DateTime(2024, 5, 6, 7, 8, 9))));
         }
 
         [Fact]
