@@ -266,8 +266,8 @@ namespace fenmeLia
                     if (VoucherType == 4 || VoucherType == 5)
                     {
                         NetOpenX50.TCekSenType pFicheType = NetOpenX50.TCekSenType.csMCEK;
-                        if (VoucherType == 4) { pFicheType = item.Type == "Credit" || item.Type == "Alacak" ? NetOpenX50.TCekSenType.csMCEK : NetOpenX50.TCekSenType.csBONO; }
-                        if (VoucherType == 5) { pFicheType = item.Type == "Credit" || item.Type == "Alacak" ? NetOpenX50.TCekSenType.csVCEK : NetOpenX50.TCekSenType.csVBONO; }
+                        if (VoucherType == 4) { pFicheType = item.Type == "Credit" || item.Type == "Alacak" ? NetOpenX50.TCekSenType.csMCEK : NetOpenX50.TCekSenType.csBCEK; }
+                        if (VoucherType == 5) { pFicheType = item.Type == "Credit" || item.Type == "Alacak" ? NetOpenX50.TCekSenType.csMSEN : NetOpenX50.TCekSenType.csBSEN; }
 
                         // TRY and YTL are both normalised to TL so they compare equal to the
                         // cheque currency fields.
@@ -428,7 +428,7 @@ namespace fenmeLia
                 // Posted rows are always Transferred and leave MissingField empty; other rows get
                 // a status from the collected codes, which also reports the missing field.
                 ethsisAccountSummaryData.Status = !string.IsNullOrEmpty(erpFicheNo)
-                    ? DataStatus.Transferred.GetDescription()
+                    ? DataStatus.Paired.GetDescription()
                     : GetSummaryStatusText(VoucherType, CommandFCari, ProcessCarha, ErpCheckBillNo, AccountingCode, CreditCardNumber, SafeDepositCard, ProjeKodu, Plasiyer, MuhRefcode, out MissingField, isNonTransferable, ethsisAccountSummaryData.OppositeCurrType, ethsisAccountSummaryData.OppositeCurrAmount);
                 ethsisAccountSummaryData.MissingField = MissingField;                
 

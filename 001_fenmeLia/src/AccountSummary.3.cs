@@ -43,15 +43,15 @@ namespace fenmeLia
             // This returns before any field is checked, so MissingField stays empty for
             // non-transferable lines.
             if(isNonTransferable)
-                return EnumHelper.GetDescription(DataStatus.InvalidVoucherType);
+                return EnumHelper.GetDescription(DataStatus.NonTransferable);
             TransactionVoucherType type = (TransactionVoucherType)voucherType;
-            if (type == TransactionVoucherType.Virement)
+            if (type == TransactionVoucherType.Transfer)
             {
                 hasStatus = !string.IsNullOrEmpty(erpBankCode);
                 if (string.IsNullOrEmpty(erpBankCode))
                     MissingField = "ErpBankCode";
             }
-            else if (type == TransactionVoucherType.Remittal)
+            else if (type == TransactionVoucherType.HavaleEft)
             {
                 // For a remittal, either a customer code or a bank code is enough. Missing fields
                 // are listed only when both are empty, giving "ErpCustomerCode,ErpBankCode".
@@ -64,13 +64,13 @@ namespace fenmeLia
                         MissingField += ",ErpBankCode";
                 } 
             }
-            else if (type == TransactionVoucherType.CheckPaycheck || type == TransactionVoucherType.ChecBdTransfer)
+            else if (type == TransactionVoucherType.Check || type == TransactionVoucherType.Bill)
             {
                 hasStatus = !string.IsNullOrEmpty(erpCheckBillNo);
                 if (string.IsNullOrEmpty(erpCheckBillNo))
                     MissingField = "ErpCheckBillNo";
             }
-            else if (type == TransactionVoucherType.Bank || type == TransactionVoucherType.PosPayment)
+            else if (type == TransactionVoucherType.Other || type == TransactionVoucherType.CreditCard)
             {
                 hasStatus = !string.IsNullOrEmpty(accountingCode);
                 if (string.IsNullOrEmpty(accountingCode))
@@ -86,7 +86,7 @@ namespace fenmeLia
             // Check and senet lines skip the project, plasiyer and muhasebe reference checks. For
             // other types, each of these codes is required only while its grid column is visible,
             // so hiding a column drops that requirement.
-            if (type != TransactionVoucherType.CheckPaycheck && type != TransactionVoucherType.ChecBdTransfer)
+            if (type != TransactionVoucherType.Check && type != TransactionVoucherType.Bill)
             {
                 if (colProjectCode.Visible && string.IsNullOrEmpty(projeKod))
                 {
@@ -110,14 +110,14 @@ namespace fenmeLia
 
             // Remittal and virement lines with a non-zero opposite currency type also need an
             // opposite currency amount. A zero type skips this check.
-            if ((type == TransactionVoucherType.Remittal || type == TransactionVoucherType.Virement)
+            if ((type == TransactionVoucherType.HavaleEft || type == TransactionVoucherType.Transfer)
                && oppositeCurrencyType != 0 && oppositeCurrencyAmount == null)
             {
                 hasStatus = false;
                 MissingField += ",OppositeCurrAmount";
             }
 
-            return hasStatus ? EnumHelper.GetDescription(DataStatus.Parsed) : EnumHelper.GetDescription(DataStatus.Unparsed);
+            return hasStatus ? EnumHelper.GetDescription(DataStatus.Registrable) : EnumHelper.GetDescription(DataStatus.MissingInformation);
         }
 
 
@@ -130,21 +130,21 @@ namespace fenmeLia
             foreach (var summary in accountSummaries)
             {
                 summary.HasVoucherTypeChanged = true;
-                summary.VoucherType = (int)TransactionVoucherType.Remittal;
+                summary.VoucherType = (int)TransactionVoucherType.HavaleEft;
                 summary.ErpBankCode = string.Empty;
                 summary.ErpCustomerCode = string.Empty;
                 // An existing receipt number is kept. BankDekontNo fills it only when it is empty.
                 summary.DekontNo = string.IsNullOrEmpty(summary.DekontNo) ? summary.BankDekontNo : summary.DekontNo;
                 summary.ErpCheckBillNo = string.Empty;
 
-                var erpCustomerCode = ProcessHelper.GetMatchedCustomerCodeByIbanOrAccountNo(summary.ReceiverIban, summary.ReceiverAccountNo, summary.Description, TransactionVoucherType.Remittal);
-                var erpBankCode = ProcessHelper.GetMatchedBankCodeByIbanOrAccountNo(summary.ReceiverIban, summary.ReceiverAccountNo, summary.Currency, summary.Description, TransactionVoucherType.Remittal, summary.NetHesCode, summary.NetBankCode);
+                var erpCustomerCode = ProcessHelper.GetMatchedCustomerCodeByIbanOrAccountNo(summary.ReceiverIban, summary.ReceiverAccountNo, summary.Description, TransactionVoucherType.HavaleEft);
+                var erpBankCode = ProcessHelper.GetMatchedBankCodeByIbanOrAccountNo(summary.ReceiverIban, summary.ReceiverAccountNo, summary.Currency, summary.Description, TransactionVoucherType.HavaleEft, summary.NetHesCode, summary.NetBankCode);
 
                 // Status here reflects only whether a code matched. The visible-column checks in
                 // GetSummaryStatusText are not applied.
                 if (string.IsNullOrEmpty(erpCustomerCode) && string.IsNullOrEmpty(erpBankCode))
                 {
-                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Unparsed));
+                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.MissingInformation));
                 }
                 else
                 {                                                   
@@ -156,7 +156,7 @@ namespace fenmeLia
                     }
                     summary.ErpCustomerCode = erpCustomerCode;
                     summary.ErpBankCode = erpBankCode;
-                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Parsed));
+                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Registrable));
                 }
                 
                 // The grid cells are written from the updated summary so the row shows the matched
@@ -180,24 +180,24 @@ namespace fenmeLia
             foreach (var summary in accountSummaries)
             {
                 summary.HasVoucherTypeChanged = true;
-                summary.VoucherType = (int)TransactionVoucherType.Virement;
+                summary.VoucherType = (int)TransactionVoucherType.Transfer;
                 summary.ErpCustomerCode = string.Empty;
                 summary.ErpBankCode = string.Empty;
                 summary.DekontNo = string.IsNullOrEmpty(summary.DekontNo) ? summary.BankDekontNo : summary.DekontNo;
                 summary.ErpCheckBillNo = string.Empty;
 
-                var erpBankCode = ProcessHelper.GetMatchedBankCodeByIbanOrAccountNo(summary.ReceiverIban, summary.ReceiverAccountNo, summary.Currency, summary.Description, TransactionVoucherType.Virement, summary.NetHesCode, summary.NetBankCode);
+                var erpBankCode = ProcessHelper.GetMatchedBankCodeByIbanOrAccountNo(summary.ReceiverIban, summary.ReceiverAccountNo, summary.Currency, summary.Description, TransactionVoucherType.Transfer, summary.NetHesCode, summary.NetBankCode);
 
                 // For a virement, only the bank code decides the status. The customer code stays
                 // empty.
                 if (string.IsNullOrEmpty(erpBankCode))
                 {
-                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Unparsed));
+                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.MissingInformation));
                 }
                 else
                 {
                     summary.ErpBankCode = erpBankCode;
-                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Parsed));
+                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Registrable));
                 }
                 
                 gridView.SetRowCellValue(indexNumbers[count], "VoucherType", summary.VoucherType);
@@ -218,7 +218,7 @@ namespace fenmeLia
             foreach (var summary in accountSummaries)
             {
                 summary.HasVoucherTypeChanged = true;
-                summary.VoucherType = (int)TransactionVoucherType.Bank;
+                summary.VoucherType = (int)TransactionVoucherType.Other;
                 summary.ErpBankCode = string.Empty;
                 summary.ErpCustomerCode = string.Empty;
                 summary.DekontNo = string.IsNullOrEmpty(summary.DekontNo) ? summary.BankDekontNo : summary.DekontNo;
@@ -230,7 +230,7 @@ namespace fenmeLia
                 gridView.SetRowCellValue(indexNumbers[count], "ErpCreditCardNo", string.Empty);
                 gridView.SetRowCellValue(indexNumbers[count], "ErpSafeDepositCode", string.Empty);
                 // Bank lines are marked Parsed straight away. No code lookup is made for them.
-                gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Parsed));
+                gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Registrable));
                 gridView.SetRowCellValue(indexNumbers[count], "DekontNo", summary.DekontNo);
                 gridView.SetRowCellValue(indexNumbers[count], "ErpCheckBillNo", summary.ErpCheckBillNo);
 
@@ -249,15 +249,15 @@ namespace fenmeLia
                 summary.VoucherType = (int)voucherType;
                 // csMCEK is used only when voucherType is neither check type.
                 var cekSenType = TCekSenType.csMCEK;
-                if (voucherType == TransactionVoucherType.CheckPaycheck)
+                if (voucherType == TransactionVoucherType.Check)
                 {
                     // Both "Credit" and "Alacak" count as the credit side. Any other Type value
                     // selects the other member.
-                    cekSenType = summary.Type == "Credit" || summary.Type == "Alacak" ? TCekSenType.csCEKAL : TCekSenType.csCEKOD;
+                    cekSenType = summary.Type == "Credit" || summary.Type == "Alacak" ? TCekSenType.csMCEK : TCekSenType.csBCEK;
                 }
-                else if (voucherType == TransactionVoucherType.ChecBdTransfer)
+                else if (voucherType == TransactionVoucherType.Bill)
                 {
-                    cekSenType = summary.Type == "Credit" || summary.Type == "Alacak" ? TCekSenType.csSENAL : TCekSenType.csSENOD;
+                    cekSenType = summary.Type == "Credit" || summary.Type == "Alacak" ? TCekSenType.csMSEN : TCekSenType.csBSEN;
                 }
 
                 var erpChecks = ProcessHelper.GetErpChecksByDescription(summary.Description, cekSenType);
@@ -333,11 +333,11 @@ namespace fenmeLia
                 // neither looks it up nor clears it.
                 if (string.IsNullOrEmpty(summary.ErpSafeDepositCode))
                 {
-                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Unparsed));
+                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.MissingInformation));
                 }
                 else
                 {
-                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Parsed));
+                    gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Registrable));
                 }
                 
                 gridView.SetRowCellValue(indexNumbers[count], "VoucherType", summary.VoucherType);

@@ -17,7 +17,7 @@ namespace fenmeLia
 {
     public partial class AccountSummary : LogoBaseForm
     {
-		private void ChangeSlipType(TransactionVoucherType voucherType = TransactionVoucherType.RemittalAndEftVoucher)
+		private void ChangeSlipType(TransactionVoucherType voucherType = TransactionVoucherType.HavaleEft)
 		{
 			var changeSlipTypeVM = ChangeSlipTypeForm.Show(voucherType);
 			if (changeSlipTypeVM.DialogResult == DialogResult.Yes)
@@ -41,7 +41,7 @@ namespace fenmeLia
 						continue;
 					// Rows that already have an ERP fiche number or are in Sent status are never
 					// changed.
-					if (!string.IsNullOrEmpty(gridView.GetRowCellValue(rowHandle, "ErpFicheNo").ToString()) || gridView.GetRowCellValue(rowHandle, "Status").ToString() == EnumHelper.GetDescription(DataStatus.Sent))
+					if (!string.IsNullOrEmpty(gridView.GetRowCellValue(rowHandle, "ErpFicheNo").ToString()) || gridView.GetRowCellValue(rowHandle, "Status").ToString() == EnumHelper.GetDescription(DataStatus.Paired))
 						continue;
 					dataSource.Add(activeAccountSummaryData);
 					affectedRowHandles.Add(rowHandle);
@@ -49,26 +49,26 @@ namespace fenmeLia
 
 				switch (changeSlipTypeVM.SlipType)
 				{
-					case TransactionVoucherType.RemittalAndEftVoucher:
+					case TransactionVoucherType.HavaleEft:
 						ChangeSlipTypeToRemittalOrEft(dataSource, affectedRowHandles);
 						break;
-					case TransactionVoucherType.VirementVoucher:
+					case TransactionVoucherType.Transfer:
 						ChangeSlipTypeToVirement(dataSource, affectedRowHandles);
 						break;
-					case TransactionVoucherType.BankVoucher:
+					case TransactionVoucherType.Other:
 						ChangeSlipTypeToBank(dataSource, affectedRowHandles);
 						break;
-					case TransactionVoucherType.CheckPromissorySenet:
-						ChangeSlipTypeToCheckBill(dataSource, affectedRowHandles, TransactionVoucherType.CheckPromissorySenet);
+					case TransactionVoucherType.Bill:
+						ChangeSlipTypeToCheckBill(dataSource, affectedRowHandles, TransactionVoucherType.Bill);
 						break;
-					case TransactionVoucherType.CustomerCHeckVoucher:
-						ChangeSlipTypeToCheckBill(dataSource, affectedRowHandles, TransactionVoucherType.CustomerCHeckVoucher);
+					case TransactionVoucherType.Check:
+						ChangeSlipTypeToCheckBill(dataSource, affectedRowHandles, TransactionVoucherType.Check);
 						break;
 					case TransactionVoucherType.CreditCard:
 						ChangeSlipTypeToCreditCard(dataSource, affectedRowHandles, TransactionVoucherType.CreditCard);
 						break;
-					case TransactionVoucherType.SafeDepositVoucher:
-						ChangeSlipTypeToSafeDeposit(dataSource, affectedRowHandles, TransactionVoucherType.SafeDepositVoucher);
+					case TransactionVoucherType.SafeDeposit:
+						ChangeSlipTypeToSafeDeposit(dataSource, affectedRowHandles, TransactionVoucherType.SafeDeposit);
 						break;
 				}
 
@@ -241,7 +241,7 @@ namespace fenmeLia
 		{
 			switch ((TransactionVoucherType)voucherType)
 			{
-				case TransactionVoucherType.RemittalAndEftVoucher:
+				case TransactionVoucherType.HavaleEft:
 					{
 						// For remittal/EFT, direction "A" maps to TRCODE 3 and any other value
 						// maps to 4.
@@ -250,11 +250,11 @@ namespace fenmeLia
 						else
 							return "AND TRCODE = 4";
 					}
-				case TransactionVoucherType.VirementVoucher:
+				case TransactionVoucherType.Transfer:
 					{
 						return "AND TRCODE = 2";
 					}
-				case TransactionVoucherType.BankVoucher:
+				case TransactionVoucherType.Other:
 					{
 						return "AND TRCODE = 1";
 					}
@@ -268,7 +268,7 @@ namespace fenmeLia
 			for (int i = 0; i < gridView.DataRowCount; i++)
 			{
 				// A null Status is skipped rather than throwing.
-				if (gridView.GetRowCellValue(i, "Status")?.ToString() == EnumHelper.GetDescription(DataStatus.Unbooked))
+				if (gridView.GetRowCellValue(i, "Status")?.ToString() == EnumHelper.GetDescription(DataStatus.Registrable))
 				{
 					gridView.SelectRow(i);
 				}
@@ -282,7 +282,7 @@ namespace fenmeLia
 			foreach (int selectedRowHandle in selectedRowHandles)
 			{
 				var status = gridView.GetRowCellValue(selectedRowHandle, "Status").ToString();
-				if (status == EnumHelper.GetDescription(DataStatus.Unbooked))
+				if (status == EnumHelper.GetDescription(DataStatus.Registrable))
 				{
 					hasAnyRegistrableDataSelected = true;
 					break;

@@ -34,7 +34,7 @@ namespace fenmeLia
             {
                 var item = (DorlevelAccountSummaryData)gridView.GetRow(index);
                 // Status is compared by its description text, not by the enum value.
-                if (item.Status == EnumHelper.GetDescription((DataStatus)DataStatus.Savable))
+                if (item.Status == EnumHelper.GetDescription((DataStatus)DataStatus.Registrable))
                 {
                     // Keeps the grid row handle so results can be written back after the rows are
                     // regrouped or filtered.
@@ -241,10 +241,10 @@ namespace fenmeLia
                                         // from being counted or completed.
                                         dialogVirmanNo = true;
                                         accountSummaryItem.IsNonTransferable = true;
-                                        accountSummaryItem.Status = EnumHelper.GetDescription((DataStatus)DataStatus.NotTransferable);
+                                        accountSummaryItem.Status = EnumHelper.GetDescription((DataStatus)DataStatus.NonTransferable);
 
                                         ProcessHelper.VoucherTypeTable.InsertTable(accountSummaryItem.UniqueId, accountSummaryItem.VoucherType,
-                                            (int)DataStatus.NotTransferable, false);
+                                            (int)DataStatus.NonTransferable, false);
                                         gridView.RefreshRow(accountSummaryItem.SelectedIndex);
                                     }
                                 }
@@ -307,7 +307,7 @@ namespace fenmeLia
         /// </summary>
         private void AfterSave(DorlevelAccountSummaryData accountSummaryItem, string genelAciklama)
         {
-            ProcessHelper.VoucherTypeTable.InsertTable(accountSummaryItem.UniqueId, accountSummaryItem.VoucherType, (int)DataStatus.TransferCompleted, false);
+            ProcessHelper.VoucherTypeTable.InsertTable(accountSummaryItem.UniqueId, accountSummaryItem.VoucherType, (int)DataStatus.Paired, false);
             accountSummaryItem.ErpFicheNo = ProcessHelper.GetFicheNoByUniqueId(accountSummaryItem.UniqueId, (TransactionVoucherType)accountSummaryItem.VoucherType, (TransactionVoucherType)accountSummaryItem.VoucherType, accountSummaryItem.DebitOrCredit);
 
             if (accountSummaryItem.VoucherType == 4 || accountSummaryItem.VoucherType == 5)
@@ -321,7 +321,7 @@ namespace fenmeLia
 
             gridView.SetRowCellValue(accountSummaryItem.SelectedIndex, "ErpFicheNo", accountSummaryItem.ErpFicheNo);
             gridView.SetRowCellValue(accountSummaryItem.SelectedIndex, "TransactionResult", "Aktarım Yapıldı");
-            gridView.SetRowCellValue(accountSummaryItem.SelectedIndex, "Status", EnumHelper.GetDescription((DataStatus)DataStatus.TransferCompleted));
+            gridView.SetRowCellValue(accountSummaryItem.SelectedIndex, "Status", EnumHelper.GetDescription((DataStatus)DataStatus.Paired));
             // The row's own GeneralExplanation wins. Next comes the group text passed in, then the
             // row's Description.
             if (!string.IsNullOrEmpty(accountSummaryItem.GeneralExplanation))

@@ -49,7 +49,7 @@ namespace fenmeLia
                     DorlevelAccountSummaryData selectedItem = (DorlevelAccountSummaryData)gridView.GetRow(i);
                     // Only Havale/EFT rows take a customer code. Other selected rows are left
                     // unchanged, and the confirmation message is shown either way.
-                    if (voucherType == (int)TransactionVoucherType.RemittalOrEftSlip)
+                    if (voucherType == (int)TransactionVoucherType.HavaleEft)
                     {
                         // A row carries either a customer code or a bank code, so setting the
                         // customer clears the bank code. The salesperson code is cleared as well
@@ -95,7 +95,7 @@ namespace fenmeLia
             // The lookup is opened for the focused row's NetHesCode. The chosen code is then
             // applied to every selected row of the matching voucher type.
             string selectedBankCode = ProcessHelper.GetErpBankCodeFromLookUp(selectedItem.NetHesCode, 1);
-            if (!string.IsNullOrEmpty(selectedBankCode)) { SetAllBankCode(selectedBankCode, TransactionVoucherType.RemittalOrEftSlip); }
+            if (!string.IsNullOrEmpty(selectedBankCode)) { SetAllBankCode(selectedBankCode, TransactionVoucherType.HavaleEft); }
         }
 
         private void setAllBankCodeForVirmanMenuItem_Click(object sender, EventArgs e)
@@ -104,7 +104,7 @@ namespace fenmeLia
             string selectedBankCode = ProcessHelper.GetErpBankCodeFromLookUp(selectedItem.NetHesCode, 2);
             if (!string.IsNullOrEmpty(selectedBankCode))
             {
-                SetAllBankCode(selectedBankCode, TransactionVoucherType.VirementSlip);
+                SetAllBankCode(selectedBankCode, TransactionVoucherType.Transfer);
             }
         }
 
@@ -146,24 +146,22 @@ namespace fenmeLia
                 // only writes a log entry, so the user sees no message.
                 EhoBanks selectedBank = (EhoBanks)Enum.Parse(typeof(EhoBanks), dorlevelAccountSummaryData.AccountBankCode);
 
-                if (selectedBank != EhoBanks.AKBANK &&
-                    selectedBank != EhoBanks.YAPIKREDI &&
-                    selectedBank != EhoBanks.BKM)
+                if (selectedBank != EhoBanks.Akbank &&
+                    selectedBank != EhoBanks.YapiKredi)
                 {
                     InfoMessage.Show("Seçtiğiniz banka pdf olarak dekont vermemektedir.");
                     return;
                 }
 
                 string documentNumber = string.Empty;
-                // YAPIKREDI and BKM are queried by the transaction UniqueId, while AKBANK is
+                // YapiKredi is queried by the transaction UniqueId, while Akbank is
                 // queried by its own receipt number.
                 switch (selectedBank)
                 {
-                    case EhoBanks.YAPIKREDI:
-                    case EhoBanks.BKM:
+                    case EhoBanks.YapiKredi:
                         documentNumber = dorlevelAccountSummaryData.UniqueId;
                         break;
-                    case EhoBanks.AKBANK:
+                    case EhoBanks.Akbank:
                         documentNumber = dorlevelAccountSummaryData.BankDekontNo;
                         break;
                     default:
@@ -254,42 +252,42 @@ namespace fenmeLia
 
         private void ChangeSlipTypeButton_Click(object sender, EventArgs e)
         {
-            ChangeSlipType(TransactionVoucherType.RemittalOrEftSlip);
+            ChangeSlipType(TransactionVoucherType.HavaleEft);
         }
 
         private void VirementSlipMenuItem_Click(object sender, EventArgs e)
         {
-            ChangeSlipType(TransactionVoucherType.VirementSlip);
+            ChangeSlipType(TransactionVoucherType.Transfer);
         }
 
         private void creditCardSlipSlipMenuItem_Click(object sender, EventArgs e)
         {
-            ChangeSlipType(TransactionVoucherType.CreditCardSlip);
+            ChangeSlipType(TransactionVoucherType.CreditCard);
         }
 
         private void RemittalOrEftSlipMenuItem_Click(object sender, EventArgs e)
         {
-            ChangeSlipType(TransactionVoucherType.RemittalOrEftSlip);
+            ChangeSlipType(TransactionVoucherType.HavaleEft);
         }
 
         private void BankSlipMenuItem_Click(object sender, EventArgs e)
         {
-            ChangeSlipType(TransactionVoucherType.BankSlip);
+            ChangeSlipType(TransactionVoucherType.Other);
         }
 
         private void CheckSlipMenuItem_Click(object sender, EventArgs e)
         {
-            ChangeSlipType(TransactionVoucherType.CheckSlip);
+            ChangeSlipType(TransactionVoucherType.Check);
         }
 
         private void BillSlipMenuItem_Click(object sender, EventArgs e)
         {
-            ChangeSlipType(TransactionVoucherType.BillSlip);
+            ChangeSlipType(TransactionVoucherType.Bill);
         }
 
         private void SafeDepositSlipMenuItem_Click(object sender, EventArgs e)
         {
-            ChangeSlipType(TransactionVoucherType.SafeDepositSlip);
+            ChangeSlipType(TransactionVoucherType.SafeDeposit);
         }
         #endregion
 
@@ -440,13 +438,13 @@ namespace fenmeLia
             string status = gridView.GetRowCellValue(e.RowHandle, "Status")?.ToString();
             // Rows with the UsedNot status are unselected every time one of their cells is drawn,
             // so they cannot stay selected.
-            if (status == EnumHelper.GetDescription(DataStatus.UsedNot))
+            if (status == EnumHelper.GetDescription(DataStatus.NonTransferable))
             {
                 gridView.UnselectRow(e.RowHandle);
                 e.Appearance.ForeColor = Color.Gray;
                 e.Appearance.Font = new Font(grdAccountSummary.Font, FontStyle.Italic);
             }
-            else if (status == EnumHelper.GetDescription(DataStatus.Missing))
+            else if (status == EnumHelper.GetDescription(DataStatus.MissingInformation))
             {
                 e.Appearance.ForeColor = Color.Red;
                 // MissingField holds comma-separated field names, for example
@@ -463,7 +461,7 @@ namespace fenmeLia
                     }
                 }
             }
-            else if (status == EnumHelper.GetDescription(DataStatus.Used))
+            else if (status == EnumHelper.GetDescription(DataStatus.Paired))
             {
                 e.Appearance.ForeColor = Color.Gray;
                 e.Appearance.Font = new Font(grdAccountSummary.Font, FontStyle.Italic);

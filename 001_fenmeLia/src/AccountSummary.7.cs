@@ -2,7 +2,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using welriDor.Common.Models;
 using welriDor.Common.Models.Enums;
-using welriDor.Common.Models.Dorlevel;
 using welriDor.Common.Services;
 using welriDor.Common.Utility;
 using fenmeLia.Models;
@@ -22,13 +21,10 @@ using System.Windows.Forms.VisualStyles;
 using NetOpenX50;
 using DevExpress.XtraEditors;
 using NAF.Common.Entities;
-using welriDor.Common.Entities.CoreEntity;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.DXErrorProvider;
-using welriDor.Common.Services.WebService;
 using Microsoft.Web.WebView2.Core;
-using welriDor.Common.Entities.PosEntities;
 
 namespace fenmeLia
 {
@@ -136,14 +132,14 @@ namespace fenmeLia
             string _currName = Constant.DorlevelCurrencyTypes.First(p => p.Key == _dorlevelSiraNo).Value;
             if (_currName == "TL" || _currName == "TRY")
             {
-                oppositeCurrencyResourceType = UserCurrencyResourceType.WelriDor;
+                oppositeCurrencyResourceType = UserCurrencyResourceType.ERP;
                 return 1;
             }
             else
             {
                 if (currencyGetOption == "MB")
                 {
-                    oppositeCurrencyResourceType = UserCurrencyResourceType.TCMB;
+                    oppositeCurrencyResourceType = UserCurrencyResourceType.MB;
                     if (_exchanges != null && _exchanges.Count > 0)
                     {
                         // Cached rates are matched by currency name and calendar day only, so the
@@ -166,13 +162,13 @@ namespace fenmeLia
                 }
                 else if (currencyGetOption == "ERP")
                 {
-                    oppositeCurrencyResourceType = UserCurrencyResourceType.WelriDor;
+                    oppositeCurrencyResourceType = UserCurrencyResourceType.ERP;
                     string strCurrencyValue = ProcessHelper.GetCurrencyValueFromERP(dovizTipi, _date, currencyErpType);
                     return Math.Round(Convert.ToDouble(strCurrencyValue), 4);
                 }
                 else
                 {
-                    oppositeCurrencyResourceType = UserCurrencyResourceType.TCMB;
+                    oppositeCurrencyResourceType = UserCurrencyResourceType.MB;
                     return 0;
                 }
             }
@@ -252,7 +248,7 @@ namespace fenmeLia
             var dorlevelAccountSummaryData = (DorlevelAccountSummaryData)gridView.GetFocusedRow();
 
             int voucherType = Convert.ToInt32(gridView.GetFocusedRowCellValue("VoucherType"));
-            if (!string.IsNullOrEmpty(gridView.GetFocusedRowCellValue("ErpFicheNo").ToString()) || voucherType == (int)TransactionVoucherType.Virman)
+            if (!string.IsNullOrEmpty(gridView.GetFocusedRowCellValue("ErpFicheNo").ToString()) || voucherType == (int)TransactionVoucherType.Transfer)
             {
                 return;
             }
@@ -263,7 +259,7 @@ namespace fenmeLia
             else
             {
                 // Delete is still allowed for these types above; only a new lookup is refused.
-                if (voucherType == (int)TransactionVoucherType.CashPayment || voucherType == (int)TransactionVoucherType.CashReceipts || voucherType == (int)TransactionVoucherType.CheckBillToBank || voucherType == (int)TransactionVoucherType.CheckBillDiscounting)
+                if (voucherType == (int)TransactionVoucherType.Other || voucherType == (int)TransactionVoucherType.CreditCard || voucherType == (int)TransactionVoucherType.Check || voucherType == (int)TransactionVoucherType.Bill)
                 {
                     return;
                 }
@@ -293,7 +289,7 @@ namespace fenmeLia
         private void GetProjectCodeRepoItemButtonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             int voucherType = Convert.ToInt32(gridView.GetFocusedRowCellValue("VoucherType"));
-            if (voucherType == (int)TransactionVoucherType.CheckBillToBank || voucherType == (int)TransactionVoucherType.CheckBillDiscounting)
+            if (voucherType == (int)TransactionVoucherType.Check || voucherType == (int)TransactionVoucherType.Bill)
             {
                 return;
             }
@@ -319,7 +315,7 @@ namespace fenmeLia
         private void GetMuhRefCodeRepoItemButtonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             int voucherType = Convert.ToInt32(gridView.GetFocusedRowCellValue("VoucherType"));
-            if (voucherType == (int)TransactionVoucherType.CheckBillToBank || voucherType == (int)TransactionVoucherType.CheckBillDiscounting)
+            if (voucherType == (int)TransactionVoucherType.Check || voucherType == (int)TransactionVoucherType.Bill)
             {
                 return;
             }
@@ -345,7 +341,7 @@ namespace fenmeLia
         private void GetPlasiyerCodeRepoItemButtonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             int voucherType = Convert.ToInt32(gridView.GetFocusedRowCellValue("VoucherType"));
-            if (voucherType == (int)TransactionVoucherType.CheckBillToBank || voucherType == (int)TransactionVoucherType.CheckBillDiscounting)
+            if (voucherType == (int)TransactionVoucherType.Check || voucherType == (int)TransactionVoucherType.Bill)
             {
                 return;
             }
@@ -369,7 +365,7 @@ namespace fenmeLia
         private void GetErpCheckBillNoRepoItemButtonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             var dorlevelAccountSummaryData = (DorlevelAccountSummaryData)gridView.GetRow(gridView.FocusedRowHandle);
-            if (dorlevelAccountSummaryData.VoucherType != (int)TransactionVoucherType.CheckBillToBank && dorlevelAccountSummaryData.VoucherType != (int)TransactionVoucherType.CheckBillDiscounting)
+            if (dorlevelAccountSummaryData.VoucherType != (int)TransactionVoucherType.Check && dorlevelAccountSummaryData.VoucherType != (int)TransactionVoucherType.Bill)
             {
                 return;
             }
@@ -381,7 +377,7 @@ namespace fenmeLia
                 gridView.SetFocusedRowCellValue("MuhRefCode", string.Empty);
                 // Clearing the selection also clears the codes derived from it and puts the row
                 // back to Waiting.
-                gridView.SetFocusedRowCellValue("Status", EnumHelper.GetDescription(DataStatus.Waiting));
+                gridView.SetFocusedRowCellValue("Status", EnumHelper.GetDescription(DataStatus.MissingInformation));
             }
             else
             {
@@ -451,13 +447,13 @@ namespace fenmeLia
             int voucherType = Convert.ToInt32(gridView.GetFocusedRowCellValue("VoucherType"));
             // Reviewing and changing the fiche need an ERP fiche number, and are never offered on
             // Virman rows.
-            var erpDurum = !string.IsNullOrEmpty(gridView.GetFocusedRowCellValue("ErpFicheNo").ToString()) && voucherType != (int)TransactionVoucherType.Virman;
+            var erpDurum = !string.IsNullOrEmpty(gridView.GetFocusedRowCellValue("ErpFicheNo").ToString()) && voucherType != (int)TransactionVoucherType.Transfer;
             var dorlevelAccountSummaryData = (DorlevelAccountSummaryData)gridView.GetFocusedRow();
             // Enum.Parse throws if AccountBankCode is not an EhoBanks name or numeric value.
             var accountBank = (EhoBanks)Enum.Parse(typeof(EhoBanks), dorlevelAccountSummaryData.AccountBankCode);
             ficInceleToolStripMenuItem.Enabled = erpDurum;
             fisDegistirToolStripMenuItem.Enabled = erpDurum;
-            viewDekontPdfMenuItem.Visible = accountBank == EhoBanks.ZiraatBankasi || accountBank == EhoBanks.HalkBankasi || accountBank == EhoBanks.YapiKrediBankasi;
+            viewDekontPdfMenuItem.Visible = accountBank == EhoBanks.Ziraat || accountBank == EhoBanks.Halkbank || accountBank == EhoBanks.YapiKredi;
             // The receipt PDF is offered only for zero or one selected rows.
             viewDekontPdfMenuItem.Enabled = gridView.SelectedRowsCount < 2;
             // The bulk-assign items start disabled. They are enabled when any selected
@@ -520,7 +516,7 @@ namespace fenmeLia
         private void GetErpAccountingCodeRepoItemButtonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             int voucherType = Convert.ToInt32(gridView.GetFocusedRowCellValue("VoucherType"));
-            if (voucherType != Convert.ToInt32(TransactionVoucherType.CashPayment) && voucherType != Convert.ToInt32(TransactionVoucherType.CashReceipts))
+            if (voucherType != Convert.ToInt32(TransactionVoucherType.Other) && voucherType != Convert.ToInt32(TransactionVoucherType.CreditCard))
             {
                 return;
             }

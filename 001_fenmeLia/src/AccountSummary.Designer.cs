@@ -64,7 +64,7 @@ namespace fenmeLia
         private void GridView_ShowingEditor(object sender, CancelEventArgs e)
         {
             int voucherType = Convert.ToInt32(gridView.GetFocusedRowCellValue("VoucherType"));
-            if (gridView.GetFocusedRowCellValue("Status")?.ToString() == Common.Utility.EnumHelper.GetDescription(Common.Models.Enums.DataStatus.Saved) || gridView.GetFocusedRowCellValue("Status")?.ToString() == Common.Utility.EnumHelper.GetDescription(Common.Models.Enums.DataStatus.NonTransferable))
+            if (gridView.GetFocusedRowCellValue("Status")?.ToString() == Common.Utility.EnumHelper.GetDescription(Common.Models.Enums.DataStatus.Paired) || gridView.GetFocusedRowCellValue("Status")?.ToString() == Common.Utility.EnumHelper.GetDescription(Common.Models.Enums.DataStatus.NonTransferable))
                 e.Cancel = true;
 
             if (gridView.FocusedColumn.FieldName == "DekontNo" && voucherType != (short)Common.Models.Enums.VoucherTypes.ApprovedEmployeeExpenses && voucherType != (short)Common.Models.Enums.VoucherTypes.CompanyExpenses && voucherType != (short)Common.Models.Enums.VoucherTypes.EmployeeExpensesSource && voucherType != (short)Common.Models.Enums.VoucherTypes.CompanyCreditCardPaymentIn)
@@ -167,7 +167,7 @@ namespace fenmeLia
                          currentRow.OppositeCurrAmount
                      );
                     currentRow.MissingField = missingField;
-                    Process.ProcessHelper.VoucherTypeTable.InsertTable(currentRow.UniqueId, currentRow.VoucherType, (short)Common.Models.Enums.DataStatus.Unsaved, false);
+                    Process.ProcessHelper.VoucherTypeTable.InsertTable(currentRow.UniqueId, currentRow.VoucherType, (short)Common.Models.Enums.DataStatus.Registrable, false);
                     gridView.RefreshRow(selectedRow);
                     updated++;
                 }

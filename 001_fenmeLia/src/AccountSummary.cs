@@ -8,10 +8,7 @@ using DevExpress.XtraPrinting;
 using welriDor.Common;
 using welriDor.Common.ExternalTables;
 using welriDor.Common.Models;
-using fenmeLia.Extensions;
 using fenmeLia.Process;
-using fenmeLia.Process.Api;
-using fenmeLia.Processes;
 using NAF.Plugin.UI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -25,10 +22,7 @@ using System.Net.Http;
 using System.Windows.Forms;
 using System.Web;
 using DevExpress.XtraGrid.Views.Layout;
-using welriDor.Common.Enums;
-using welriDor.Common.HelperClasses;
 using DevExpress.XtraSplashScreen;
-using welriDor.Common.HelperClasses.ErpFicheHelperClasses;
 
 namespace fenmeLia
 {
@@ -130,7 +124,8 @@ namespace fenmeLia
         System.Windows.Forms.CheckBox chcShowBalanceColumn;
         GridColumn colStringBalance;
         bool dialogVirmanNo = false;
-        System.ComponentModel.IContainer components = null;
+        bool IsHeaderClicked;
+        int count;
 
         #region Constructor and Init
 

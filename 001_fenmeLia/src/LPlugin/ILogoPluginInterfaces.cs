@@ -38,7 +38,7 @@ string request);
 	{
 		[System.Runtime.InteropServices.DispId(201)]
 		void SetHost([In, MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-LogoPluginHost host);
+ILogoPluginHost host);
 
 		/// <summary>
 		/// Strings cross as BSTRs, and the interop marshaller allocates and frees them, so they

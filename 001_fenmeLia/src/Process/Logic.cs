@@ -17,7 +17,7 @@ namespace fenmeLia.Process
 
         internal void OpenAccountSummary(string prms, string bankName, string accountList = "", Dashboard _dashboard = null)
         {
-            ProcessHelper.Log.Write("Method çağrıldı.", LogStatus.Information, nameof(OpenAccountSummary));
+            ProcessHelper.Log.Write("Method çağrıldı.", LogStatus.Info, nameof(OpenAccountSummary));
 
             List<AccountInformation> accountInformationList = null;
 

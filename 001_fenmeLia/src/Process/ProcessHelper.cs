@@ -55,7 +55,7 @@ namespace fenmeLia.Process
         /// </summary>
         public static bool ControlIban(string iban, string currency)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             bool result = false;
             // First throws when the currency is not in DorlevelCurrencyTypes. Here that happens
             // outside any try, so the caller gets the exception.
@@ -92,7 +92,7 @@ namespace fenmeLia.Process
         /// </summary>
         public static bool ControlAccountNo(string accountNo, string currency)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             bool result = false;
             short erpCurrency = Constant.DorlevelCurrencyTypes.First(c => c.Value == currency).Key;
             string query = "SELECT TOP 1 BANKAHESNO, DOVIZTIPI FROM TBLBNKHESSABIT ";
@@ -121,7 +121,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
 
             return result;
@@ -141,9 +141,9 @@ namespace fenmeLia.Process
                 string netBankCodeWhereStatement = string.Empty;
                 // HVL only accepts an account at a different bank code than the statement's, and
                 // EFT only one at the same bank code. Other types ignore netBankCode.
-                if (voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.HVL && !string.IsNullOrEmpty(netBankCode))
+                if (voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.HavaleEft && !string.IsNullOrEmpty(netBankCode))
                     netBankCodeWhereStatement = " AND NETBANKAKODU <> @netBankCode";
-                else if (voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.EFT && !string.IsNullOrEmpty(netBankCode))
+                else if (voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.Transfer && !string.IsNullOrEmpty(netBankCode))
                     netBankCodeWhereStatement = " AND NETBANKAKODU = @netBankCode";
 
                 string query = "SELECT TOP 1 dbo.TRK(NETHESKODU) AS NETHESKODU FROM TBLBNKHESSABIT ";
@@ -181,7 +181,7 @@ namespace fenmeLia.Process
                             command.Parameters.AddWithValue("erpCurrency", erpCurrency);
                             // netBankCode is bound only when the extra clause was appended, so the
                             // query never references an unbound name.
-                            if ((voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.HVL || voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.EFT) && !string.IsNullOrEmpty(netBankCodeWhereStatement))
+                            if ((voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.HavaleEft || voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.Transfer) && !string.IsNullOrEmpty(netBankCodeWhereStatement))
                                 command.Parameters.AddWithValue("netBankCode", netBankCode);
 
                             SqlDataReader dr = command.ExecuteReader();
@@ -194,10 +194,10 @@ namespace fenmeLia.Process
                 }
                 catch (Exception ex)
                 {
-                    Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                    Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
                 }
             }
-            if (string.IsNullOrEmpty(netHesKodu) && (voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.HVL || voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.EFT))
+            if (string.IsNullOrEmpty(netHesKodu) && (voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.HavaleEft || voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.Transfer))
             {
                 netHesKodu = GetErpBankCodeFromErpByDescription(description, voucherType, openNetHesCode);
             }
@@ -263,7 +263,7 @@ namespace fenmeLia.Process
                 }
                 catch (Exception ex)
                 {
-                    Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                    Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
                 }
             }
 
@@ -272,7 +272,7 @@ namespace fenmeLia.Process
 
         public static string GetPlasiyerCodeFromCurrentAccount(string erpCustomerCode)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             // The Kernel is created from this fixed CLSID outside the try, so a creation failure
             // reaches the caller.
             Kernel kernel = (Kernel)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("65EB3876-89FF-459F-BF24-02E8DD7F2DB2")));
@@ -299,7 +299,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
                 return string.Empty;
             }
             finally
@@ -368,7 +368,7 @@ namespace fenmeLia.Process
                 }
                 catch (Exception ex)
                 {
-                    Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                    Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
                 }
             }
 
@@ -416,10 +416,10 @@ namespace fenmeLia.Process
                 }
                 catch (Exception ex)
                 {
-                    Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                    Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
                 }
             }
-            if (string.IsNullOrEmpty(cariCode) && voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.HVL)
+            if (string.IsNullOrEmpty(cariCode) && voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.HavaleEft)
             {
                 cariCode = GetErpCustomerCodeFromErpByDescription(description);
             }
@@ -504,7 +504,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             return result;
         }
@@ -520,7 +520,7 @@ namespace fenmeLia.Process
         /// </summary>
         public static string GetApproximateData(string dateRange)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             ApproximateData data = new ApproximateData();
             string dataJson = string.Empty;
             DateTime dateNow = DateTime.Now;
@@ -589,14 +589,14 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             Log.Write("Response\n" +
                         "{\n" +
                         "  \"Borc\": \"" + data.Debt + "\",\n" +
                         "  \"Alacak\": \"" + data.CreditBalance + "\",\n" +
                         "  \"Banka\": \"" + data.BankTitle + "\"\n" +
-                        "}", welriDor.Common.Models.Enums.LogStatus.LOG);
+                        "}", welriDor.Common.Models.Enums.LogStatus.Info);
             return dataJson;
         }
 
@@ -693,7 +693,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             return ack;
         }
@@ -744,7 +744,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
 
             return dekoTraList;
@@ -755,7 +755,7 @@ namespace fenmeLia.Process
         /// </summary>
         public static BankLogTraDetail GetBankaLogTra(string fisNo)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             var logTra = new BankLogTraDetail();
             try
             {
@@ -789,7 +789,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             return logTra;
         }
@@ -852,7 +852,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             return checkBills;
         }
@@ -881,14 +881,14 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             return dovizTipi;
         }
 
         internal static void UpdateCustomerCard(DorlevelAccountSummaryData accountSummaryItem)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             Kernel kernel = (Kernel)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("65EB3876-89FF-459F-BF24-02E8DD7F2DB2")));
             Sirket dorlevelCompany = null;
             NetRS netRs = null;
@@ -940,7 +940,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             finally
             {
@@ -953,7 +953,7 @@ namespace fenmeLia.Process
 
         internal static void UpdateBankCard(DorlevelAccountSummaryData accountSummaryItem)
         {
-            Log.Write("Method çağrıldı", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı", welriDor.Common.Models.Enums.LogStatus.Info);
             Kernel kernel = (Kernel)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("65EB3876-89FF-459F-BF24-02E8DD7F2DB2")));
             Sirket dorlevelCompany = null;
             NetRS netRs = null;
@@ -1003,7 +1003,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             finally
             {
@@ -1022,7 +1022,7 @@ namespace fenmeLia.Process
         internal static string BankaBorcAlacakFisiOlustur(List<DorlevelAccountSummaryData> accountSummaryItems)
         {
             string message = string.Empty;
-            Log.Write("Method çağrıldı", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı", welriDor.Common.Models.Enums.LogStatus.Info);
             Kernel kernel = (Kernel)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("65EB3876-89FF-459F-BF24-02E8DD7F2DB2")));
             Sirket dorlevelCompany = null;
             Dekont dorlevelDekont = null;
@@ -1185,7 +1185,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
                 message = ex.Message;
             }
             finally
@@ -1205,7 +1205,7 @@ namespace fenmeLia.Process
         public static string HavaleEftVirmanFisiOlustur(DorlevelAccountSummaryData accountSummaryItem)
         {
             string message = string.Empty;
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
 
             Kernel kernel = (Kernel)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("65EB3876-89FF-459F-BF24-02E8DD7F2DB2")));
             Sirket dorlevelCompany = null;
@@ -1306,7 +1306,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
                 message = ex.Message;
             }
             finally
@@ -1347,7 +1347,7 @@ namespace fenmeLia.Process
         internal static string CekSenetFisiOlustur(DorlevelAccountSummaryData accountSummaryItem)
         {
             string message = string.Empty;
-            Log.Write("Method çağrıldı", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı", welriDor.Common.Models.Enums.LogStatus.Info);
 
             // Checked before any COM object is created. A currency mismatch returns the message
             // and posts nothing.
@@ -1461,7 +1461,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
                 message = ex.Message;
             }
             finally
@@ -1482,7 +1482,7 @@ namespace fenmeLia.Process
         internal static string KasaFisiOlustur(DorlevelAccountSummaryData accountSummaryItem)
         {
             string message = string.Empty;
-            Log.Write("Method çağrıldı", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı", welriDor.Common.Models.Enums.LogStatus.Info);
             Kernel kernel = (Kernel)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("65EB3876-89FF-459F-BF24-02E8DD7F2DB2")));
             Sirket dorlevelCompany = null;
             NetOpenX50.Kasa dorlevelKasa = null;
@@ -1542,7 +1542,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
                 message = ex.Message;
             }
             finally
@@ -1845,7 +1845,7 @@ namespace fenmeLia.Process
 
         internal static bool IsOpenProjectApp()
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             // A feature counts as on only when the flag is exactly "E".
             string query = "SELECT TOP 1 YEDEK11 FROM TBLPARAM WHERE SUBE_KODU=-1 OR SUBE_KODU=" + AppSettings.FirmInfo.Branch.ToString();
             string projeAcik = string.Empty;
@@ -1867,7 +1867,7 @@ namespace fenmeLia.Process
 
         internal static bool IsOpenMuhRefApp()
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             string query = "SELECT TOP 1 MUH.REF FROM TBLMUHAPRM AS MUH INNER JOIN TBLSUBELER AS SUBE ON MUH.ISLETME_KODU = SUBE.ISLETME_KODU WHERE SUBE.SUBE_KODU=-1 OR SUBE.SUBE_KODU=" + AppSettings.FirmInfo.Branch.ToString();
             string muhRefAcik = string.Empty;
             using (SqlConnection conn = new(AppSettings.DbInfo.Connection))
@@ -1888,7 +1888,7 @@ namespace fenmeLia.Process
 
         internal static bool IsOpenPlasiyerApp()
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             string query = "SELECT TOP 1 PLASIYER_VAR FROM TBLPARAM WHERE SUBE_KODU=-1 OR SUBE_KODU=" + AppSettings.FirmInfo.Branch.ToString();
             string plasiyerAcik = string.Empty;
             using (SqlConnection conn = new(AppSettings.DbInfo.Connection))
@@ -1913,7 +1913,7 @@ namespace fenmeLia.Process
         /// </summary>
         internal static int GetDorlevelCurrencyNumber(int currency)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             string query = "SELECT TOP 1 SIRA FROM DORLEVEL..KUR WHERE NETSISSIRA=" + currency.ToString();
             int dorlevelCurrency = 0;
             using (SqlConnection conn = new(AppSettings.DbInfo.Connection))
@@ -1934,7 +1934,7 @@ namespace fenmeLia.Process
 
         internal static string GetDorlevelCurrencyName(int currency)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             string query = "SELECT TOP 1 ISIM FROM DORLEVEL..KUR WHERE SIRA=" + currency.ToString();
             string dorlevelCurrencyName = "";
             using (SqlConnection conn = new(AppSettings.DbInfo.Connection))
@@ -1959,7 +1959,7 @@ namespace fenmeLia.Process
         /// </summary>
         internal static int GetCurrencyNumberFromDorlevelNumber(int currency)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             string query = "SELECT TOP 1 NETSISSIRA FROM DORLEVEL..KUR WHERE SIRA=" + currency.ToString();
             int dorlevelCurrency = 0;
             using (SqlConnection conn = new(AppSettings.DbInfo.Connection))
@@ -1980,7 +1980,7 @@ namespace fenmeLia.Process
 
         public static BnkHesSabitDetail GetBnkHesSabitDetailFromBankCode(string erpBankCode)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             var bnkHesSabit = new BnkHesSabitDetail();
             try
             {
@@ -2006,14 +2006,14 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             return bnkHesSabit;
         }
 
         public static int GetCreditCardDovizTipi(string cardNo)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             // 0 is also returned when nothing matches or the query fails, the same value a
             // local-currency card gives.
             int isCreditOrDebit = 0;
@@ -2041,7 +2041,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
 
             return isCreditOrDebit;
@@ -2049,7 +2049,7 @@ namespace fenmeLia.Process
 
         internal static CariSabitDetail GetCariSabitDetailByCariCode(string erpCariCode)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             var cariSabit = new CariSabitDetail();
             try
             {
@@ -2073,7 +2073,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             return cariSabit;
         }
@@ -2181,7 +2181,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             return desc;
         }
@@ -2192,7 +2192,7 @@ namespace fenmeLia.Process
         /// </summary>
         public static KasaFisModel GetSavedSafeDepositColumnsById(string uniqueId)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             var model = new KasaFisModel();
             try
             {
@@ -2221,7 +2221,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             return model;
         }
@@ -2232,7 +2232,7 @@ namespace fenmeLia.Process
         /// </summary>
         internal static string GenerateFisNoForSafeDeposit(bool isDebit)
         {
-            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.LOG);
+            Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             string ioCondition = isDebit ? "'G'" : "'C'";
             // Casting to INT orders the numbers as numbers. Text order would put "99" after "100".
             string query = "SELECT TOP 1 FISNO FROM TBLKASA WHERE ISNUMERIC(FISNO)=1 AND TIP = 'B' AND IO = " + ioCondition + " ORDER BY CAST(FISNO AS INT) DESC";
@@ -2256,7 +2256,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
 
             }
             // Non-numeric or empty text fails the parse, and numbering then restarts at "1".
@@ -2284,7 +2284,7 @@ namespace fenmeLia.Process
                 if (BnkHesSabits != null && BnkHesSabits.Count > 0)
                 {
                     List<BnkHesSabitDetail> matchedBnkHesSabitList = new List<BnkHesSabitDetail>();
-                    if (voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.HVL)
+                    if (voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.HavaleEft)
                     {
                         // HVL looks only at accounts whose TCMB bank code differs from the
                         // statement account's. IBANs are compared against the description with
@@ -2293,7 +2293,7 @@ namespace fenmeLia.Process
                             .Where(w => (!string.IsNullOrWhiteSpace(w.IbanNo) && description.Replace(" ", "").Contains(w.IbanNo)) ||
                             (!string.IsNullOrWhiteSpace(w.BankaHesNo) && CommonHelper.ToEng(description).ToLower().Contains(CommonHelper.ToEng(w.BankaHesNo).ToLower()))).ToList();
                     }
-                    else if (voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.EFT)
+                    else if (voucherType == welriDor.Common.Models.Enums.TransactionVoucherType.Transfer)
                     {
                         // EFT looks only at accounts of the statement account's own TCMB bank. The
                         // statement account itself is left out of the IBAN test.
@@ -2343,7 +2343,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
         }
 
@@ -2411,7 +2411,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
         }
 
@@ -2481,7 +2481,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
         }
 
@@ -2550,7 +2550,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             return checkTransferModelList;
         }//DorlevelGetTransferList
@@ -2663,7 +2663,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
 
             return result;
@@ -2696,7 +2696,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
             return erpBankCode;
         }
@@ -2728,7 +2728,7 @@ namespace fenmeLia.Process
             }
             catch (Exception ex)
             {
-                Log.Write($"Exception: {ex.Message}", welriDor.Common.Models.Enums.LogStatus.ERROR);
+                Log.Write($"Exception: {ex.Message}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
 
             return result;
@@ -2845,7 +2845,7 @@ namespace fenmeLia.Process
                                                    w.BankAccountCode == "0");
 
                 // Eğer alacak durumunda POS kuralı bulunmuşsa kuralı o havuzdan çıkardık.
-                if (accountSummaryData.DebitOrCredit == "A" && selectedRule != null && selectedRule.TransactionVoucherType == (int)welriDor.Common.Models.Enums.TransactionVoucherType.RCP_FROM_POS)
+                if (accountSummaryData.DebitOrCredit == "A" && selectedRule != null && selectedRule.TransactionVoucherType == (int)welriDor.Common.Models.Enums.TransactionVoucherType.CreditCard)
                 {
                     selectedRule = null;
                 }

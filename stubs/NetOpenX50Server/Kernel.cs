@@ -1,0 +1,99 @@
+// Stand-in for the ERP COM server's Kernel (NetOpenX50.Kernel): opens a company on the SQL Server
+// the ERP uses (here the SQL Server stand-in) and hands out its objects.
+using System;
+using System.Data.SqlClient;
+using NetOpenX50;
+
+namespace NetOpenX50Server
+{
+    public class Kernel : NetOpenX50.Kernel
+    {
+        public string HashCode { get; set; }
+
+        /// <summary>
+        /// The SQL Server the ERP's companies live on: NETOPENX50_SERVER, else the SQL Server
+        /// stand-in at 127.0.0.1 on SQLSTANDIN_PORT (14333).
+        /// </summary>
+        public static string Server =>
+            Environment.GetEnvironmentVariable("NETOPENX50_SERVER")
+            ?? "127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14333");
+
+        public void FreeDorlevelLibrary()
+        {
+            HashCode = null;
+        }
+
+        /// <summary>
+        /// Opens company DbAdi as user KulAdi in branch SubeKodu. Like the server, it refuses
+        /// without the desktop's key (HashCode) and without a password or token, and with
+        /// Baglan it connects at once, so a wrong database fails here.
+        /// </summary>
+        public NetOpenX50.Sirket yeniSirketWithToken(TVTTipi VTTipi, string DbAdi, string DbKulAdi, string DbSifre, string KulAdi, string Sifre, string Token, int SubeKodu, bool Baglan)
+        {
+            if (string.IsNullOrEmpty(HashCode))
+                throw new InvalidOperationException("HashCode is not set.");
+            if (VTTipi != TVTTipi.vtMSSQL)
+                throw new NotSupportedException($"Database type {VTTipi} is not served here.");
+            if (string.IsNullOrEmpty(Sifre) && string.IsNullOrEmpty(Token))
+                throw new UnauthorizedAccessException($"No password or token for user {KulAdi}.");
+            var company = new Sirket(new SqlConnectionStringBuilder
+            {
+                DataSource = Server,
+                InitialCatalog = DbAdi,
+                UserID = DbKulAdi,
+                Password = DbSifre
+            }.ConnectionString, KulAdi, SubeKodu);
+            if (Baglan)
+                company.Connect();
+            return company;
+        }
+
+        public NetOpenX50.NetRS yeniNetRS(NetOpenX50.Sirket Sirket)
+        {
+            return new NetRS((Sirket)Sirket);
+        }
+
+        public Dekomas yeniDekomas(NetOpenX50.Sirket Sirket)
+        {
+            throw new NotSupportedException("Dekomas is not served by this stand-in yet.");
+        }
+
+        public BankaHavaleEftVirman yeniBankaHavaleEftVirman(NetOpenX50.Sirket Sirket, TBankaHavaleEftTip Tip, int BorcAlacak, string NetHesKodu)
+        {
+            throw new NotSupportedException("BankaHavaleEftVirman is not served by this stand-in yet.");
+        }
+
+        public DekCekSen yeniCSDekont(NetOpenX50.Sirket Sirket, TDekCSTip Tip)
+        {
+            throw new NotSupportedException("DekCekSen is not served by this stand-in yet.");
+        }
+
+        public Kasa yeniKasa(NetOpenX50.Sirket Sirket)
+        {
+            throw new NotSupportedException("Kasa is not served by this stand-in yet.");
+        }
+    }
+
+    /// <summary>
+    /// An open company: its database connection string, user and branch.
+    /// </summary>
+    public class Sirket : NetOpenX50.Sirket
+    {
+        public Sirket(string connectionString, string user, int branch)
+        {
+            ConnectionString = connectionString;
+            User = user;
+            Branch = branch;
+        }
+
+        public string ConnectionString { get; }
+        public string User { get; }
+        public int Branch { get; }
+
+        internal void Connect()
+        {
+            using (var connection = new SqlConnection(ConnectionString))
+                connection.Open();
+        }
+    }
+}
