@@ -738,3 +738,13 @@ INSERT INTO tblconfigurungrup (grup_kodu) VALUES ('MASALAR');
 INSERT INTO tblconfigurungrupmamulbaglanti (urungrubu_id, stokkodu) VALUES (1, 'MAM-001');
 INSERT INTO tblconfigalternatifgrup (grup_kodu) VALUES ('VIDALAR');
 INSERT INTO tblconfigbaglanti (altgrup_id, stokkodu) VALUES (1, 'HAM-002');
+
+------------------------------------------------------------------------------------------------
+-- [fenmelia-start] 001 fenmeLia: a statement line of the cloud stand-in's data
+-- (stubs/FintechCloud/data/transactions.json, FNL-0002) that is already in the ERP: its bank
+-- movement carries the line's id in YEDEK15 and its transfer document names the customer.
+------------------------------------------------------------------------------------------------
+INSERT INTO tblbnkhestra (entegrefkey, netheskodu, tarih, ba, tutar, doviztipi, belgeno, aciklama, harturu, yedek15) VALUES
+    ('ER0000000101', 'MRM.TL.01', '2025-01-03', 'B', 1500, 0, 'HVL000000000101', 'ORNEK TEKSTIL HAVALE', 1, 'FNL-0002');
+INSERT INTO tblbnklogtra (referansno, entegrefkey, islemtipi, ba, karsiheskod, plasiyerkodu, muhrefkod, projekodu, tutar, doviztipi, dekontno, karsidoviztipi, karsidoviztutar, doviztutar, aciklama) VALUES
+    ('HVL000000000101', 'ER0000000101', 0, 'B', '120.01.001', 'P01', 'R01', 'PRJ01', 1500, 0, '2025010300077', 0, 1500, 0, 'ORNEK TEKSTIL HAVALE');

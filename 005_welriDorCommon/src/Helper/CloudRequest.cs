@@ -14,6 +14,8 @@ namespace welriDor.Common.Helper
     public static class CloudRequest
     {
         private static readonly HttpClient client = new HttpClient();
+        // Dates in text fields (a rate's Date) stay as the cloud wrote them.
+        private static readonly JsonSerializerSettings settings = new JsonSerializerSettings { DateParseHandling = DateParseHandling.None };
 
         public static async Task<T> SendAsync<T>(HttpMethod method, string url, string idmToken, object body, System.Action<T, string> setError) where T : new()
         {
@@ -35,7 +37,7 @@ namespace welriDor.Common.Helper
                             error = "IdmError";
                         else if (!response.IsSuccessStatusCode)
                             error = string.IsNullOrEmpty(text) ? response.ReasonPhrase : text;
-                        result = error == null ? JsonConvert.DeserializeObject<T>(text) : new T();
+                        result = error == null ? JsonConvert.DeserializeObject<T>(text, settings) : new T();
                     }
                 }
                 catch (HttpRequestException ex)
