@@ -89,10 +89,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                     y += 12;
                 }
                 if (header.Length > 0) y += 6;
-                DrawRow(captions, bold, XBrushes.Gainsboro);
+                DrawRow(captions, bold, XBrushes.Gainsboro, true);
             }
 
-            void DrawRow(IList<string> texts, XFont rowFont, XBrush fill)
+            var formats = columns.Select(c => c.AppearanceCell.GetHAlignment(HorzAlignment.Near) == HorzAlignment.Far ? XStringFormats.CenterRight
+                : c.AppearanceCell.GetHAlignment(HorzAlignment.Near) == HorzAlignment.Center ? XStringFormats.Center : XStringFormats.CenterLeft).ToList();
+            if (PrintsSelector) formats.Insert(0, XStringFormats.Center);
+
+            void DrawRow(IList<string> texts, XFont rowFont, XBrush fill, bool captions = false)
             {
                 double x = margin;
                 for (int i = 0; i < texts.Count; i++)
@@ -102,7 +106,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     gfx.DrawRectangle(XPens.Silver, cell);
                     gfx.Save();
                     gfx.IntersectClip(cell);
-                    gfx.DrawString(texts[i] ?? string.Empty, rowFont, XBrushes.Black, new XRect(x + 2, y, scaled[i] - 4, rowHeight), XStringFormats.CenterLeft);
+                    gfx.DrawString(texts[i] ?? string.Empty, rowFont, XBrushes.Black, new XRect(x + 2, y, scaled[i] - 4, rowHeight), captions ? XStringFormats.CenterLeft : formats[i]);
                     gfx.Restore();
                     x += scaled[i];
                 }

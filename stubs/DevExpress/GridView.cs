@@ -142,8 +142,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             RefreshRow(rowHandle);
             var column = Columns[fieldName];
             if (column != null) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
-            // A changed value can take the row out of the filtered view, as the real grid does.
-            if (_filters.Count > 0 && !Matches(_rows[rowHandle])) OnDataChanged();
+            // A changed value can take the row out of the filtered view, as the real grid does; the
+            // view is rebuilt once the current event (perhaps the end of an edit) has run.
+            if (_filters.Count > 0 && !Matches(_rows[rowHandle]))
+            {
+                if (Grid.IsHandleCreated) Grid.BeginInvoke(new Action(OnDataChanged)); else OnDataChanged();
+            }
         }
 
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
@@ -397,8 +401,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             _properties = source == null ? new PropertyDescriptorCollection(null) : ListBindingHelper.GetListItemProperties(source);
             _observed = _list as IBindingList;
             if (_observed != null) _observed.ListChanged += Observed_ListChanged;
-            _selected.Clear();
             OnLayoutChanged();
+            ResetSelection();
+        }
+
+        /// <summary>New rows start unselected.</summary>
+        void ResetSelection()
+        {
+            bool had = _selected.Count > 0;
+            _selected.Clear();
+            if (had) OnSelectionChanged(null);
         }
 
         void Observed_ListChanged(object sender, ListChangedEventArgs e)
@@ -409,8 +421,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (handle >= 0) RefreshRow(handle);
                 return;
             }
-            _selected.Clear();
             OnDataChanged();
+            ResetSelection();
         }
 
         /// <summary>Columns or options changed: lays the grid out anew.</summary>
@@ -418,6 +430,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (IsInitializing || Grid == null) return;
             var grid = Grid;
+            CloseOpenEditor(grid);
             _filling = true;
             try
             {
@@ -466,6 +479,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (IsInitializing || Grid == null) return;
             var grid = Grid;
             object focused = GetFocusedRow();
+            CloseOpenEditor(grid);
             BuildRows();
             _filling = true;
             try
@@ -500,6 +514,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             finally { _filling = false; }
             int focus = focused == null ? 0 : Math.Max(0, _rows.FindIndex(i => ReferenceEquals(_list[i], focused)));
             if (_rows.Count > 0) FocusedRowHandle = focus;
+        }
+
+        /// <summary>An editor open on rows that are about to be replaced is dropped unposted.</summary>
+        static void CloseOpenEditor(DataGridView grid)
+        {
+            if (!grid.IsCurrentCellInEditMode) return;
+            grid.CancelEdit();
+            grid.EndEdit();
         }
 
         DataGridViewColumn GridColumnOf(GridColumn column) =>
@@ -656,8 +678,17 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Handled = true;
                 return;
             }
-            if (e.RowIndex < RowOffset || !(gridColumn.Tag is GridColumn column)) return;
+            if (e.RowIndex < RowOffset)
+            {
+                if (gridColumn != _selectorColumn) return;
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border);
+                e.Handled = true;
+                return;
+            }
             int handle = e.RowIndex - RowOffset;
+            // Selected rows are tinted, as the real grid highlights them.
+            if (_selected.Contains(_rows[handle])) e.CellStyle.BackColor = Color.FromArgb(221, 235, 252);
+            if (!(gridColumn.Tag is GridColumn column)) return;
             var appearance = new AppearanceObject { ForeColor = e.CellStyle.ForeColor, Font = e.CellStyle.Font };
             var cache = new GraphicsCache();
             CustomDrawCell?.Invoke(this, new RowCellCustomDrawEventArgs(handle, column, e.CellBounds, appearance, cache));
