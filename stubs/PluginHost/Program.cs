@@ -41,6 +41,11 @@ namespace PluginHost
                     default: settingsPath = args[i]; break;
                 }
             }
+            // The ERP desktop is a Turkish program: its plug-ins run in tr-TR (day-first dates,
+            // which fenmeLia's SQL date texts rely on).
+            var turkish = System.Globalization.CultureInfo.CreateSpecificCulture("tr-TR");
+            System.Threading.Thread.CurrentThread.CurrentCulture = turkish;
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = turkish;
             Application.EnableVisualStyles();
             using (var cloud = new CloudStandIn())
             {
@@ -67,6 +72,7 @@ namespace PluginHost
         private readonly Timer _notices = new Timer { Interval = 700 };
         private ILogoPlugin _plugin;
         private int _shot;
+        private readonly HashSet<Form> _seen = new HashSet<Form>();
 
         public DesktopForm(Host host, CloudStandIn cloud, List<string> calls, string screenshots, int pick, bool exit)
         {
@@ -154,6 +160,9 @@ namespace PluginHost
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
             {
+                // A notice is answered on the tick after it appeared, once it has been drawn.
+                if (_seen.Add(form))
+                    continue;
                 Save(form, "notice");
                 Log($"Bildirim '{form.Text}': {string.Join(" / ", form.Controls.OfType<Label>().Select(l => l.Text))}");
                 if (form.AcceptButton is Button accept)
