@@ -4,14 +4,11 @@ using System.Windows.Forms;
 namespace fenmeLia
 {
     /// <summary>
-    /// A modal notice with an icon and the given buttons; the last shown text and answer are
-    /// kept so the caller (and a test) can see what the user was told.
+    /// A modal notice with an icon and the given buttons; returns the user's answer.
     /// </summary>
     public class NotificationScreen
     {
         public static readonly NotificationScreen Instance = new NotificationScreen();
-
-        public string LastMessage { get; private set; }
 
         private NotificationScreen()
         {
@@ -19,7 +16,6 @@ namespace fenmeLia
 
         public DialogResult ShowScreen(string message, MessageBoxIcon icon, MessageBoxButtons buttons)
         {
-            LastMessage = message;
             using (var form = new Form())
             {
                 form.Text = "fenmeLia";

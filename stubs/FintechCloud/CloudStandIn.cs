@@ -36,11 +36,11 @@ namespace FintechCloud
 
         /// <summary>
         /// Starts answering on a free loopback port from the files in dataDir (by default the
-        /// FintechCloudData folder beside this assembly).
+        /// FintechCloudData folder of the program).
         /// </summary>
         public CloudStandIn(string dataDir = null)
         {
-            _dataDir = dataDir ?? Path.Combine(Path.GetDirectoryName(typeof(CloudStandIn).Assembly.Location), "FintechCloudData");
+            _dataDir = dataDir ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FintechCloudData");
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
