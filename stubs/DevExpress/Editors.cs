@@ -131,21 +131,19 @@ namespace DevExpress.XtraEditors
         readonly ButtonBase _owner;
         internal SimpleButtonImageOptions(ButtonBase owner) { _owner = owner; }
 
-        public Image Image
-        {
-            get => _owner.Image;
-            set
-            {
-                _owner.Image = value;
-                _owner.ImageAlign = ContentAlignment.MiddleLeft;
-                _owner.TextImageRelation = TextImageRelation.ImageBeforeText;
-            }
-        }
+        public Image Image { get => _owner.Image; set => _owner.Image = value; }
     }
 
     public class SimpleButton : Button
     {
-        public SimpleButton() { ImageOptions = new SimpleButtonImageOptions(this); }
+        public SimpleButton()
+        {
+            ImageOptions = new SimpleButtonImageOptions(this);
+            // The image stands left of the text. This layout also lets Mono draw the text of a
+            // button lower than its font needs, as the designers' 20-pixel buttons are.
+            ImageAlign = ContentAlignment.MiddleLeft;
+            TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
         public SimpleButtonImageOptions ImageOptions { get; }
     }
 
