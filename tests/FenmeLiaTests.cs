@@ -266,6 +266,8 @@ namespace Program.Tests
         public void L4_SetIdmToken_FetchesTheCompanysSettingsWithTheToken()
         {
             _app.OpenDashboard();
+            // Before the page hands over its token the cloud refuses the plug-in.
+            Assert.Equal("IdmError", FintechEhoCloudService.GetAllSettings().Result.ErrorMessage);
             _app.Page("SetIdmToken", "idm-L4");
 
             Assert.Equal("idm-L4", FintechEhoCloudService.IdmToken);
