@@ -425,7 +425,7 @@ namespace fenmeLia
                         ethsisAccountSummaryData.OppositeCurrAmount = oppCurInfo.OppositeCurrencyAmount;
                     }
                 }
-                // Posted rows are always Transferred and leave MissingField empty; other rows get
+                // Posted rows are always Paired and leave MissingField empty; other rows get
                 // a status from the collected codes, which also reports the missing field.
                 ethsisAccountSummaryData.Status = !string.IsNullOrEmpty(erpFicheNo)
                     ? DataStatus.Paired.GetDescription()

@@ -18,8 +18,8 @@ namespace fenmeLia
     {      
         /// <summary>
         /// Returns the status text for one line and, through MissingField, a comma-separated list
-        /// of the codes it still lacks. Non-transferable lines get the InvalidVoucherType text.
-        /// Every other line gets Parsed or Unparsed.
+        /// of the codes it still lacks. Non-transferable lines get the NonTransferable text.
+        /// Every other line gets Registrable or MissingInformation.
         /// </summary>
         public string GetSummaryStatusText(int voucherType,
             string erpBankCode,
@@ -37,7 +37,7 @@ namespace fenmeLia
             double? oppositeCurrencyAmount)
         {
             // This starts false and no branch below sets it true for unlisted voucher types. Those
-            // types, and any int that maps to no listed member, always come back Unparsed.
+            // types, and any int that maps to no listed member, always come back MissingInformation.
             bool hasStatus = false;
             MissingField = "";
             // This returns before any field is checked, so MissingField stays empty for
@@ -229,7 +229,7 @@ namespace fenmeLia
                 gridView.SetRowCellValue(indexNumbers[count], "VoucherType", summary.VoucherType);
                 gridView.SetRowCellValue(indexNumbers[count], "ErpCreditCardNo", string.Empty);
                 gridView.SetRowCellValue(indexNumbers[count], "ErpSafeDepositCode", string.Empty);
-                // Bank lines are marked Parsed straight away. No code lookup is made for them.
+                // Bank lines are marked Registrable straight away. No code lookup is made for them.
                 gridView.SetRowCellValue(indexNumbers[count], "Status", EnumHelper.GetDescription(DataStatus.Registrable));
                 gridView.SetRowCellValue(indexNumbers[count], "DekontNo", summary.DekontNo);
                 gridView.SetRowCellValue(indexNumbers[count], "ErpCheckBillNo", summary.ErpCheckBillNo);

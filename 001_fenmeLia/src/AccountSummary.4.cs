@@ -39,7 +39,7 @@ namespace fenmeLia
 					DorlevelAccountSummaryData activeAccountSummaryData = (DorlevelAccountSummaryData)gridView.GetRow(rowHandle);
 					if (activeAccountSummaryData.DebitOrCredit == "A" && voucherType == TransactionVoucherType.CreditCard)
 						continue;
-					// Rows that already have an ERP fiche number or are in Sent status are never
+					// Rows that already have an ERP fiche number or are in Paired status are never
 					// changed.
 					if (!string.IsNullOrEmpty(gridView.GetRowCellValue(rowHandle, "ErpFicheNo").ToString()) || gridView.GetRowCellValue(rowHandle, "Status").ToString() == EnumHelper.GetDescription(DataStatus.Paired))
 						continue;
@@ -288,7 +288,7 @@ namespace fenmeLia
 					break;
 				}
 			}
-			// Save is enabled only while at least one selected row is Unbooked.
+			// Save is enabled only while at least one selected row is Registrable.
 			saveButton.Enabled = hasAnyRegistrableDataSelected;
 		}
 

@@ -436,7 +436,7 @@ namespace fenmeLia
             if (e.RowHandle < 0) return;
 
             string status = gridView.GetRowCellValue(e.RowHandle, "Status")?.ToString();
-            // Rows with the UsedNot status are unselected every time one of their cells is drawn,
+            // Rows with the NonTransferable status are unselected every time one of their cells is drawn,
             // so they cannot stay selected.
             if (status == EnumHelper.GetDescription(DataStatus.NonTransferable))
             {

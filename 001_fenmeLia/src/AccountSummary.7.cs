@@ -360,7 +360,7 @@ namespace fenmeLia
             }
         }
         /// <summary>
-        /// Only CheckBillToBank and CheckBillDiscounting rows take cheque/bill numbers.
+        /// Only Check and Bill rows take cheque/bill numbers.
         /// </summary>
         private void GetErpCheckBillNoRepoItemButtonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
@@ -376,7 +376,7 @@ namespace fenmeLia
                 gridView.SetFocusedRowCellValue("PlasiyerCode", string.Empty);
                 gridView.SetFocusedRowCellValue("MuhRefCode", string.Empty);
                 // Clearing the selection also clears the codes derived from it and puts the row
-                // back to Waiting.
+                // back to MissingInformation.
                 gridView.SetFocusedRowCellValue("Status", EnumHelper.GetDescription(DataStatus.MissingInformation));
             }
             else
