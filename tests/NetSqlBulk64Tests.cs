@@ -32,16 +32,23 @@ namespace Program.Tests
         public void BulkInsertFromFile_SqlServer_LoadsTheRowsUnderTheCallersSession()
         {
             SqlServerStandIn.Execute("DELETE FROM TBLDOSYAAKTAR");
-            string session = $"{Environment.MachineName}_{Process.GetCurrentProcess().Id}    _";
-            SqlServerStandIn.Execute("DELETE FROM DORLEVEL..NETSESSION WHERE V$PROCESSID LIKE @id + '%'", ("id", session));
-            SqlServerStandIn.Execute("INSERT INTO DORLEVEL..NETSESSION (V$PROCESSID, V$NETUSERNAME) VALUES (@id, @user)", ("id", session + "1"), ("user", "TESTUSER"));
-
-            new NetSqlBulkInsert64().BulkInsertFromFile(Options(0, Lines));
+            // The caller's own session row, as the ERP's login writes it.
+            int pid = Process.GetCurrentProcess().Id;
+            string session = $"{Environment.MachineName}_{pid}    _1", user = "U" + pid;
+            SqlServerStandIn.Execute("INSERT INTO DORLEVEL..NETSESSION (V$PROCESSID, V$NETUSERNAME) VALUES (@id, @user)", ("id", session), ("user", user));
+            try
+            {
+                new NetSqlBulkInsert64().BulkInsertFromFile(Options(0, Lines));
+            }
+            finally
+            {
+                SqlServerStandIn.Execute("DELETE FROM DORLEVEL..NETSESSION WHERE V$PROCESSID = @id", ("id", session));
+            }
 
             Assert.Equal(3, SqlServerStandIn.Execute("SELECT COUNT(*) FROM TBLDOSYAAKTAR"));
             Assert.Equal("AHMETYILMAZ_", SqlServerStandIn.Execute("SELECT KAYITYAPANKUL FROM TBLDOSYAAKTAR WHERE STOK_KODU = @code", ("code", "MAM-001")));
-            Assert.Equal("TESTUSER", SqlServerStandIn.Execute("SELECT KAYITYAPANKUL FROM TBLDOSYAAKTAR WHERE STOK_KODU = @code", ("code", "HAM-002")));
-            Assert.Equal(1, SqlServerStandIn.Execute("SELECT COUNT(*) FROM DORLEVEL..NETSESSION WHERE V$NETUSERNAME = @user", ("user", "TESTUSER")));
+            Assert.Equal(user, SqlServerStandIn.Execute("SELECT KAYITYAPANKUL FROM TBLDOSYAAKTAR WHERE STOK_KODU = @code", ("code", "HAM-002")));
+            Assert.Equal(0, SqlServerStandIn.Execute("SELECT COUNT(*) FROM DORLEVEL..NETSESSION WHERE V$NETUSERNAME = @user", ("user", user)));
         }
 
         [Fact]
