@@ -1,9 +1,7 @@
 using System;
 using System.Net.Http;
-using NetOpenX.Rest.Client.Common;
 using NetOpenX.Rest.Client.Model.NetOpenX;
 using NetOpenX.Rest.Client.Model;
-using NetOpenX.Rest.Client.Model.Utility;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 

@@ -177,9 +177,9 @@ public class FinishedGoodsReceiptWChangesManager : BaseManager
     /// </returns>	
 	public TResult<Model.NetOpenX.FinishedGoodsReceiptWChanges> ReceiptProduce(Model.NetOpenX.FinishedGoodsReceiptWChanges restRecord)
 	{
-		// The record type and the isReceipt flag are the same as in Save; only the endpoint
+		// The record type and the useTransaction flag are the same as in Save; only the endpoint
 		// differs.
-		return basePostInternal<Model.NetOpenX.FinishedGoodsReceiptWChanges,TResult<Model.NetOpenX.FinishedGoodsReceiptWChanges>>( restRecord, $"{BASEURL}/ReceiptProduce/", isReceipt : true);
+		return basePostInternal<Model.NetOpenX.FinishedGoodsReceiptWChanges,TResult<Model.NetOpenX.FinishedGoodsReceiptWChanges>>( restRecord, $"{BASEURL}/ReceiptProduce/", useTransaction : true);
 	}
 	
 	/// <summary>
@@ -216,7 +216,7 @@ public class FinishedGoodsReceiptWChangesManager : BaseManager
 	{
 		// The record is posted as is. Check HasError and HasWarnings in the returned messages,
 		// since a failed save can come back as a result rather than an exception.
-		return basePostInternal<Model.NetOpenX.FinishedGoodsReceiptWChanges,TResult<Model.NetOpenX.FinishedGoodsReceiptWChanges>>( restRecord, $"{BASEURL}/Save/", isReceipt : true);
+		return basePostInternal<Model.NetOpenX.FinishedGoodsReceiptWChanges,TResult<Model.NetOpenX.FinishedGoodsReceiptWChanges>>( restRecord, $"{BASEURL}/Save/", useTransaction : true);
 	}
 	
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using NetOpenX.Rest.Client.Model;
 using NetOpenX.Rest.Client.Model.NetOpenX;
-using NetOpenX.Rest.Client.Util;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Runtime.InteropServices;

@@ -15,7 +15,7 @@ namespace NetOpenX.Rest.Client.BLL
         /// </summary>
         public const string BASEURL = "Print";
 
-        public PrintManager(Helper.oAuth2 oAuth2Data) : base(oAuth2Data)
+        public PrintManager(oAuth2 oAuth2Data) : base(oAuth2Data)
         {
 
         }

@@ -10,7 +10,7 @@ namespace NetOpenX.Rest.Client.BLL
     {
         public const string BASEURL = "ProducerReceipt";
 
-        public ProducerReceiptManager(Helper.oAuth2 oAuth2Data) : base(oAuth2Data)
+        public ProducerReceiptManager(oAuth2 oAuth2Data) : base(oAuth2Data)
         {
 
         }

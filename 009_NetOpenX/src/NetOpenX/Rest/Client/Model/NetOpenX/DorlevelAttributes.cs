@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using NetOpenX.Rest.Client;
 using NetOpenX.Rest.Client.Model;
-using NetOpenX.Rest.Client.Api;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 using NetOpenX.Rest.Client.Model.NetOpenX;

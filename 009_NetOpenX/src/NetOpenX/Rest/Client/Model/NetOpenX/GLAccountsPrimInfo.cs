@@ -3,8 +3,8 @@ using Newtonsoft.Json;
 
 namespace NetOpenX.Rest.Client.Model.NetOpenX
 {
-	using NetOpenX.Rest.Client.Helper;
-	using NetOpenX.Rest.Client.Model.Enums;
+	using global::NetOpenX.Rest.Client.Helper;
+	using global::NetOpenX.Rest.Client.Model.Enums;
 
 	/// <summary>
 	/// Not exposed to COM clients, even where the assembly makes other types COM-visible.

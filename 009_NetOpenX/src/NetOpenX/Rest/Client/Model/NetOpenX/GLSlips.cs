@@ -4,8 +4,8 @@ using Newtonsoft.Json;
 
 namespace NetOpenX.Rest.Client.Model.NetOpenX
 {
-	using NetOpenX.Rest.Client.Helper;
-	using NetOpenX.Rest.Client.Model.Enums;
+	using global::NetOpenX.Rest.Client.Helper;
+	using global::NetOpenX.Rest.Client.Model.Enums;
 
 	[System.Runtime.InteropServices.ComVisible(false)]
 

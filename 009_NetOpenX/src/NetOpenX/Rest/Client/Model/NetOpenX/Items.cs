@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 
 namespace NetOpenX.Rest.Client.Model.NetOpenX
 {
-	using NetOpenX.Rest.Client.Helper;
+	using global::NetOpenX.Rest.Client.Helper;
 
 	[System.Runtime.InteropServices.ComVisible(false)]
 

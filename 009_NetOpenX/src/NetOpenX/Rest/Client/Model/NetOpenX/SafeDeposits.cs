@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Web;
-using NetOpenX.Rest.Client.Model.Interfaces;
 using NetOpenX.Rest.Client.Model.Enums;
 using Newtonsoft.Json;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Web;
-using NetOpenX.Rest.Client.Model.Interfaces;
 using NetOpenX.Rest.Client.Model.Enums;
 using Newtonsoft.Json;
 
