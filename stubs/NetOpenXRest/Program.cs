@@ -1,7 +1,7 @@
-// Stand-in for the ERP's REST service (api/v2 of the NetOpenX REST server), for the 009 REST client,
+// Stand-in for the ERP's REST service (its api/v2), for the 009 REST client,
 // ElveTor and ElviRel's health check. An HttpListener on the loopback prefix given on the command
 // line serves: the OAuth2 token endpoint (password and refresh_token grants, users and branches from
-// fixture.json), the Bearer check (401 for an unknown or ended token), Operations, public,
+// NetOpenXRest.fixture.json), the Bearer check (401 for an unknown or ended token), Operations, public,
 // HealthCheck, Queries and Queries/NetRS (T-SQL run on the SQL Server stand-in through SqlClient, in
 // the company database the login named), the controllers' JSON store (Controllers.cs) and Print
 // (Printing.cs).
@@ -42,7 +42,7 @@ namespace NetOpenXRest
                 Environment.Exit(2);
             }
             dataSource = args.Length > 1 ? args[1] : "127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14333");
-            fixture = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fixture.json")));
+            fixture = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NetOpenXRest.fixture.json")));
             store = new Store(Environment.GetEnvironmentVariable("NETOPENXREST_DIR") ?? Path.Combine(Path.GetTempPath(), "netopenxrest"));
             Printing.UseSystemFonts();
 
