@@ -5,7 +5,8 @@
 // HealthCheck, Queries and Queries/NetRS (T-SQL run on the SQL Server stand-in through SqlClient, in
 // the company database the login named), the controllers' JSON store (Controllers.cs) and Print
 // (Printing.cs).
-// Start: mono NetOpenXRest.exe http://127.0.0.1:7070/ [sql data source, default 127.0.0.1,$SQLSTANDIN_PORT]
+// Start: mono NetOpenXRest.exe http://127.0.0.1:7070/ [more prefixes, e.g. http://localhost:7070/ for
+// ElviRel's default health URL] [sql data source, default 127.0.0.1,$SQLSTANDIN_PORT]
 // The store lives in $NETOPENXREST_DIR (default /tmp/netopenxrest), one JSON file per controller.
 using System;
 using System.Collections.Generic;
@@ -38,18 +39,19 @@ namespace NetOpenXRest
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: NetOpenXRest.exe http://127.0.0.1:7070/ [sql data source]");
+                Console.Error.WriteLine("usage: NetOpenXRest.exe http://127.0.0.1:7070/ [more prefixes] [sql data source]");
                 Environment.Exit(2);
             }
-            dataSource = args.Length > 1 ? args[1] : "127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14333");
+            dataSource = args.FirstOrDefault(a => !a.StartsWith("http")) ?? "127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14333");
             fixture = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NetOpenXRest.fixture.json")));
             store = new Store(Environment.GetEnvironmentVariable("NETOPENXREST_DIR") ?? Path.Combine(Path.GetTempPath(), "netopenxrest"));
             Printing.UseSystemFonts();
 
             var listener = new HttpListener();
-            listener.Prefixes.Add(args[0].EndsWith("/") ? args[0] : args[0] + "/");
+            foreach (string prefix in args.Where(a => a.StartsWith("http")))
+                listener.Prefixes.Add(prefix.EndsWith("/") ? prefix : prefix + "/");
             listener.Start();
-            Console.WriteLine("NetOpenXRest listening on " + args[0]);
+            Console.WriteLine("NetOpenXRest listening on " + string.Join(" ", listener.Prefixes));
             while (true)
             {
                 var ctx = listener.GetContext();
