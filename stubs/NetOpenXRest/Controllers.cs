@@ -165,6 +165,11 @@ namespace NetOpenXRest
                 return List(controller, table.Properties().Select(p => (JObject)p.Value), query);
             if (sub == null && method == "POST")
                 return Create(store, controller, JObject.Parse(body), ref status);
+            if (sub == null)
+            {
+                status = 405;
+                return Program.Fail("405", method + " is not served on " + controller + "/");
+            }
             if (sub.Equals("describe", StringComparison.OrdinalIgnoreCase))
                 return Describe(ModelOf(controller), 0);
             if (sub.Equals("details", StringComparison.OrdinalIgnoreCase) && method == "POST")
