@@ -23,8 +23,5 @@ namespace NetOpenX.Rest.Client.Model.NetOpenX
 
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public double? STra_KDV { get; set; }
-
-        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-        public int? DEPO_KODU { get; set; }
     }
 }

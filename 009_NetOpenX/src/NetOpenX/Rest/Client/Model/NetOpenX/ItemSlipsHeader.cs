@@ -24,9 +24,6 @@ namespace NetOpenX.Rest.Client.Model.NetOpenX
         public DateTime? Tarih { get; set; }
 
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-        public string Aciklama { get; set; }
-
-        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public double? BRUTTUTAR { get; set; }
 
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
