@@ -267,7 +267,7 @@ namespace BaseAlgorithm
 
                                             .GroupBy(c => GetGroupByForRobotOrNot(c))
                                                 .Select(grp => new { OprmiList = grp.ToList(), MaxOprmiCount = GroupMaxOprmiCountOfRobotProductGroup(grp), Grp = grp }).ToList().
-                                            SelectMany(x => x.OprmiList.Where(c => c.RobotProductGroupList.Count.Equals(x.MaxOprmiCount))).ToList());
+                                            SelectMany(x => x.OprmiList.Where(c => x.MaxOprmiCount == -1 || c.RobotProductGroupList.Count.Equals(x.MaxOprmiCount))).ToList()); // -1: no robot product groups, nothing to filter
 
                 if (firstOPRMI != null)
                     {
