@@ -36,6 +36,8 @@ namespace PlanningHost
         public List<Placement> Placements = new List<Placement>();
         public List<string> Unscheduled = new List<string>();
         public List<string> Warnings = new List<string>();
+        /// <summary>Products whose stock the run used: code, stock before, stock after.</summary>
+        public List<Tuple<string, double, double>> Stock = new List<Tuple<string, double, double>>();
     }
 
     public static class Host
@@ -75,6 +77,12 @@ namespace PlanningHost
             result.Placements = plant.SavedScheduleInfos
                 .Select(x => new Placement { Machine = x.MachineCode, Order = x.Operation.Job.Data.Number, Operation = x.Operation.Code, Start = x.StartDate, End = x.EndDate, Quantity = x.OperationQuantity, Type = x.ScheduleInfoType })
                 .OrderBy(x => x.Machine).ThenBy(x => x.Start).ToList();
+            foreach (var p in scenario.Products)
+            {
+                var left = ((InventoryOnhandInfo)plant.Products[p.Code].InventoryOnhandInfo).Free;
+                if (Math.Abs(left - p.Stock) > 1e-9)
+                    result.Stock.Add(Tuple.Create(p.Code, p.Stock, left));
+            }
             result.Unscheduled = plant.Operations.Where(o => !o.IsScheduled).Select(o => o.Job.Data.Number + " " + o.Code).ToList();
             return result;
         }
@@ -105,6 +113,10 @@ namespace PlanningHost
                     text.AppendLine(string.Format(CultureInfo.InvariantCulture, "    {0,-8} {1,-6} {2:yyyy-MM-dd HH:mm} - {3:yyyy-MM-dd HH:mm}  {4,8:0.##}{5}",
                         p.Order, p.Operation, p.Start, p.End, p.Quantity, p.Type == TScheduleInfoType.sitSetupTime ? "  setup" : ""));
             }
+            if (result.Stock.Count > 0)
+                text.AppendLine("Stock used:");
+            foreach (var s in result.Stock)
+                text.AppendLine(string.Format(CultureInfo.InvariantCulture, "  {0}: {1:0.##} -> {2:0.##}", s.Item1, s.Item2, s.Item3));
             text.AppendLine("Unscheduled operations:" + (result.Unscheduled.Count == 0 ? " none" : ""));
             foreach (var u in result.Unscheduled)
                 text.AppendLine("  " + u);

@@ -41,7 +41,7 @@ namespace PlanningHost
             foreach (var job in Jobs)
             {
                 var list = new PreRequirementList(job);
-                list.Items.AddRange(job.Data.PreRequirements.Select(p => new PreRequirement(this, job, p)));
+                list.Items.AddRange(job.Data.PreRequirements.Select(p => new PreRequirement(this, list, p)));
                 job.PreRequirementList = list;
             }
             ScheduleData = new ScheduleData(this);

@@ -9,8 +9,9 @@ namespace PlanningHost
 {
     public class PreRequirement : IPreRequirement
     {
-        public PreRequirement(Plant plant, Job job, PreRequirementData data)
+        public PreRequirement(Plant plant, PreRequirementList owner, PreRequirementData data)
         {
+            PreRequirementList = owner;
             Product = plant.Products[data.Product];
             UnitPreRequirementQuantity = data.UnitQuantity;
             var candidates = new CandidateJobList();
@@ -44,8 +45,8 @@ namespace PlanningHost
         }
 
         public ICandidateDocumentList CandidateDocList { get; }
-        /// <summary>The product's own prerequisites are not walked.</summary>
-        public IPreRequirementList PreRequirementList { get { return new PreRequirementList(null); } }
+        /// <summary>The list the prerequisite is in, which names the job that needs it.</summary>
+        public IPreRequirementList PreRequirementList { get; }
     }
 
     public class PreRequirementList : IPreRequirementList

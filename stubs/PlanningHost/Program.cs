@@ -22,7 +22,9 @@ namespace PlanningHost
             }
             catch (Exception e)
             {
-                Console.Error.WriteLine(e);
+                // The algorithm wraps each failure in the one of its caller: print the whole chain.
+                for (var x = e; x != null; x = x.InnerException)
+                    Console.Error.WriteLine((x == e ? "" : "  <- ") + x.GetType().Name + ": " + x.Message + (x.InnerException == null ? Environment.NewLine + x.StackTrace : ""));
                 return 1;
             }
         }

@@ -67,15 +67,16 @@ namespace BaseAlgorithm
     }
 
     /// <summary>
-    /// What covers a prerequisite in a CandidateUsageClass: a candidate job, stock on hand, a
-    /// document, or an operation's output on another machine record (oprmi).
+    /// What covers a prerequisite in a CandidateUsageClass: a candidate job, stock on hand or a
+    /// document. ctOnOprmi is the candidate job's output as scheduled on a machine (oprmi), the
+    /// same kind as ctJob.
     /// </summary>
     public enum TCandidateType
     {
         ctJob,
         ctInventoryOnHand,
         ctDocument,
-        ctOnOprmi
+        ctOnOprmi = ctJob
     }
 
     /// <summary>
