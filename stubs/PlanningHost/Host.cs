@@ -28,6 +28,7 @@ namespace PlanningHost
         public DateTime End;
         public double Quantity;
         public TScheduleInfoType Type;
+        public List<string> Resources;
     }
 
     public class RunResult
@@ -75,7 +76,7 @@ namespace PlanningHost
                 result.Warnings.AddRange(op.FixedJobDelays);
 
             result.Placements = plant.SavedScheduleInfos
-                .Select(x => new Placement { Machine = x.MachineCode, Order = x.Operation.Job.Data.Number, Operation = x.Operation.Code, Start = x.StartDate, End = x.EndDate, Quantity = x.OperationQuantity, Type = x.ScheduleInfoType })
+                .Select(x => new Placement { Machine = x.MachineCode, Order = x.Operation.Job.Data.Number, Operation = x.Operation.Code, Start = x.StartDate, End = x.EndDate, Quantity = x.OperationQuantity, Type = x.ScheduleInfoType, Resources = ((ProdResourceUsageList)x.ProdResourceUsageList).Items.Select(u => u.ProdResource.Code).ToList() })
                 .OrderBy(x => x.Machine).ThenBy(x => x.Start).ToList();
             foreach (var p in scenario.Products)
             {
@@ -110,8 +111,9 @@ namespace PlanningHost
             {
                 text.AppendLine("  " + machine.Key);
                 foreach (var p in machine)
-                    text.AppendLine(string.Format(CultureInfo.InvariantCulture, "    {0,-8} {1,-6} {2:yyyy-MM-dd HH:mm} - {3:yyyy-MM-dd HH:mm}  {4,8:0.##}{5}",
-                        p.Order, p.Operation, p.Start, p.End, p.Quantity, p.Type == TScheduleInfoType.sitSetupTime ? "  setup" : ""));
+                    text.AppendLine(string.Format(CultureInfo.InvariantCulture, "    {0,-8} {1,-6} {2:yyyy-MM-dd HH:mm} - {3:yyyy-MM-dd HH:mm}  {4,8:0.##}{5}{6}",
+                        p.Order, p.Operation, p.Start, p.End, p.Quantity, p.Type == TScheduleInfoType.sitSetupTime ? "  setup" : "",
+                        p.Resources.Count > 0 ? "  [" + string.Join(", ", p.Resources) + "]" : ""));
             }
             if (result.Stock.Count > 0)
                 text.AppendLine("Stock used:");

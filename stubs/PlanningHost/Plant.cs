@@ -167,12 +167,15 @@ namespace PlanningHost
 
         /// <summary>
         /// Setup time (seconds) of the operation on the machine at the time: the machine's setup time when the
-        /// product on the machine before that time is another one (or there is none), else nothing.
+        /// product on the machine before that time is another one (or there is none), else nothing. The
+        /// scenarios' setups are attached to the job: a detached setup takes no time.
         /// </summary>
         public double CalculateSetUpTime(ISetupTimeParams SetupTimeParams)
         {
             var p = (SetupTimeParams)SetupTimeParams;
             var card = plant.Machines[p.MachineCode];
+            if (p.SetupTimeType == TSetupTimeType.sttDetached)
+                return 0;
             var before = card.OperationBeforeTime(p.Time) as Operation;
             if (before != null && (before == p.Operation || SameProduct(before, p.Operation)))
                 return 0;
@@ -187,6 +190,8 @@ namespace PlanningHost
         {
             var p = (SetupTimeParams)SetupTimeParams;
             var card = plant.Machines[p.MachineCode];
+            if (p.SetupTimeType == TSetupTimeType.sttDetached)
+                return 0;
             var after = card.OperationAfterTime(p.Time) as Operation;
             if (after == null || after == p.Operation || SameProduct(after, p.Operation))
                 return 0;

@@ -68,7 +68,7 @@ namespace PlanningHost
         public string Calendar;
         public bool InfinityCapacity;
         public double ProcessorCount = 1;
-        /// <summary>Setup time, in minutes, when the product on the machine changes.</summary>
+        /// <summary>Setup time, in minutes, when the product on the machine changes (attached to the job).</summary>
         public double SetupMinutes;
         /// <summary>The machine's own resource sets (used by the machine-resource policies).</summary>
         public List<ResourceSetData> ResourceSets = new List<ResourceSetData>();
