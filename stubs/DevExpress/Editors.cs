@@ -202,10 +202,20 @@ namespace DevExpress.XtraEditors
 
         public DateEdit()
         {
-            Format = DateTimePickerFormat.Short;
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = DisplayPattern();
             Properties = new RepositoryItemDateEdit();
-            ValueChanged += (s, e) => _hasValue = true;
+            ValueChanged += (s, e) =>
+            {
+                _hasValue = true;
+                // The culture in force now (the form may switch culture after creating the editor).
+                CustomFormat = DisplayPattern();
+            };
         }
+
+        /// <summary>The culture's short date pattern with two-digit day and month, which the picker draws without gaps.</summary>
+        static string DisplayPattern() =>
+            System.Text.RegularExpressions.Regex.Replace(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, "(?<![dM])([dM])(?![dM])", "$1$1");
 
         public RepositoryItemDateEdit Properties { get; }
 

@@ -389,6 +389,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CurrentCellChanged += Grid_CurrentCellChanged;
             grid.MouseDown += Grid_MouseDown;
             grid.MouseClick += Grid_MouseClick;
+            grid.KeyDown += Grid_KeyDown;
             OnDataSourceChanged();
         }
 
@@ -647,6 +648,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _buttonEditorOpen = true;
                 buttonEdit.RaiseButtonClick(buttonEdit, button);
             }
+        }
+
+        /// <summary>Space on the selector cell checks or unchecks the focused row.</summary>
+        void Grid_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Space || Grid.CurrentCell?.OwningColumn != _selectorColumn || !IsDataRow(FocusedRowHandle)) return;
+            if (_selected.Contains(_rows[FocusedRowHandle])) UnselectRow(FocusedRowHandle); else SelectRow(FocusedRowHandle);
+            e.Handled = true;
         }
 
         /// <summary>The editor buttons sit at the right of the cell, in the order of the collection.</summary>
