@@ -151,7 +151,16 @@ namespace DevExpress.XtraEditors
     {
         readonly Label _owner;
         internal LabelControlImageOptions(Label owner) { _owner = owner; }
-        public Image Image { get => _owner.Image; set => _owner.Image = value; }
+        public Image Image
+        {
+            get => _owner.Image;
+            set
+            {
+                _owner.Image = value;
+                // A label that shows an image takes the size the designer gives it, as text alone would not make room for the image.
+                if (value != null) _owner.AutoSize = false;
+            }
+        }
     }
 
     public class LabelControl : Label

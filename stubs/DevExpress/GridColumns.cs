@@ -118,8 +118,8 @@ namespace DevExpress.XtraGrid.Columns
             SortOrder = sortOrder;
         }
 
-        public GridColumn Column { get; }
-        public ColumnSortOrder SortOrder { get; }
+        internal GridColumn Column { get; }
+        internal ColumnSortOrder SortOrder { get; }
     }
 
     public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo>
@@ -173,16 +173,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CellValueChangedEventArgs : EventArgs
     {
-        internal CellValueChangedEventArgs(int rowHandle, Columns.GridColumn column, object value)
+        internal CellValueChangedEventArgs(int rowHandle, Columns.GridColumn column)
         {
             RowHandle = rowHandle;
             Column = column;
-            Value = value;
         }
 
         public int RowHandle { get; }
         public Columns.GridColumn Column { get; }
-        public object Value { get; }
     }
 
     public delegate void PrintInitializeEventHandler(object sender, PrintInitializeEventArgs e);

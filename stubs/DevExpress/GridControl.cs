@@ -18,9 +18,9 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl, ISupportInitialize
     {
         /// <summary>The handle of no row.</summary>
-        public const int InvalidRowHandle = int.MinValue;
+        internal const int InvalidRowHandle = int.MinValue;
         /// <summary>The handle of the row where the user types column filters.</summary>
-        public const int AutoFilterRowHandle = -999997;
+        internal const int AutoFilterRowHandle = -999997;
 
         object _dataSource;
         BaseView _mainView;

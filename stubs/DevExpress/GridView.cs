@@ -141,7 +141,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             property.SetValue(row, ConvertValue(value, property.PropertyType));
             RefreshRow(rowHandle);
             var column = Columns[fieldName];
-            if (column != null) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            if (column != null) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column));
             // A changed value can take the row out of the filtered view, as the real grid does; the
             // view is rebuilt once the current event (perhaps the end of an edit) has run.
             if (_filters.Count > 0 && !Matches(_rows[rowHandle]))

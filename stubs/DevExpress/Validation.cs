@@ -76,8 +76,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         readonly Dictionary<Control, ErrorIconAlignment> _alignments = new Dictionary<Control, ErrorIconAlignment>();
         ErrorProvider _errorProvider;
 
-        public DXValidationProvider() { }
-        public DXValidationProvider(IContainer container) : this() { container?.Add(this); }
+        public DXValidationProvider(IContainer container) { container?.Add(this); }
 
         public void SetValidationRule(Control control, ValidationRuleBase rule)
         {
