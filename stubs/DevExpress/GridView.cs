@@ -80,6 +80,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         int _initializing;
         bool _filling, _headerDown, _buttonEditorOpen;
         GridColumn _focusedColumn;
+        Point _pressedAt;
+        int _focusBeforePress;
+        ToolTip _errorTip;
         DataGridViewColumn _selectorColumn;
 
         public GridView()
@@ -202,9 +205,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             set
             {
-                if (Grid == null || !IsDataRow(value)) return;
-                var gridColumn = GridColumnOf(FocusedColumn) ?? Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
-                if (gridColumn != null) Grid.CurrentCell = Grid.Rows[value + RowOffset].Cells[gridColumn.Index];
+                if (Grid == null || !IsDataRow(value) || Grid.Columns.Count == 0) return;
+                // The focused cell keeps its column. A grid filled anew focuses its first column:
+                // Mono scrolls a grid that is not laid out yet to any other cell it is given.
+                Grid.CurrentCell = Grid.Rows[value + RowOffset].Cells[Grid.CurrentCell?.ColumnIndex ?? 0];
             }
         }
 
@@ -447,7 +451,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                         Width = OptionsSelection.CheckBoxSelectorColumnWidth,
                         Resizable = DataGridViewTriState.False,
                         SortMode = DataGridViewColumnSortMode.NotSortable,
-                        Frozen = true,
                         ReadOnly = true,
                     };
                     grid.Columns.Add(_selectorColumn);
@@ -566,6 +569,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             var cell = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
             cell.ErrorText = args.Valid ? string.Empty : (args.ErrorText ?? "!");
             e.Cancel = !args.Valid;
+            if (args.Valid) return;
+            // The editor stays open; the error shows below it for a while, as the real editor's error icon tells it.
+            if (_errorTip == null) _errorTip = new ToolTip();
+            var bounds = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            _errorTip.Show(cell.ErrorText, Grid, bounds.Left, bounds.Bottom, 4000);
         }
 
         void Grid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -590,6 +598,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void Grid_MouseDown(object sender, MouseEventArgs e)
         {
+            _pressedAt = e.Location;
+            _focusBeforePress = FocusedRowHandle;
             var hit = Grid.HitTest(e.X, e.Y);
             // A right click focuses the row under the mouse before the context menu opens.
             if (e.Button == MouseButtons.Right && hit.Type == DataGridViewHitTestType.Cell && hit.RowIndex >= RowOffset)
@@ -599,30 +609,38 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        void Grid_HeaderClick(int columnIndex)
+        {
+            _headerDown = true;
+            try
+            {
+                Click?.Invoke(this, EventArgs.Empty);
+                var gridColumn = Grid.Columns[columnIndex];
+                if (gridColumn == _selectorColumn)
+                {
+                    // The selector's header selects every row, or clears the selection when all are selected.
+                    if (_rows.Count > 0 && _rows.All(_selected.Contains)) ClearSelection(); else SelectAll();
+                }
+                else if (gridColumn.Tag is GridColumn column)
+                {
+                    var current = SortInfo.FirstOrDefault();
+                    var order = current?.Column == column && current.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+                    SortInfo.Replace(new GridColumnSortInfo(column, order));
+                }
+            }
+            finally { _headerDown = false; }
+        }
+
         void Grid_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left) return;
             var hit = Grid.HitTest(e.X, e.Y);
             if (hit.Type == DataGridViewHitTestType.ColumnHeader)
             {
-                _headerDown = true;
-                try
-                {
-                    Click?.Invoke(this, EventArgs.Empty);
-                    var gridColumn = Grid.Columns[hit.ColumnIndex];
-                    if (gridColumn == _selectorColumn)
-                    {
-                        // The selector's header selects every row, or clears the selection when all are selected.
-                        if (_rows.Count > 0 && _rows.All(_selected.Contains)) ClearSelection(); else SelectAll();
-                    }
-                    else if (gridColumn.Tag is GridColumn column)
-                    {
-                        var current = SortInfo.FirstOrDefault();
-                        var order = current?.Column == column && current.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
-                        SortInfo.Replace(new GridColumnSortInfo(column, order));
-                    }
-                }
-                finally { _headerDown = false; }
+                // A header click leaves the focus where it was (Mono's grid moves it to the first row).
+                if (IsDataRow(_focusBeforePress) && FocusedRowHandle != _focusBeforePress) FocusedRowHandle = _focusBeforePress;
+                // A press that ends away from where it began was a drag (a column resize), not a click.
+                if (Math.Abs(e.X - _pressedAt.X) <= 3) Grid_HeaderClick(hit.ColumnIndex);
                 return;
             }
             Click?.Invoke(this, EventArgs.Empty);
@@ -718,6 +736,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) _errorTip?.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }
 
