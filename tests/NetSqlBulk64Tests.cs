@@ -12,6 +12,9 @@ namespace Program.Tests
     {
         const string Lines = "MAM-001|ÇALIŞMA MASASI|12.5|2025-01-06 10:30:00|AHMETYILMAZ_DEPO\nHAM-002|VİDA M6X20|400||\nYM-001|MASA AYAĞI|48|2025-01-07|\n";
 
+        // 006 parses the file's numbers and dates in the caller's culture; Lines is written in the invariant one.
+        public NetSqlBulk64Tests() => System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+
         [Fact]
         public void TestConn_EchoesItsInput()
         {
