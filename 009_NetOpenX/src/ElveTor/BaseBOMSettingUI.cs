@@ -1,7 +1,7 @@
 using ElveTor.Attributes;
 using ElveTor.CustomControls;
 using ElveTor.CustomExtractors;
-using ElveTor.Interfaces;
+using LogoBOMExtractor.Interfaces;
 using ElveTor.Models;
 using ElveTor.Utils;
 using System;
@@ -574,6 +574,25 @@ namespace ElveTor
         {
             return "";
         }
+
+        /// <summary>
+        /// What each ERP's settings screen supplies: its options, the custom properties it can map,
+        /// the connection check run on save, the options of the main screen, and the ERP's units
+        /// of a component.
+        /// </summary>
+        protected abstract void PrepareSettingOptionList();
+
+        protected abstract void PrepareCandidateCustomPropertyMatchSettingOptionList();
+
+        protected abstract bool ValidateSettingOptions();
+
+        protected abstract List<ILBOMSettingOption> PrepareMainUISettingOptionList();
+
+        public abstract void UpdateMainUIComponentsValues(LBOMSemiComponent pBilesen);
+
+        public abstract void UpdateOlcuBrTitles(LBOMSemiComponent pBilesen, ILBOMSettingOption pSo = null);
+
+        public abstract LBOMUnitOfMeas GetDorlevelOlcuBrCs(string Stok_Kodu);
 
         private void ExpandGeneralSettings()
         {

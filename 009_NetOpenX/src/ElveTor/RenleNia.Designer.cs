@@ -25,7 +25,7 @@ namespace ElveTor {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if ((resourceMan == null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("LogoBOMExtractor.RenleNia", typeof(RenleNia).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ElveTor.RenleNia", typeof(RenleNia).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

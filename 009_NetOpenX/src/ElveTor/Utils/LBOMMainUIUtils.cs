@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 
-using ElveTor.Interfaces;
+using LogoBOMExtractor.Interfaces;
 using ElveTor.Models;
 
 using Microsoft.Win32;

@@ -10,7 +10,6 @@ using NetOpenX.Rest.Client.Model;
 using NetOpenX.Rest.Client.Model.Custom;
 
 using ElveTor.Models;
-using LogoBOMExtractor.Controls;
 using ElveTor.Utils;
 using System.ComponentModel;
 
@@ -200,7 +199,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
                         ") " +
                         "VALUES ( " +
                              fIsletmeKodu + "," +
-                             LBOMUtils.GetOptionValue<int>(ExtractorLoginUI.SettingOptionList, "NBOMBrachCode", 0).ToString() + "," +
+                             LBOMUtils.GetOptionValue(ExtractorLoginUI.SettingOptionList, "NBOMBrachCode", 0).ToString() + "," +
                              LBOMUtils.Trnk(lNewTaslakNo) + ",'C','KONFIG'," +
                              LBOMUtils.Trnk((pUstNode.Tag as LBOMSemiComponent).StokKodu) + "," +
                              LBOMUtils.Trnk((pUstNode.Tag as LBOMSemiComponent).StokAdi) + ",";

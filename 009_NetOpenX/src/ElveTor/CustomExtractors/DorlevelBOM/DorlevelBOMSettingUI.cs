@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ElveTor.Interfaces;
+using LogoBOMExtractor.Interfaces;
 using ElveTor.Models;
 using ElveTor.Utils;
 using Newtonsoft.Json.Linq;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ElveTor.Models;
 using LogoBOMExtractor.Interfaces;
-using LogoBOMExtractor.FormUIs;
 using ElveTor.Utils;
 
 namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ElveTor.Interfaces;
+using LogoBOMExtractor.Interfaces;
 using ElveTor.Models;
 using ElveTor.Utils;
 using System.Linq;
