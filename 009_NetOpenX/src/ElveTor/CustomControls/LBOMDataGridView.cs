@@ -220,6 +220,7 @@ namespace ElveTor.CustomControls
             Controls.AddRange(new Control[] { lblColumn, cbFilterType, txtValue, btnOk, btnCancel });
             AcceptButton = btnOk;
             CancelButton = btnCancel;
+            ActiveControl = txtValue;
         }
 
         public string FilterType
