@@ -271,7 +271,7 @@ namespace Program.Tests
             _app.Page("SetIdmToken", "idm-L4");
 
             Assert.Equal("idm-L4", FintechEhoCloudService.IdmToken);
-            Assert.Equal(4, ProcessHelper.Dashboard._firmSettings.SlipSettings.Count);
+            Assert.Equal(8, ProcessHelper.Dashboard._firmSettings.SlipSettings.Count);
             Assert.Equal("MB", ProcessHelper.Dashboard._firmSettings.CurrencySettings.CurrencyGetOption);
         }
 

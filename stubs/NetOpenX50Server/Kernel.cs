@@ -53,24 +53,24 @@ namespace NetOpenX50Server
             return new NetRS((Sirket)Sirket);
         }
 
-        public Dekomas yeniDekomas(NetOpenX50.Sirket Sirket)
+        public NetOpenX50.Dekomas yeniDekomas(NetOpenX50.Sirket Sirket)
         {
-            throw new NotSupportedException("Dekomas is not served by this stand-in yet.");
+            return new Dekomas((Sirket)Sirket);
         }
 
-        public BankaHavaleEftVirman yeniBankaHavaleEftVirman(NetOpenX50.Sirket Sirket, TBankaHavaleEftTip Tip, int BorcAlacak, string NetHesKodu)
+        public NetOpenX50.BankaHavaleEftVirman yeniBankaHavaleEftVirman(NetOpenX50.Sirket Sirket, TBankaHavaleEftTip Tip, int BorcAlacak, string NetHesKodu)
         {
-            throw new NotSupportedException("BankaHavaleEftVirman is not served by this stand-in yet.");
+            return new BankaHavaleEftVirman((Sirket)Sirket, Tip, BorcAlacak, NetHesKodu);
         }
 
-        public DekCekSen yeniCSDekont(NetOpenX50.Sirket Sirket, TDekCSTip Tip)
+        public NetOpenX50.DekCekSen yeniCSDekont(NetOpenX50.Sirket Sirket, TDekCSTip Tip)
         {
-            throw new NotSupportedException("DekCekSen is not served by this stand-in yet.");
+            return new DekCekSen((Sirket)Sirket);
         }
 
-        public Kasa yeniKasa(NetOpenX50.Sirket Sirket)
+        public NetOpenX50.Kasa yeniKasa(NetOpenX50.Sirket Sirket)
         {
-            throw new NotSupportedException("Kasa is not served by this stand-in yet.");
+            return new Kasa((Sirket)Sirket);
         }
     }
 

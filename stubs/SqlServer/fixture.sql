@@ -798,3 +798,24 @@ END
 $$;
 CREATE TRIGGER tbldosyaaktar_kayityapan BEFORE INSERT ON erpora.tbldosyaaktar
     FOR EACH ROW EXECUTE FUNCTION erpora.tbldosyaaktar_kayityapan();
+
+------------------------------------------------------------------------------------------------
+-- [fenmelia-actions save] 001 fenmeLia's Kaydet (the lines of ACC-EGE-TL and ACC-EGE-TL2 in the
+-- cloud stand-in's data): two more EGE BANKASI TL accounts, EGE.TL.02 with its card filled and
+-- EGE.TL.03 still without IBAN and account number; an open customer cheque given to the bank for
+-- collection (FNL-1002); and a virman from EGE.TL.01 to EGE.TL.02 that was entered in the ERP by
+-- hand on the day of line FNL-3001. What the ERP COM stand-in writes on a save: transfer
+-- documents numbered HVL/VRM and 12 digits; bank movements with HARTURU 1 (transfer), 2 (dekont,
+-- BELGENO the series and number in 15 characters), 3 (cheque/bill dekont) or 4 (cash entry); a
+-- paid cheque/bill gets SC_SONDUR 'T'.
+------------------------------------------------------------------------------------------------
+INSERT INTO tblbnkhessabit (netheskodu, aciklama, netbankakodu, ibanno, bankahesno, doviztipi, hesaptipi, kilit, durum) VALUES
+    ('EGE.TL.02', 'EGE TL EK HESAP', 'EGE', 'TR560090200000000067890103', '67890103', 0, 0, 'H', 0),
+    ('EGE.TL.03', 'EGE TL YATIRIM HESABI', 'EGE', NULL, NULL, 0, 0, 'H', 0);
+INSERT INTO tblmcek (sc_no, cekseri, vadetrh, tutar, dovtip, dovtut, sc_yeri, sc_sondur, sc_verilenk, plasiyer_kodu, proje_kodu, refkod) VALUES
+    ('MC0002', 'CD654321', '2025-04-30', 3000, 0, 0, 'T', 'B', 'EGE', 'P02', 'PRJ02', 'R02');
+INSERT INTO tblbnklogtra (referansno, entegrefkey, islemtipi, ba, karsiheskod, plasiyerkodu, muhrefkod, projekodu, tutar, doviztipi, dekontno, karsidoviztipi, karsidoviztutar, doviztutar, aciklama) VALUES
+    ('VRM000000000001', 'ER0000000201', 2, 'A', 'EGE.TL.02', 'P01', 'R01', 'PRJ01', 2500, 0, NULL, 0, 2500, 0, 'VIRMAN EK HESABA');
+INSERT INTO tblbnkhestra (entegrefkey, netheskodu, tarih, ba, tutar, doviztipi, belgeno, aciklama, harturu, yedek15) VALUES
+    ('ER0000000201', 'EGE.TL.01', current_date - 9, 'A', 2500, 0, 'VRM000000000001', 'VIRMAN EK HESABA', 1, NULL),
+    ('ER0000000201', 'EGE.TL.02', current_date - 9, 'B', 2500, 0, 'VRM000000000001', 'VIRMAN EK HESABA', 1, NULL);

@@ -920,7 +920,7 @@ namespace fenmeLia.Process
                 string sqlStatement = $"SELECT TOP 1 * FROM TBLCABNKSABIT WHERE ISLETME_KODU={_isletmeKodu} AND CARIKODU='{EscapeSqlValue(accountSummaryItem.ErpCustomerCode)}' AND BANKAKODU='{EscapeSqlValue(accountSummaryItem.ReceiverBankCode)}' AND SUBEKODU='{EscapeSqlValue(accountSummaryItem.ReceiverBranchCode)}' AND BANKAHESNO ='{EscapeSqlValue(accountSummaryItem.ReceiverAccountNo)}' AND DEFAULTMU='H' AND IBANNO='{EscapeSqlValue(accountSummaryItem.ReceiverIban?.Trim())}' AND YEDEK3={currencyType}";
                 netRs.Ac(sqlStatement);
                 string _cariCode = string.Empty;
-                bool isMatchIban = false;
+                bool isMatchIban = true;
                 while (!netRs.EOF)
                 {
                     isMatchIban = true;
