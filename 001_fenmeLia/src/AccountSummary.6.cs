@@ -1,4 +1,4 @@
-using DevExpress.Data;
+﻿using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -436,11 +436,10 @@ namespace fenmeLia
             if (e.RowHandle < 0) return;
 
             string status = gridView.GetRowCellValue(e.RowHandle, "Status")?.ToString();
-            // Rows with the NonTransferable status are unselected every time one of their cells is drawn,
-            // so they cannot stay selected.
+            // Rows with the NonTransferable status are drawn grey; they stay selectable, so that
+            // their mark can be taken off through the context menu.
             if (status == EnumHelper.GetDescription(DataStatus.NonTransferable))
             {
-                gridView.UnselectRow(e.RowHandle);
                 e.Appearance.ForeColor = Color.Gray;
                 e.Appearance.Font = new Font(grdAccountSummary.Font, FontStyle.Italic);
             }

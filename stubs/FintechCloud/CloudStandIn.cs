@@ -18,6 +18,7 @@ using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PdfSharp.Drawing;
+using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 
 namespace FintechCloud
@@ -173,6 +174,10 @@ namespace FintechCloud
 
         private static byte[] Pdf(IEnumerable<string> lines)
         {
+            // PDFsharp reads the font file itself: its own lookup goes through GDI, which Mono lacks.
+            lock (typeof(GlobalFontSettings))
+                if (GlobalFontSettings.FontResolver == null)
+                    GlobalFontSettings.FontResolver = new MonospaceFonts();
             using (var document = new PdfDocument())
             using (var stream = new MemoryStream())
             {
@@ -189,6 +194,19 @@ namespace FintechCloud
                 }
                 document.Save(stream, false);
                 return stream.ToArray();
+            }
+        }
+
+        /// <summary>A monospaced TrueType font of the machine (DejaVu Sans Mono, or Courier New on Windows) for every family.</summary>
+        private sealed class MonospaceFonts : IFontResolver
+        {
+            public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic) => new FontResolverInfo(isBold ? "bold" : "regular", false, isItalic);
+
+            public byte[] GetFont(string faceName)
+            {
+                bool bold = faceName == "bold";
+                string dejaVu = "/usr/share/fonts/truetype/dejavu/" + (bold ? "DejaVuSansMono-Bold.ttf" : "DejaVuSansMono.ttf");
+                return File.ReadAllBytes(File.Exists(dejaVu) ? dejaVu : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), bold ? "courbd.ttf" : "cour.ttf"));
             }
         }
 

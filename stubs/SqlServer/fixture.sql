@@ -798,3 +798,18 @@ END
 $$;
 CREATE TRIGGER tbldosyaaktar_kayityapan BEFORE INSERT ON erpora.tbldosyaaktar
     FOR EACH ROW EXECUTE FUNCTION erpora.tbldosyaaktar_kayityapan();
+
+------------------------------------------------------------------------------------------------
+-- [fenmelia-actions lookups] 001 fenmeLia: more open cheques and bills for CheckBillForm to list
+-- (the customers' ones in the portfolio, T, and the company's own given out, C), so a statement
+-- line can be settled by one or by several of them.
+------------------------------------------------------------------------------------------------
+INSERT INTO tblmcek (sc_no, cekseri, vadetrh, tutar, dovtip, dovtut, sc_yeri, sc_sondur, sc_verilenk, plasiyer_kodu, proje_kodu, refkod) VALUES
+    ('MC0002', 'AB123470', '2025-04-30', 7500, 0, 0, 'T', 'B', 'MRM', 'P02', 'PRJ02', 'R01'),
+    ('MC0003', 'AB123471', '2025-05-31', 5000, 0, 0, 'T', 'B', 'MRM', 'P02', 'PRJ02', 'R01');
+INSERT INTO tblmsen (sc_no, cekseri, vadetrh, tutar, dovtip, dovtut, sc_yeri, sc_sondur, sc_verilenk, plasiyer_kodu, proje_kodu, refkod) VALUES
+    ('MS0002', 'SN0002', '2025-05-15', 2500, 0, 0, 'T', 'B', 'MRM', 'P01', 'PRJ01', 'R01');
+INSERT INTO tblbcek (sc_no, cekseri, vadetrh, tutar, dovtip, dovtut, sc_yeri, sc_sondur, sc_verilenk, plasiyer_kodu, proje_kodu, refkod) VALUES
+    ('BC0002', 'MRM000102', '2025-03-15', 2500, 0, 0, 'C', 'B', '120.01.001', 'P01', 'PRJ01', 'R01');
+INSERT INTO tblbsen (sc_no, cekseri, vadetrh, tutar, dovtip, dovtut, sc_yeri, sc_sondur, sc_verilenk, plasiyer_kodu, proje_kodu, refkod) VALUES
+    ('BS0001', 'BSN0001', '2025-06-30', 2500, 0, 0, 'C', 'B', '120.01.001', 'P01', 'PRJ01', 'R01');
