@@ -41,6 +41,9 @@ namespace Program.Tests
         public LogoPlugin Plugin { get; private set; }
         public List<string> Notices { get; } = new List<string>();
 
+        /// <summary>Fills in the next window it accepts (true), as the user does, before its default button is pressed.</summary>
+        public Func<Form, bool> Dialog { get; set; }
+
         public FenmeLiaFixture()
         {
             var db = new System.Data.SqlClient.SqlConnectionStringBuilder(SqlServerStandIn.ConnectionString);
@@ -66,6 +69,8 @@ namespace Program.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                     {
+                        if (Dialog != null && Dialog(form))
+                            Dialog = null;
                         lock (Notices)
                             Notices.Add(string.Join(" ", form.Controls.OfType<Label>().Select(l => l.Text)));
                         if (form.AcceptButton is Button accept)

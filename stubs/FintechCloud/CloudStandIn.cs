@@ -177,7 +177,7 @@ namespace FintechCloud
             // PDFsharp reads the font file itself: its own lookup goes through GDI, which Mono lacks.
             lock (typeof(GlobalFontSettings))
                 if (GlobalFontSettings.FontResolver == null)
-                    GlobalFontSettings.FontResolver = new MonospaceFonts();
+                    GlobalFontSettings.FontResolver = new MachineFonts();
             using (var document = new PdfDocument())
             using (var stream = new MemoryStream())
             {
@@ -197,16 +197,21 @@ namespace FintechCloud
             }
         }
 
-        /// <summary>A monospaced TrueType font of the machine (DejaVu Sans Mono, or Courier New on Windows) for every family.</summary>
-        private sealed class MonospaceFonts : IFontResolver
+        /// <summary>
+        /// TrueType fonts of the machine for PDFsharp (the first resolver set serves the whole
+        /// process, the grid's PDF export too): DejaVu Sans Mono for Courier, DejaVu Sans for the
+        /// rest; Courier New and Arial on Windows.
+        /// </summary>
+        private sealed class MachineFonts : IFontResolver
         {
-            public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic) => new FontResolverInfo(isBold ? "bold" : "regular", false, isItalic);
+            public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic) =>
+                new FontResolverInfo("Sans" + (familyName.StartsWith("Courier") ? "Mono" : "") + (isBold ? "-Bold" : ""), false, isItalic);
 
             public byte[] GetFont(string faceName)
             {
-                bool bold = faceName == "bold";
-                string dejaVu = "/usr/share/fonts/truetype/dejavu/" + (bold ? "DejaVuSansMono-Bold.ttf" : "DejaVuSansMono.ttf");
-                return File.ReadAllBytes(File.Exists(dejaVu) ? dejaVu : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), bold ? "courbd.ttf" : "cour.ttf"));
+                string dejaVu = "/usr/share/fonts/truetype/dejavu/DejaVu" + faceName + ".ttf";
+                string windows = (faceName.StartsWith("SansMono") ? "cour" : "arial") + (faceName.EndsWith("Bold") ? "bd" : "") + ".ttf";
+                return File.ReadAllBytes(File.Exists(dejaVu) ? dejaVu : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), windows));
             }
         }
 
