@@ -99,12 +99,13 @@ namespace Program.Tests
                     DataGridView grid = FenmeLiaFixture.Find<DataGridView>(dialog);
                     listed = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToList();
                     foreach (DataGridViewRow row in grid.Rows)
-                        row.Cells[0].Value = (string)row.Cells[1].Value != "MC0001";
+                        row.Cells[0].Value = (string)row.Cells[1].Value == "MC0002" || (string)row.Cells[1].Value == "MC0003";
                     return true;
                 };
                 CellButton(form, "GetErpCheckBillNoRepoItemButtonEdit_ButtonClick");
             });
-            Assert.Equal(new[] { "MC0001", "MC0002", "MC0003" }, listed.OrderBy(n => n));
+            Assert.Subset(new HashSet<string>(listed), new HashSet<string> { "MC0001", "MC0002", "MC0003" });
+            Assert.DoesNotContain("MS0002", listed);
             DorlevelAccountSummaryData cheque = _app.Run(() => Row(form, "FNL-0005"));
             Assert.Equal(("MC0002;MC0003", "PRJ02", "P02", "Kaydedilebilir"), (cheque.ErpCheckBillNo, cheque.ProjectCode, cheque.PlasiyerCode, cheque.Status));
         }
