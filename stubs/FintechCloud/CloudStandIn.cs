@@ -18,6 +18,7 @@ using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PdfSharp.Drawing;
+using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 
 namespace FintechCloud
@@ -173,6 +174,10 @@ namespace FintechCloud
 
         private static byte[] Pdf(IEnumerable<string> lines)
         {
+            // PDFsharp reads the font file itself: its own lookup goes through GDI, which Mono lacks.
+            lock (typeof(GlobalFontSettings))
+                if (GlobalFontSettings.FontResolver == null)
+                    GlobalFontSettings.FontResolver = new MachineFonts();
             using (var document = new PdfDocument())
             using (var stream = new MemoryStream())
             {
@@ -189,6 +194,24 @@ namespace FintechCloud
                 }
                 document.Save(stream, false);
                 return stream.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// TrueType fonts of the machine for PDFsharp (the first resolver set serves the whole
+        /// process, the grid's PDF export too): DejaVu Sans Mono for Courier, DejaVu Sans for the
+        /// rest; Courier New and Arial on Windows.
+        /// </summary>
+        private sealed class MachineFonts : IFontResolver
+        {
+            public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic) =>
+                new FontResolverInfo("Sans" + (familyName.StartsWith("Courier") ? "Mono" : "") + (isBold ? "-Bold" : ""), false, isItalic);
+
+            public byte[] GetFont(string faceName)
+            {
+                string dejaVu = "/usr/share/fonts/truetype/dejavu/DejaVu" + faceName + ".ttf";
+                string windows = (faceName.StartsWith("SansMono") ? "cour" : "arial") + (faceName.EndsWith("Bold") ? "bd" : "") + ".ttf";
+                return File.ReadAllBytes(File.Exists(dejaVu) ? dejaVu : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), windows));
             }
         }
 

@@ -819,3 +819,17 @@ INSERT INTO tblbnklogtra (referansno, entegrefkey, islemtipi, ba, karsiheskod, p
 INSERT INTO tblbnkhestra (entegrefkey, netheskodu, tarih, ba, tutar, doviztipi, belgeno, aciklama, harturu, yedek15) VALUES
     ('ER0000000201', 'EGE.TL.01', current_date - 9, 'A', 2500, 0, 'VRM000000000001', 'VIRMAN EK HESABA', 1, NULL),
     ('ER0000000201', 'EGE.TL.02', current_date - 9, 'B', 2500, 0, 'VRM000000000001', 'VIRMAN EK HESABA', 1, NULL);
+
+-- [fenmelia-actions lookups] 001 fenmeLia: more open cheques and bills for CheckBillForm to list
+-- (the customers' ones in the portfolio, T, and the company's own given out, C), so a statement
+-- line can be settled by one or by several of them.
+------------------------------------------------------------------------------------------------
+INSERT INTO tblmcek (sc_no, cekseri, vadetrh, tutar, dovtip, dovtut, sc_yeri, sc_sondur, sc_verilenk, plasiyer_kodu, proje_kodu, refkod) VALUES
+    ('MC0003', 'AB123470', '2025-04-30', 7500, 0, 0, 'T', 'B', 'MRM', 'P02', 'PRJ02', 'R01'),
+    ('MC0004', 'AB123471', '2025-05-31', 5000, 0, 0, 'T', 'B', 'MRM', 'P02', 'PRJ02', 'R01');
+INSERT INTO tblmsen (sc_no, cekseri, vadetrh, tutar, dovtip, dovtut, sc_yeri, sc_sondur, sc_verilenk, plasiyer_kodu, proje_kodu, refkod) VALUES
+    ('MS0002', 'SN0002', '2025-05-15', 2500, 0, 0, 'T', 'B', 'MRM', 'P01', 'PRJ01', 'R01');
+INSERT INTO tblbcek (sc_no, cekseri, vadetrh, tutar, dovtip, dovtut, sc_yeri, sc_sondur, sc_verilenk, plasiyer_kodu, proje_kodu, refkod) VALUES
+    ('BC0002', 'MRM000102', '2025-03-15', 2500, 0, 0, 'C', 'B', '120.01.001', 'P01', 'PRJ01', 'R01');
+INSERT INTO tblbsen (sc_no, cekseri, vadetrh, tutar, dovtip, dovtut, sc_yeri, sc_sondur, sc_verilenk, plasiyer_kodu, proje_kodu, refkod) VALUES
+    ('BS0001', 'BSN0001', '2025-06-30', 2500, 0, 0, 'C', 'B', '120.01.001', 'P01', 'PRJ01', 'R01');
