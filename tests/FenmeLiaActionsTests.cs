@@ -31,11 +31,7 @@ namespace Program.Tests
 
         public void Dispose()
         {
-            _app.Run(() =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is AccountSummary || f is Dashboard).ToList())
-                    form.Close();
-            });
+            _app.CloseForms();
         }
 
         private AccountSummary Open(string account = FenmeLiaFixture.Marmara, string bank = "MARMARA BANKASI")

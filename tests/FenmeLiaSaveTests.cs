@@ -51,11 +51,7 @@ namespace Program.Tests
         public void Dispose()
         {
             _app.Host.Chooser = null;
-            _app.Run(() =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is AccountSummary || f is Dashboard).ToList())
-                    form.Close();
-            });
+            _app.CloseForms();
         }
 
         private static void Unpost(params string[] ids)

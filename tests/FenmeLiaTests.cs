@@ -106,6 +106,13 @@ namespace Program.Tests
                 throw new Exception("On the plug-in's thread: " + error.Message, error);
         }
 
+        /// <summary>Closes the account summaries and dashboards a test left open.</summary>
+        public void CloseForms() => Run(() =>
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is AccountSummary || f is Dashboard).ToList())
+                form.Close();
+        });
+
         public T Run<T>(Func<T> func)
         {
             T result = default(T);
@@ -179,11 +186,7 @@ namespace Program.Tests
 
         public void Dispose()
         {
-            _app.Run(() =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is AccountSummary || f is Dashboard).ToList())
-                    form.Close();
-            });
+            _app.CloseForms();
         }
 
         [Fact]

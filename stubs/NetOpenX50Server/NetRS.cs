@@ -8,7 +8,7 @@ using NetOpenX50;
 
 namespace NetOpenX50Server
 {
-    public class NetRS : NetOpenX50.NetRS
+    public class NetRS : ErpData, NetOpenX50.NetRS
     {
         private readonly Sirket _company;
         private DataTable _table;
@@ -81,19 +81,6 @@ namespace NetOpenX50Server
         }
 
         private DataTable Opened() => _table ?? throw new InvalidOperationException("The record set is not open.");
-
-        // The record-editing half of the interface (kayit*, transactions, IPS blocks) is not
-        // called through a NetRS by the project.
-        public void HataVer(int Kod, string Hata, string Detay) => throw new COMError(Kod, Hata, Detay);
-        public void kayitYeni() => throw new NotSupportedException();
-        public void kayitDuzelt() => throw new NotSupportedException();
-        public void kayitSil() => throw new NotSupportedException();
-        public bool kayitOku(TOkumaTipi OkumaTipi, string Kisit = "") => throw new NotSupportedException();
-        public void DorlevelTransaction(TTransactionTipi TransactionTipi) => throw new NotSupportedException();
-        public void DorlevelLog(string Aciklama) => throw new NotSupportedException();
-        public int getirAktifNDS(TNDSTip NDSTip) => throw new NotSupportedException();
-        public void BeginIPSBlockData() => throw new NotSupportedException();
-        public void EndIPSBlockData() => throw new NotSupportedException();
     }
 
     public class NetField : NetOpenX50.NetField

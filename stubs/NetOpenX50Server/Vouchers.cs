@@ -73,7 +73,7 @@ namespace NetOpenX50Server
     }
 
     /// <summary>
-    /// The record calls every data object has; the project does not call them on vouchers.
+    /// The record calls every data object has; the project does not call them on vouchers or on a NetRS.
     /// </summary>
     public abstract class ErpData
     {
