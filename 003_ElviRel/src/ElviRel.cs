@@ -19,7 +19,7 @@ namespace ElviRel
         {
             InitializeComponent();
 
-            ConfigFilePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6) + "\\DATA\\sp.nshc";
+            ConfigFilePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "DATA", "sp.nshc");
         }
 
         protected override void OnStart(string[] args)

@@ -112,6 +112,8 @@ namespace ElviRel.Managers
                     {
                         _HealthCheckerScheduler.GoreviSonlandır(v);
                     }
+                    // The scheduler's threads keep the process alive until it is shut down.
+                    Quartz.Impl.StdSchedulerFactory.GetDefaultScheduler().Shutdown();
 
 
                     this.IsStarted = false;
