@@ -3,8 +3,8 @@
 // Windows, where this class is used before the imported one. The services are the entries of a
 // JSON settings file ($SERVICECONTROL_FILE, default services.json beside the program), each with
 // ServiceName, Command, Arguments and PidFile. A service is running while the process its pid file
-// names is alive; Start runs the command and writes the pid file (mono-service writes its own lock
-// file), Stop sends SIGTERM.
+// names is alive; Start runs the command and writes the pid file (unless the arguments name it:
+// mono-service -l:<pid file> writes its own lock file), Stop sends SIGTERM.
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -102,7 +102,7 @@ namespace System.ServiceProcess
                 throw new InvalidOperationException("An instance of the service " + ServiceName + " is already running.");
             File.Delete(entry.PidFile);
             var process = Process.Start(new ProcessStartInfo(entry.Command, entry.Arguments) { UseShellExecute = false });
-            if (Path.GetFileName(entry.Command) != "mono-service")
+            if (!(entry.Arguments ?? "").Contains(entry.PidFile))  // else the command writes it (mono-service -l:)
                 File.WriteAllText(entry.PidFile, process.Id.ToString());
         }
 

@@ -14,7 +14,7 @@ bin="$root/003_ElviRel/bin/Debug/net48"
 run="${ELVIREL_RUN:-/tmp/elvirel}"
 rest_port="${ELVIREL_REST_PORT:-7101}"
 sso_port="${ELVIREL_SSO_PORT:-7102}"
-export MONO_REGISTRY_PATH="$run/registry" SERVICECONTROL_FILE="$bin/services.json"
+export MONO_REGISTRY_PATH="$run/registry"
 alive() { [ -f "$run/$1" ] && kill -0 "$(cat "$run/$1")" 2>/dev/null; }
 
 if [ "${1:-}" = stop ]; then
@@ -34,14 +34,14 @@ cat >"$run/registry/LocalMachine/software/dorlevel/10.0/values.xml" <<XML
 <value name="Sso" type="string">127.0.0.1:$sso_port/SsoService</value>
 </values>
 XML
-cat >"$SERVICECONTROL_FILE" <<JSON
+cat >"$bin/services.json" <<JSON
 [
   { "ServiceName": "Dorlevel NetOpenX Rest Service", "Command": "mono", "PidFile": "$run/rest.pid",
     "Arguments": "$root/stubs/NetOpenXRest/bin/Debug/net48/NetOpenXRest.exe http://127.0.0.1:$rest_port/" },
   { "ServiceName": "Dorlevel Sso Service", "Command": "mono", "PidFile": "$run/sso.pid",
     "Arguments": "$root/stubs/SsoHost/bin/Debug/net48/SsoHost.exe 127.0.0.1:$sso_port/SsoService $run/logins.json" },
-  { "ServiceName": "Dorlevel Services HealthChecker", "Command": "mono-service", "PidFile": "$run/elvirel.lock",
-    "Arguments": "-d:$bin -l:$run/elvirel.lock $bin/ElviRel.exe" }
+  { "ServiceName": "Dorlevel Services HealthChecker", "Command": "env", "PidFile": "$run/elvirel.lock",
+    "Arguments": "MONO_REGISTRY_PATH=$MONO_REGISTRY_PATH mono-service -d:$bin -l:$run/elvirel.lock $bin/ElviRel.exe" }
 ]
 JSON
 if [ ! -f "$bin/DATA/sp.nshc" ]; then
