@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Transactions;
 using ElviRel.Helper;
 using ElviRel.Managers;
 using ElviRel.Models;
@@ -131,16 +132,21 @@ namespace Program.Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(_dir, "registry"));
             using (var key = Registry.LocalMachine.CreateSubKey(@"Software\Dorlevel\10.0"))
                 key.SetValue("Sso", address);
-            var host = SsoHost.SsoService.Open(address, logins);
+            // The SSO service runs as its own program, as on a server.
+            var host = Process.Start(new ProcessStartInfo("mono", $"\"{Bin}/SsoHost.exe\" {address} \"{logins}\"") { UseShellExecute = false, RedirectStandardOutput = true });
             try
             {
+                host.StandardOutput.ReadLine();
                 new HealthCheckerJob().KillServiceProcesses(rest);
                 Assert.DoesNotContain(Process.GetProcesses(), p => p.Id == pid);
                 Assert.Equal(new[] { Guid.Empty.ToString() }, JArray.Parse(File.ReadAllText(logins)).Select(l => (string)l["UId"]));
             }
             finally
             {
-                host.Close();
+                host.Kill();
+                // Mono's WCF client leaves an ambient transaction on the calling thread after a call;
+                // the database tests that run on this thread next would join it.
+                Transaction.Current = null;
                 Registry.LocalMachine.DeleteSubKeyTree(@"Software\Dorlevel");
             }
         }

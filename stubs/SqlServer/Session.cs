@@ -758,7 +758,7 @@ namespace SqlServerStandIn
             {
                 case "BEGIN":
                     if (_tranCount++ > 0) return;
-                    string level = isolation switch { 1 => " ISOLATION LEVEL READ UNCOMMITTED", 4 => " ISOLATION LEVEL REPEATABLE READ", 8 or 16 => " ISOLATION LEVEL SERIALIZABLE", _ => "" };
+                    string level = isolation switch { 1 => " ISOLATION LEVEL READ UNCOMMITTED", 3 or 5 => " ISOLATION LEVEL REPEATABLE READ", 4 => " ISOLATION LEVEL SERIALIZABLE", _ => "" };
                     Exec("BEGIN" + level);
                     _tranId++;
                     _tranName = name;
