@@ -136,7 +136,7 @@ namespace FendeVex
 
             dtpStartTime.Format = DateTimePickerFormat.Custom;
             dtpStartTime.CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern;
-            ManagerForm.ConfigFilePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6) + "\\DATA\\sp.nshc";
+            ManagerForm.ConfigFilePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "DATA", "sp.nshc");
             ServiceParamManager.Self.Load(ManagerForm.ConfigFilePath);
 
             grdServices.DataSource = ServiceParamManager.Self.Param.Services;
