@@ -155,8 +155,8 @@ namespace ElveTor
         private static String CheckResourceFolderAndSaveImage(Image pImg, string pName)
         {
             var assm = typeof(TaskpaneIntegration).Assembly;
-            var dllDirectory = System.IO.Path.GetDirectoryName(assm.CodeBase);
-            var result = System.IO.Path.Combine(dllDirectory.Replace("file:\\", string.Empty), System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + "Resources");
+            var dllDirectory = System.IO.Path.GetDirectoryName(new Uri(assm.CodeBase).LocalPath);
+            var result = System.IO.Path.Combine(dllDirectory, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + "Resources");
 
             var resultImgPath = result + "\\" + pName;
 

@@ -474,10 +474,9 @@ namespace ElveTor.Utils
 
         private static string GetFileName()
         {
-            // CodeBase is a file URI. After GetDirectoryName its "file:\" prefix remains and is
-            // stripped to get a local folder. The data sits in "<assembly name>Resources" beside
-            // the add-in.
-            string sLocalPath = Path.Combine(Path.GetDirectoryName(typeof(ElveTor.TaskpaneIntegration).Assembly.CodeBase).Replace(@"file:\", string.Empty),
+            // CodeBase is a file URI; its local path gives the add-in's folder. The data sits in
+            // "<assembly name>Resources" beside the add-in.
+            string sLocalPath = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ElveTor.TaskpaneIntegration).Assembly.CodeBase).LocalPath),
                                                 Assembly.GetExecutingAssembly().GetName().Name + "Resources");
             // The ".data2" extension keeps edited stock codes apart from the ".data" settings file
             // of LBOMRegistryHelper.
@@ -578,7 +577,7 @@ namespace ElveTor.Utils
         static LBOMRegistryHelper()
         {
             KeyValueDic = new Dictionary<String, String>();
-            string sLocalPath = Path.Combine(Path.GetDirectoryName(typeof(ElveTor.TaskpaneIntegration).Assembly.CodeBase).Replace(@"file:\", string.Empty),
+            string sLocalPath = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ElveTor.TaskpaneIntegration).Assembly.CodeBase).LocalPath),
                                                 Assembly.GetExecutingAssembly().GetName().Name + "Resources");
             fFileName = Path.Combine(sLocalPath, Assembly.GetExecutingAssembly().GetName().Name + ".data");
 
