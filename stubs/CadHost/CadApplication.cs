@@ -1,6 +1,6 @@
 // Stand-in for the CAD program's application object (SolidWorks.Interop.sldworks.SldWorks) and its task
 // pane views (TaskpaneView): holds the documents of a JSON model file and the active one, creates task pane
-// tabs whose control is made from its ProgId, and runs command 604 (copy the graphics area to the clipboard
+// views whose control is made from its ProgId, and runs command 604 (copy the graphics area to the clipboard
 // as an image: the model's picture file).
 using System;
 using System.Diagnostics;
@@ -25,7 +25,7 @@ namespace CadHost
         public readonly string Folder;
         public readonly CadDocument[] Documents;
         /// <summary>The task pane; the window docks it.</summary>
-        public readonly TabControl TaskPanes = new TabControl { Dock = DockStyle.Fill, ImageList = new ImageList { ImageSize = new Size(16, 16) } };
+        public readonly Panel TaskPanes = new Panel { Dock = DockStyle.Fill };
         public object AddinCallbacks { get; private set; }
 
         public CadApplication(string pModelFile)
@@ -62,13 +62,12 @@ namespace CadHost
 
         public TaskpaneView CreateTaskpaneView2(string Bitmap, string ToolTip)
         {
-            var lPage = new TabPage(ToolTip);
+            var lPage = new Panel { Dock = DockStyle.Fill };
+            var lHeader = new Label { Text = ToolTip, Dock = DockStyle.Top, Height = 36, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleCenter, BorderStyle = BorderStyle.FixedSingle };
             if (File.Exists(Bitmap))
-            {
-                TaskPanes.ImageList.Images.Add(Bitmap, Image.FromFile(Bitmap));
-                lPage.ImageKey = Bitmap;
-            }
-            TaskPanes.TabPages.Add(lPage);
+                lHeader.Image = Image.FromFile(Bitmap);
+            lPage.Controls.Add(lHeader);
+            TaskPanes.Controls.Add(lPage);
             return new CadTaskpaneView(TaskPanes, lPage);
         }
 
@@ -87,10 +86,10 @@ namespace CadHost
 
     public class CadTaskpaneView : TaskpaneView
     {
-        readonly TabControl fTabs;
-        readonly TabPage fPage;
+        readonly Panel fPane;
+        readonly Panel fPage;
 
-        public CadTaskpaneView(TabControl pTabs, TabPage pPage) { fTabs = pTabs; fPage = pPage; }
+        public CadTaskpaneView(Panel pPane, Panel pPage) { fPane = pPane; fPage = pPage; }
 
         /// <summary>Creates the control of the type that carries the ProgId (as the COM registry would) and docks it in the tab.</summary>
         public object AddControl(string ProgId, string LicenseKey)
@@ -102,6 +101,7 @@ namespace CadHost
             var lControl = (Control)Activator.CreateInstance(lType);
             lControl.Dock = DockStyle.Fill;
             fPage.Controls.Add(lControl);
+            lControl.BringToFront();
             return lControl;
         }
 
@@ -113,7 +113,7 @@ namespace CadHost
 
         public bool DeleteView()
         {
-            fTabs.TabPages.Remove(fPage);
+            fPane.Controls.Remove(fPage);
             fPage.Dispose();
             return true;
         }
