@@ -77,8 +77,12 @@ namespace CadHost
         {
             if (CommandID != CopyToClipboardCommand || ImagePath == null || !File.Exists(ImagePath))
                 return false;
-            using (var lImage = Image.FromFile(ImagePath))
-                Clipboard.SetImage(lImage);
+            // As a Bitmap and, as many Windows programs add, as "PNG" (the bytes of a PNG file), which
+            // Mono's clipboard carries; the clipboard keeps the image, so it is not disposed here.
+            var lData = new DataObject();
+            lData.SetImage(Image.FromFile(ImagePath));
+            lData.SetData("PNG", false, new MemoryStream(File.ReadAllBytes(ImagePath)));
+            Clipboard.SetDataObject(lData, true);
             return true;
         }
         #endregion
