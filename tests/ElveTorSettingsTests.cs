@@ -16,9 +16,9 @@ namespace Program.Tests
     /// <summary>
     /// 009 ElveTor in the CAD host stand-in's window with the sample model, over the REST stand-in:
     /// each test opens the window on its own STA thread, works the pane's controls as the user does
-    /// and closes the window. The saved settings start empty in each test.
+    /// and closes the window. The saved settings are empty before and after each test.
     /// </summary>
-    public class ElveTorSettingsTests : IClassFixture<RestStandIn>
+    public class ElveTorSettingsTests : IClassFixture<RestStandIn>, IDisposable
     {
         static readonly string Model = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample", "Masa.json");
         readonly RestStandIn rest;
@@ -26,6 +26,11 @@ namespace Program.Tests
         public ElveTorSettingsTests(RestStandIn rest)
         {
             this.rest = rest;
+            Dispose();
+        }
+
+        public void Dispose()
+        {
             LBOMRegistryHelper.WriteToRegistry("ExtractorSelection", "");
             LBOMRegistryHelper.WriteToRegistry("LBOMSettingOption0", "");
         }
