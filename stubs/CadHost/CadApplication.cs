@@ -78,8 +78,13 @@ namespace CadHost
         {
             if (CommandID != CopyToClipboardCommand || ImagePath == null || !File.Exists(ImagePath))
                 return false;
+            // As a bitmap (Windows) and as "image/png", the form X11 programs offer a picture in.
             using (var lImage = Image.FromFile(ImagePath))
-                Clipboard.SetImage(lImage);
+            {
+                var lData = new DataObject(DataFormats.Bitmap, lImage);
+                lData.SetData("image/png", new MemoryStream(File.ReadAllBytes(ImagePath)));
+                Clipboard.SetDataObject(lData, true);
+            }
             return true;
         }
         #endregion

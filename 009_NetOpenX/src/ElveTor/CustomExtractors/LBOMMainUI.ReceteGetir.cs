@@ -59,6 +59,7 @@ namespace ElveTor.CustomExtractors
             lSettingUI.GetCustomPropertyNameOfOpNo());
 
         agacOlustur(swModel, nm);
+        ChangeExtractBOMButtonEnabled(true);
       }
       catch (Exception ex)
       {

@@ -30,18 +30,10 @@ namespace ElveTor.CustomExtractors
       InitializeComponent();
       InitializeLanguage();
 
-      // Renamed-code mappings are loaded once here and written back only by the finalizer below,
-      // so they persist only when this instance is finalized.
+      // Renamed-code mappings are loaded once here and written back when the process exits.
       fEditedStokKoduValues = new List<LBOMEditedStokKoduValue>();
       LBOMMainUIUtils.ReadAllEditedStokKoduValuesDataFromRegistry(fEditedStokKoduValues);
-    }
-
-    /// <summary>
-    /// Writes the mappings back to the registry when the garbage collector finalizes this instance.
-    /// </summary>
-    ~LBOMMainUI()
-    {
-      LBOMMainUIUtils.UpdateAllEditedStokKoduValuesDataToRegistry(fEditedStokKoduValues);
+      AppDomain.CurrentDomain.ProcessExit += (s, e) => LBOMMainUIUtils.UpdateAllEditedStokKoduValuesDataToRegistry(fEditedStokKoduValues);
     }
 
     /// <summary>
@@ -1111,7 +1103,11 @@ namespace ElveTor.CustomExtractors
         LBOMEditedStokKoduValuesForm lEditedStokKoduValuesForm = new LBOMEditedStokKoduValuesForm(fEditedStokKoduValues);
         lEditedStokKoduValuesForm.FormClosed += TmpForm_FormClosed;
 
-        SetParent(lEditedStokKoduValuesForm.Handle, GetSldWorksAppHandle());
+        // user32 is there only on Windows; under Mono the CAD window (this process's form) owns the list.
+        if (Type.GetType("Mono.Runtime") == null)
+          SetParent(lEditedStokKoduValuesForm.Handle, GetSldWorksAppHandle());
+        else
+          lEditedStokKoduValuesForm.Owner = FindForm();
 
         lEditedStokKoduValuesForm.Show();
       }

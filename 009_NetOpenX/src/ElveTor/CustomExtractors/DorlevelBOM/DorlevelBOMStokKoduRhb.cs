@@ -186,7 +186,9 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
 
         private void dataGridView1_SortStringChanged(object sender, EventArgs e)
         {
-            fBs.Sort = dataGridView1.SortString;
+            // Set on the table's view: the BindingSource of Mono cannot parse a bracketed column
+            // name with a space ("[Stok Kodu] ASC").
+            fDt.DefaultView.Sort = dataGridView1.SortString;
         }
 
         //Seçili stok kodunu ata ve formu kapat
