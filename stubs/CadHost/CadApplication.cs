@@ -81,7 +81,7 @@ namespace CadHost
             // As a bitmap (Windows) and as "image/png", the form X11 programs offer a picture in.
             using (var lImage = Image.FromFile(ImagePath))
             {
-                var lData = new DataObject(DataFormats.Bitmap, lImage);
+                var lData = new DataObject(DataFormats.Bitmap, new Bitmap(lImage));
                 lData.SetData("image/png", new MemoryStream(File.ReadAllBytes(ImagePath)));
                 Clipboard.SetDataObject(lData, true);
             }
