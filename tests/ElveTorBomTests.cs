@@ -32,6 +32,7 @@ namespace Program.Tests
 
         public ElveTorBomFixture()
         {
+            NewMainUI();
             var ready = new ManualResetEventSlim();
             fThread = new Thread(() =>
             {
@@ -122,8 +123,13 @@ namespace Program.Tests
             return result;
         }
 
+        /// <summary>The main screen is one instance for the process; a window that closed has disposed it.</summary>
+        static void NewMainUI() => typeof(LBOMMainUI).GetField("fInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+
         public void Dispose()
         {
+            Run(() => fWindow.Dispose());
+            NewMainUI();
             Rest.Dispose();
         }
     }
