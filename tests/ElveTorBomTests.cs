@@ -24,6 +24,7 @@ namespace Program.Tests
     {
         readonly Thread fThread;
         Form fWindow;
+        System.Windows.Forms.Timer fAnswer;
         public readonly RestStandIn Rest = new RestStandIn();
         public CadHost.CadApplication Cad;
         public DorlevelBOMExtractorUI Ext;
@@ -37,7 +38,7 @@ namespace Program.Tests
             fThread = new Thread(() =>
             {
                 fWindow = new Form { Width = 520, Height = 860 };
-                var answer = new System.Windows.Forms.Timer { Interval = 200 };
+                var answer = fAnswer = new System.Windows.Forms.Timer { Interval = 200 };
                 answer.Tick += (s, e) =>
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
@@ -128,7 +129,8 @@ namespace Program.Tests
 
         public void Dispose()
         {
-            Run(() => fWindow.Dispose());
+            // The loop of this thread goes on under Mono: its timer must not answer another class's windows.
+            Run(() => { fAnswer.Dispose(); fWindow.Dispose(); Application.ExitThread(); });
             NewMainUI();
             Rest.Dispose();
         }

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ElviRel.Managers;
 using ElviRel.Models;
@@ -108,13 +110,22 @@ namespace Program.Tests
             runStop.PerformClick();
             Assert.Equal("Stopped", Get<Label>("lblServiceStatus").Text);
             Assert.Equal("Çalıştır", runStop.Text);
+            WaitGone(pid);
             Assert.DoesNotContain(Process.GetProcesses(), p => p.Id == pid);
 
             runStop.PerformClick();
             Process.Start("kill", "-TERM " + File.ReadAllText(PidFile)).WaitForExit();
+            WaitGone(int.Parse(File.ReadAllText(PidFile)));
             Get<Button>("btnRefresh").PerformClick();
             Assert.Equal("Stopped", Get<Label>("lblServiceStatus").Text);
             Assert.Equal("Çalıştır", runStop.Text);
+        }
+
+        /// <summary>A killed process is listed until its parent has reaped it.</summary>
+        static void WaitGone(int pid)
+        {
+            for (int i = 0; i < 100 && Process.GetProcesses().Any(p => p.Id == pid); i++)
+                Thread.Sleep(50);
         }
 
         int StartService()

@@ -35,6 +35,7 @@ namespace Program.Tests
 
         private readonly Thread _thread;
         private Form _marshal;
+        private System.Windows.Forms.Timer _answer;
 
         public CloudStandIn Cloud { get; } = new CloudStandIn();
         public PluginHost.Host Host { get; }
@@ -64,7 +65,7 @@ namespace Program.Tests
                 CultureInfo.DefaultThreadCurrentCulture = turkish;
                 _marshal = new Form { ShowInTaskbar = false };
                 IntPtr unused = _marshal.Handle;
-                var answer = new System.Windows.Forms.Timer { Interval = 200 };
+                var answer = _answer = new System.Windows.Forms.Timer { Interval = 200 };
                 answer.Tick += (s, e) =>
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
@@ -155,6 +156,8 @@ namespace Program.Tests
         {
             Run(() =>
             {
+                // The loop of this thread goes on under Mono: its timer must not answer another class's windows.
+                _answer.Dispose();
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != _marshal).ToList())
                     form.Close();
                 Application.ExitThread();
