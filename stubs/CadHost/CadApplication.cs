@@ -95,7 +95,7 @@ namespace CadHost
 
         public CadTaskpaneView(Panel pPane, Panel pPage) { fPane = pPane; fPage = pPage; }
 
-        /// <summary>Creates the control of the type that carries the ProgId (as the COM registry would) and docks it in the tab.</summary>
+        /// <summary>Creates the control of the type that carries the ProgId (as the COM registry would) and docks it in the view's page.</summary>
         public object AddControl(string ProgId, string LicenseKey)
         {
             var lType = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(Types)

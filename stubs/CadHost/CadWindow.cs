@@ -1,5 +1,5 @@
 // Stand-in for the CAD program's main window: the open documents (the chosen one is the active document),
-// the graphics area (the model's picture) and the task pane on the right, where the add-in's tab is shown.
+// the graphics area (the model's picture) and the task pane on the right, where the add-in's page is shown.
 using System;
 using System.Drawing;
 using System.Linq;
