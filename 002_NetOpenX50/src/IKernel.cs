@@ -18,7 +18,8 @@ namespace NetOpenX50
         /// <summary>
         /// Opens the company database DbAdi on the given server type, logging in to the database
         /// with DbKulAdi/DbSifre and to the program as KulAdi with Sifre or Token, in branch
-        /// SubeKodu. The callers pass an empty Sifre, their SSO token and true for Baglan.
+        /// SubeKodu. 001 passes an empty Sifre and its SSO token, ElveTor's bridge the user's password;
+        /// both pass true for Baglan.
         /// </summary>
         [DispId(203)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -25,12 +25,12 @@ namespace NetOpenX50Server
 
         /// <summary>
         /// Opens company DbAdi as user KulAdi in branch SubeKodu. Like the server, it refuses
-        /// without the desktop's key (HashCode) and without a password or token, and with
-        /// Baglan it connects at once, so a wrong database fails here.
+        /// without a password or token, and a token login without the desktop's key (HashCode);
+        /// with Baglan it connects at once, so a wrong database fails here.
         /// </summary>
         public NetOpenX50.Sirket yeniSirketWithToken(TVTTipi VTTipi, string DbAdi, string DbKulAdi, string DbSifre, string KulAdi, string Sifre, string Token, int SubeKodu, bool Baglan)
         {
-            if (string.IsNullOrEmpty(HashCode))
+            if (string.IsNullOrEmpty(Sifre) && string.IsNullOrEmpty(HashCode))
                 throw new InvalidOperationException("HashCode is not set.");
             if (VTTipi != TVTTipi.vtMSSQL)
                 throw new NotSupportedException($"Database type {VTTipi} is not served here.");
@@ -90,10 +90,20 @@ namespace NetOpenX50Server
         public string User { get; }
         public int Branch { get; }
 
+        /// <summary>
+        /// Like the server, it opens only a company listed in DORLEVEL..SIRKETLER30.
+        /// </summary>
         internal void Connect()
         {
+            string name = new SqlConnectionStringBuilder(ConnectionString).InitialCatalog;
             using (var connection = new SqlConnection(ConnectionString))
+            using (var command = new SqlCommand("SELECT COUNT(*) FROM DORLEVEL..SIRKETLER30 WHERE SIRKET = @name", connection))
+            {
+                command.Parameters.AddWithValue("@name", name);
                 connection.Open();
+                if (Convert.ToInt32(command.ExecuteScalar()) == 0)
+                    throw new InvalidOperationException($"There is no company named {name}.");
+            }
         }
     }
 }

@@ -83,7 +83,7 @@ namespace NetOpenX50Server
         private DataTable Opened() => _table ?? throw new InvalidOperationException("The record set is not open.");
     }
 
-    public class NetField : NetOpenX50.NetField
+    public class NetField : MarshalByRefObject, NetOpenX50.NetField
     {
         private readonly object _value;
 

@@ -75,7 +75,7 @@ namespace NetOpenX50Server
     /// <summary>
     /// The record calls every data object has; the project does not call them on vouchers or on a NetRS.
     /// </summary>
-    public abstract class ErpData
+    public abstract class ErpData : MarshalByRefObject
     {
         public void HataVer(int Kod, string Hata, string Detay) => throw new COMError(Kod, Hata, Detay);
         public void kayitYeni() => throw new NotSupportedException();

@@ -833,3 +833,7 @@ INSERT INTO tblbcek (sc_no, cekseri, vadetrh, tutar, dovtip, dovtut, sc_yeri, sc
     ('BC0002', 'MRM000102', '2025-03-15', 2500, 0, 0, 'C', 'B', '120.01.001', 'P01', 'PRJ01', 'R01');
 INSERT INTO tblbsen (sc_no, cekseri, vadetrh, tutar, dovtip, dovtut, sc_yeri, sc_sondur, sc_verilenk, plasiyer_kodu, proje_kodu, refkod) VALUES
     ('BS0001', 'BSN0001', '2025-06-30', 2500, 0, 0, 'C', 'B', '120.01.001', 'P01', 'PRJ01', 'R01');
+
+-- [elvetor-netopenx] 001's company database (PluginHost's DbInfo) is a company too, so the ERP's COM
+-- stand-in, which opens only listed companies, opens it.
+INSERT INTO dorlevel.sirketler30 (sirket) VALUES ('ERPDB');

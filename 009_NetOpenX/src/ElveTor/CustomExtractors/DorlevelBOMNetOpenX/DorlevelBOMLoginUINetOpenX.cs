@@ -80,10 +80,10 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
             {
                 LBOMLogHelper.WriteLog("Giriş işlemi başlıyor");
 
-                string lPortNumber = LBOMUtils.GetOptionValue(fSettingOptionList, "NBOMXConnectionPort", "9090");
+                string lPortNumber = LBOMUtils.GetOptionValue(fDorlevelBOMExtractorUI.ExtractorSettingUI.SettingOptionList, "NBOMXConnectionPort", "9090");
                 // Any database type other than "MSSQL" maps to 1, and a missing setting defaults
                 // to "MSSQL", which maps to 0.
-                int lNetOpenXDBType = LBOMUtils.GetOptionValue(fSettingOptionList, "NBOMXDBType", "MSSQL") == "MSSQL" ? 0 : 1;
+                int lNetOpenXDBType = LBOMUtils.GetOptionValue(fDorlevelBOMExtractorUI.ExtractorSettingUI.SettingOptionList, "NBOMXDBType", "MSSQL") == "MSSQL" ? 0 : 1;
                 string lNetOpenXDBName = LBOMUtils.GetOptionValue(fSettingOptionList, "NBOMXDBName", "");
                 string lDorlevelUserName = LBOMUtils.GetOptionValue(fSettingOptionList, "NBOMXDorlevelUserName", "DORLEVEL");
                 string lDorlevelOpenXUserPassword = LBOMUtils.GetOptionValue(fSettingOptionList, "NBOMXDorlevelUserPassword", "");
@@ -99,7 +99,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
                     {
                         if (fDorlevelBOMExtractorUI.Bridge == null)
                             fDorlevelBOMExtractorUI.Bridge =
-                           (LogoBOMExtractorNetOpenXBridge.ILogoBOMExtractorNetOpenXBridgeService)Activator.GetObject(typeof(LogoBOMExtractorNetOpenXBridge.ILogoBOMExtractorNetOpenXBridgeService), "ipc://localhost:" + lPortNumber + "/SreeniRemoteObj");
+                           (LogoBOMExtractorNetOpenXBridge.ILogoBOMExtractorNetOpenXBridgeService)Activator.GetObject(typeof(LogoBOMExtractorNetOpenXBridge.ILogoBOMExtractorNetOpenXBridgeService), "ipc://localhost:" + lPortNumber + "/BridgeRemoteObj");
 
                         fDorlevelBOMExtractorUI.Bridge.NetsiseBaglan(lNetOpenXDBType, lNetOpenXDBName, lDorlevelUserName, lDorlevelOpenXUserPassword, lNetOpenXBrachCode);
 
