@@ -19,6 +19,10 @@ namespace NetOpenX50Server
             _company = company;
         }
 
+        /// <summary>
+        /// True when the query gave records; a statement or an empty result gives false, which
+        /// ElveTor reads as "not found".
+        /// </summary>
         public bool Ac(string SQL)
         {
             var table = new DataTable();
@@ -27,7 +31,7 @@ namespace NetOpenX50Server
                 adapter.Fill(table);
             _table = table;
             _position = 0;
-            return true;
+            return table.Rows.Count > 0;
         }
 
         public bool OpenByUniDirectional(string SQL) => Ac(SQL);

@@ -13,6 +13,7 @@ namespace ElveTorNetOpenXBridge
     /// </summary>
     public class BridgeService : MarshalByRefObject, IElveTorNetOpenXBridgeService
     {
+        private readonly SynchronizationContext fUI = SynchronizationContext.Current;
         private Kernel fKernel;
         private Sirket fSirket;
 
@@ -68,8 +69,8 @@ namespace ElveTorNetOpenXBridge
 
         /// <summary>
         /// Lists the query's rows (those whose third field is pOwner, when given) and returns the
-        /// first field of the row picked, or "" when none is. The window runs on its own thread,
-        /// as the remoting call comes on a pool thread.
+        /// first field of the row picked, or "" when none is. The remoting call comes on a pool
+        /// thread, so the window is shown on the bridge's main thread.
         /// </summary>
         private string Rehber(string pTitle, string pSql, string pOwner)
         {
@@ -84,15 +85,12 @@ namespace ElveTorNetOpenXBridge
             }
 
             string lResult = "";
-            Thread lThread = new Thread(() =>
+            fUI.Send(_ =>
             {
                 using (RehberForm lForm = new RehberForm(pTitle, lRows))
                     if (lForm.ShowDialog() == DialogResult.OK)
                         lResult = lForm.Secilen;
-            });
-            lThread.SetApartmentState(ApartmentState.STA);
-            lThread.Start();
-            lThread.Join();
+            }, null);
             return lResult;
         }
 
