@@ -16,23 +16,25 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// ElveTor's REST connection in a window on its own thread, on the CAD host stand-in's sample model
-    /// and the REST stand-in: settings checked, logged in. Modal windows are answered as the user
-    /// would (a message box with its default button, or Yes; a picker by Dialog).
+    /// An ElveTor connection in a window on its own thread, on the CAD host stand-in's sample model:
+    /// settings checked, logged in. Modal windows are answered as the user would (a message box with
+    /// its default button, or Yes; a picker by Dialog).
     /// </summary>
-    public sealed class ElveTorBomFixture : IDisposable
+    public abstract class ElveTorPaneFixture : IDisposable
     {
         readonly Thread fThread;
+        readonly string fPrefix;
         Form fWindow;
         System.Windows.Forms.Timer fAnswer;
-        public readonly RestStandIn Rest = new RestStandIn();
         public CadHost.CadApplication Cad;
-        public DorlevelBOMExtractorUI Ext;
+        public BaseBOMExtractorUI Pane;
         public readonly List<string> Messages = new List<string>();
         public Func<Form, bool> Dialog;
 
-        public ElveTorBomFixture()
+        /// <param name="prefix">The connection's option names begin with it (NBOM, NBOMX).</param>
+        protected ElveTorPaneFixture(Func<BaseBOMExtractorUI> extractor, string prefix, params (string Name, string Value)[] general)
         {
+            fPrefix = prefix;
             NewMainUI();
             var ready = new ManualResetEventSlim();
             fThread = new Thread(() =>
@@ -62,19 +64,20 @@ namespace Program.Tests
             Run(() =>
             {
                 Cad = new CadHost.CadApplication(model);
-                Ext = new DorlevelBOMExtractorUI { Dock = DockStyle.Fill };
-                Ext.MakeExtFullScrn += f => { };
-                Ext.Connect(Cad, 1);
-                fWindow.Controls.Add(Ext);
-                BaseBOMSettingUI settings = Ext.ExtractorSettingUI;
+                Pane = extractor();
+                Pane.Dock = DockStyle.Fill;
+                Pane.MakeExtFullScrn += f => { };
+                Pane.Connect(Cad, 1);
+                fWindow.Controls.Add(Pane);
+                BaseBOMSettingUI settings = Pane.ExtractorSettingUI;
                 settings.DoAfterLoadSettingUI(TLoadUISource.lusLogin);
-                Option(settings.SettingOptionList, "NBOMRestUrl").Value = Rest.Url;
-                Option(settings.SettingOptionList, "NBOMDBName").Value = "erp";
-                Option(settings.SettingOptionList, "NBOMDorlevelUserPassword").Value = "1";
+                foreach (var (name, value) in general)
+                    Option(settings.SettingOptionList, name).Value = value;
+                Option(settings.SettingOptionList, prefix + "DorlevelUserPassword").Value = "1";
                 // The custom-property mappings of the settings screen: ElveTor field -> property in the model.
-                foreach (var map in new[] { "NBOMStokKodu=StokKodu", "NBOMStokIsmi=StokAdi", "NBOMYapKod=YapKod", "NBOMBilesenAciklama=Aciklama", "NBOMOpNo=OpNo" })
-                    if (!settings.CustomPropertyMatchSettingOptionList.Any(o => o.Name == map.Split('=')[0]))
-                        settings.CustomPropertyMatchSettingOptionList.Add(new LBOMSettingOption { Name = map.Split('=')[0], Value = map.Split('=')[1], ShowOnMainScreen = true, Editable = true });
+                foreach (var map in new[] { "StokKodu=StokKodu", "StokIsmi=StokAdi", "YapKod=YapKod", "BilesenAciklama=Aciklama", "OpNo=OpNo" })
+                    if (!settings.CustomPropertyMatchSettingOptionList.Any(o => o.Name == prefix + map.Split('=')[0]))
+                        settings.CustomPropertyMatchSettingOptionList.Add(new LBOMSettingOption { Name = prefix + map.Split('=')[0], Value = map.Split('=')[1], ShowOnMainScreen = true, Editable = true });
                 settings.DoAfterLoadSettingUI(TLoadUISource.lusTaskpane);
             });
             LogIn("1");
@@ -87,8 +90,8 @@ namespace Program.Tests
         /// <summary>The login screen's password and its Giriş button.</summary>
         public void LogIn(string password) => Run(() =>
         {
-            Option(Ext.ExtractorLoginUI.SettingOptionList, "NBOMDorlevelUserPassword").Value = password;
-            Find<Button>(Ext.ExtractorLoginUI, "btnLogin").PerformClick();
+            Option(Pane.ExtractorLoginUI.SettingOptionList, fPrefix + "DorlevelUserPassword").Value = password;
+            Find<Button>(Pane.ExtractorLoginUI, "btnLogin").PerformClick();
         });
 
         public static T Find<T>(Control parent, string name) where T : Control =>
@@ -127,11 +130,34 @@ namespace Program.Tests
         /// <summary>The main screen is one instance for the process; a window that closed has disposed it.</summary>
         static void NewMainUI() => typeof(LBOMMainUI).GetField("fInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             // The loop of this thread goes on under Mono: its timer must not answer another class's windows.
             Run(() => { fAnswer.Dispose(); fWindow.Dispose(); Application.ExitThread(); });
             NewMainUI();
+        }
+    }
+
+    /// <summary>
+    /// ElveTor's REST connection on the REST stand-in.
+    /// </summary>
+    public sealed class ElveTorBomFixture : ElveTorPaneFixture
+    {
+        public readonly RestStandIn Rest;
+        public DorlevelBOMExtractorUI Ext => (DorlevelBOMExtractorUI)Pane;
+
+        public ElveTorBomFixture() : this(new RestStandIn())
+        {
+        }
+
+        ElveTorBomFixture(RestStandIn rest) : base(() => new DorlevelBOMExtractorUI(), "NBOM", ("NBOMRestUrl", rest.Url), ("NBOMDBName", "erp"))
+        {
+            Rest = rest;
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
             Rest.Dispose();
         }
     }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -7,6 +9,7 @@ using CadHost;
 using ElveTor;
 using ElveTor.CustomExtractors;
 using ElveTor.CustomExtractors.DorlevelBOM;
+using ElveTor.CustomExtractors.DorlevelBOMNetOpenX;
 using ElveTor.Models;
 using ElveTor.Utils;
 using Xunit;
@@ -33,6 +36,7 @@ namespace Program.Tests
         {
             LBOMRegistryHelper.WriteToRegistry("ExtractorSelection", "");
             LBOMRegistryHelper.WriteToRegistry("LBOMSettingOption0", "");
+            LBOMRegistryHelper.WriteToRegistry("LBOMSettingOption1", "");
         }
 
         static void InCadHost(Action<CadWindow, TaskpaneHostUI> body)
@@ -118,6 +122,32 @@ namespace Program.Tests
                 var extractor = (DorlevelBOMExtractorUI)((LBOMExtractorSelectionItem)Find<ComboBox>(host, "cbERPSelection").SelectedItem).Value;
                 Assert.True(InFront(extractor.ExtractorLoginUI));
             });
+        }
+
+        [Fact]
+        public void T3_T4_T14_TheNetOpenXConnectionStartsItsBridgeAtSaveAndAtTheNextStart_ClosingEndsIt()
+        {
+            var bridges = new List<Process>();
+            InCadHost((window, host) =>
+            {
+                var combo = Find<ComboBox>(host, "cbERPSelection");
+                combo.SelectedItem = combo.Items.Cast<LBOMExtractorSelectionItem>().First(i => i.Value is DorlevelBOMExtractorUINetOpenX);
+                var extractor = (DorlevelBOMExtractorUINetOpenX)((LBOMExtractorSelectionItem)combo.SelectedItem).Value;
+                Find<TextBox>(extractor.ExtractorSettingUI, "NBOMXConnectionPort").Text = "9192";
+                Find<TextBox>(extractor.ExtractorSettingUI, "NBOMXDBName").Text = "erp";
+                Find<TextBox>(extractor.ExtractorSettingUI, "NBOMXDorlevelUserPassword").Text = "1";
+                Click(extractor.ExtractorSettingUI, "btnSave");
+                Assert.True(InFront(extractor.ExtractorLoginUI) && extractor.Bridge.Bagli());
+                bridges.Add(extractor.BridgeProcess);
+            });
+            Assert.True(bridges[0].HasExited);
+            InCadHost((window, host) =>
+            {
+                var extractor = (DorlevelBOMExtractorUINetOpenX)((LBOMExtractorSelectionItem)Find<ComboBox>(host, "cbERPSelection").SelectedItem).Value;
+                Assert.True(InFront(extractor.ExtractorLoginUI) && extractor.Bridge.Bagli());
+                bridges.Add(extractor.BridgeProcess);
+            });
+            Assert.True(bridges[1].HasExited);
         }
 
         [Fact]

@@ -115,6 +115,7 @@ namespace ElveTor
         /// </summary>
         private void UnloadUI()
         {
+            mTaskpaneHost.DisConnect();
             mTaskpaneHost = null;
             mTaskpaneView.DeleteView();
             Marshal.ReleaseComObject(mTaskpaneView);
