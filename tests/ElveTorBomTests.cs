@@ -55,7 +55,7 @@ namespace Program.Tests
                 answer.Start();
                 fWindow.Show();
                 ready.Set();
-                Application.Run();
+                Application.Run(fWindow);
             }) { IsBackground = true };
             fThread.SetApartmentState(ApartmentState.STA);
             fThread.Start();
@@ -132,8 +132,10 @@ namespace Program.Tests
 
         public virtual void Dispose()
         {
-            // The loop of this thread goes on under Mono: its timer must not answer another class's windows.
-            Run(() => { fAnswer.Dispose(); fWindow.Dispose(); Application.ExitThread(); });
+            // Under Mono, ExitThread ends only the first UI thread's loop; this loop ends with its main form.
+            // Two threads reading the X display can take each other's events: the next window waits till it ends.
+            Run(() => { fAnswer.Dispose(); fWindow.Close(); });
+            fThread.Join(5000);
             NewMainUI();
         }
     }
@@ -297,8 +299,14 @@ namespace Program.Tests
         {
             f.Run(() => ElveTorBomFixture.Find<Button>(LBOMMainUI.SingleInstance, "btnExtractBOM").PerformClick());
 
+            AssertTheDraft(f.Messages);
+        }
+
+        /// <summary>The last draft: its message, head, component lines and picture.</summary>
+        internal static void AssertTheDraft(List<string> messages)
+        {
             string draft = (string)SqlServerStandIn.Execute("SELECT MAX(TASLAK_KODU) FROM CONFIGMAS");
-            Assert.Contains(f.Messages, m => m.StartsWith(draft + " taslak kodu ile MAM-001 [ Y-001 ] reçetesi kaydedildi."));
+            Assert.Contains(messages, m => m.StartsWith(draft + " taslak kodu ile MAM-001 [ Y-001 ] reçetesi kaydedildi."));
             int id = Convert.ToInt32(SqlServerStandIn.Execute("SELECT INCKEYNO FROM CONFIGMAS WHERE TASLAK_KODU = @t", ("@t", draft)));
             Assert.Equal("MAM-001|Y-001|MASALAR", (string)SqlServerStandIn.Execute("SELECT CONCAT(YENI_STOK_KODU, '|', YENI_STOKYAPKOD, '|', URUN_GRUBU) FROM CONFIGMAS WHERE INCKEYNO = @id", ("@id", id)));
             Assert.Equal(5, Convert.ToInt32(SqlServerStandIn.Execute("SELECT COUNT(*) FROM CONFIGTRA WHERE CONFIGMAS_ID = @id", ("@id", id))));

@@ -130,13 +130,7 @@ namespace Program.Tests
         {
             f.Run(() => ElveTorPaneFixture.Find<Button>(LBOMMainUI.SingleInstance, "btnExtractBOM").PerformClick());
 
-            string draft = (string)SqlServerStandIn.Execute("SELECT MAX(TASLAK_KODU) FROM CONFIGMAS");
-            Assert.Contains(f.Messages, m => m.StartsWith(draft + " taslak kodu ile MAM-001 [ Y-001 ] reçetesi kaydedildi."));
-            int id = Convert.ToInt32(SqlServerStandIn.Execute("SELECT INCKEYNO FROM CONFIGMAS WHERE TASLAK_KODU = @t", ("@t", draft)));
-            Assert.Equal("MAM-001|Y-001|MASALAR", (string)SqlServerStandIn.Execute("SELECT CONCAT(YENI_STOK_KODU, '|', YENI_STOKYAPKOD, '|', URUN_GRUBU) FROM CONFIGMAS WHERE INCKEYNO = @id", ("@id", id)));
-            Assert.Equal(5, Convert.ToInt32(SqlServerStandIn.Execute("SELECT COUNT(*) FROM CONFIGTRA WHERE CONFIGMAS_ID = @id", ("@id", id))));
-            Assert.Equal("YM-001|HAM-002|E|VIDALAR", (string)SqlServerStandIn.Execute("SELECT CONCAT(MAMUL_KODU, '|', HAM_KODU, '|', CONFIGURABLE, '|', ALTERNATIFGRUP_KODU) FROM CONFIGTRA WHERE CONFIGMAS_ID = @id AND RECETE_ID = 4", ("@id", id)));
-            Assert.True(Convert.ToInt32(SqlServerStandIn.Execute("SELECT BILGIBOYUT FROM EVRAK WHERE KOD = @k", ("@k", "CONFIGMAS_" + draft))) > 0);
+            ElveTorBomTests.AssertTheDraft(f.Messages);
         }
     }
 }

@@ -82,7 +82,7 @@ namespace Program.Tests
                 };
                 answer.Start();
                 ready.Set();
-                Application.Run();
+                Application.Run(new ApplicationContext(_marshal));
             }) { IsBackground = true };
             _thread.SetApartmentState(ApartmentState.STA);
             _thread.Start();
@@ -156,12 +156,14 @@ namespace Program.Tests
         {
             Run(() =>
             {
-                // The loop of this thread goes on under Mono: its timer must not answer another class's windows.
+                // Under Mono, ExitThread ends only the first UI thread's loop; this loop ends with its main form.
+                // Two threads reading the X display can take each other's events: the next window waits till it ends.
                 _answer.Dispose();
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != _marshal).ToList())
                     form.Close();
-                Application.ExitThread();
+                _marshal.Close();
             });
+            _thread.Join(5000);
             Cloud.Dispose();
             // 005's table objects keep the first caller's arguments for the process: the next
             // test class starts from none, as a fresh process would.
