@@ -111,7 +111,8 @@ namespace ElveTor
         }
 
         /// <summary>
-        /// Releases the task pane view's COM object after deleting the view.
+        /// Disconnects the extractors (the NetOpenX bridge ends here, not only when the host is
+        /// finalized), then releases the task pane view's COM object after deleting the view.
         /// </summary>
         private void UnloadUI()
         {
