@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ElveTor;
 using ElveTor.CustomExtractors;
+using ElveTor.CustomExtractors.DorlevelBOM;
 using ElveTor.CustomExtractors.DorlevelBOMNetOpenX;
 using ElveTorNetOpenXBridge;
 using LogoBOMExtractor.Interfaces;
@@ -76,10 +77,10 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// The lookups are the bridge's windows; here the bridge's service runs in this process, so
-        /// the picker is answered like the other windows. It shows them through the context it is
-        /// made in (Mono's WindowsFormsSynchronizationContext goes to the process's first UI thread),
-        /// so here the pane's thread shows them itself.
+        /// The lookups (ElveTor's code picker) are the bridge's windows; here the bridge's service
+        /// runs in this process, so the picker is answered like the other windows. It shows them
+        /// through the context it is made in (Mono's WindowsFormsSynchronizationContext goes to the
+        /// process's first UI thread), so here the pane's thread shows them itself.
         /// </summary>
         [Fact]
         public void T10_TheBridgesLookupsFillTheStockAndConfigurationCodes()
@@ -99,11 +100,12 @@ namespace Program.Tests
                 string[] shown = null;
                 f.Dialog = form =>
                 {
-                    if (!(form is RehberForm)) return false;
-                    var list = form.Controls.OfType<ListView>().Single();
-                    shown = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-                    list.Items.Cast<ListViewItem>().Single(i => i.Text == code).Selected = true;
-                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                    if (!(form is DorlevelBOMStokKoduRhb)) return false;
+                    var grid = form.Controls.OfType<DataGridView>().Single();
+                    var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                    shown = rows.Select(r => (string)r.Cells[0].Value).ToArray();
+                    grid.CurrentCell = rows.Single(r => (string)r.Cells[0].Value == code).Cells[0];
+                    typeof(DorlevelBOMStokKoduRhb).GetMethod("dataGridView1_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, null });
                     return true;
                 };
                 f.Run(() => f.Main(button).ButtonClickImp(null, EventArgs.Empty));

@@ -2,8 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
-using System.Windows.Forms;
+using ElveTor.CustomExtractors.DorlevelBOM;
 using NetOpenX50;
+using Newtonsoft.Json.Linq;
 
 namespace ElveTorNetOpenXBridge
 {
@@ -56,40 +57,42 @@ namespace ElveTorNetOpenXBridge
 
         public string StokRehberi()
         {
-            return Rehber("Stok Rehberi", "SELECT STOK_KODU, STOK_ADI FROM TBLSTSABIT ORDER BY STOK_KODU", null);
+            return Rehber("SELECT STOK_KODU, STOK_ADI, GRUP_KODU, KOD_1, KOD_2, KOD_3, KOD_4, KOD_5, URETICI_KODU, BARKOD1, BARKOD2, BARKOD3 FROM TBLSTSABIT ORDER BY STOK_KODU", null);
         }
 
-        /// <summary>
-        /// The configurations of the given stock code.
-        /// </summary>
         public string YapKodRehberi(string pStokKodu)
         {
-            return Rehber("Yapılandırma Kodu Rehberi", "SELECT YAPKOD, YAPACIK, YPLNDRSTOKKOD FROM TBLESNYAPMAS ORDER BY YAPKOD", pStokKodu);
+            return Rehber("SELECT YAPKOD, YAPACIK, YPLNDRSTOKKOD FROM TBLESNYAPMAS ORDER BY YAPKOD", pStokKodu);
         }
 
         /// <summary>
-        /// Lists the query's rows (those whose third field is pOwner, when given) and returns the
-        /// first field of the row picked, or "" when none is. The remoting call comes on a pool
-        /// thread, so the window is shown on the bridge's main thread.
+        /// Shows the query's rows in ElveTor's code picker (configurations: only those of
+        /// pStokKodu) and returns the code picked, or "" when none is. The remoting call comes on
+        /// a pool thread, so the window is shown on the bridge's main thread.
         /// </summary>
-        private string Rehber(string pTitle, string pSql, string pOwner)
+        private string Rehber(string pSql, string pStokKodu)
         {
-            List<string[]> lRows = new List<string[]>();
+            List<JObject> lRows = new List<JObject>();
             NetRS lNetRS = GetNetRS();
             lNetRS.Ac(pSql);
             while (!lNetRS.EOF)
             {
-                if (pOwner == null || lNetRS.Fields(2).AsString == pOwner)
-                    lRows.Add(new[] { lNetRS.Fields(0).AsString, lNetRS.Fields(1).AsString });
+                JObject lRow = new JObject();
+                for (int i = 0; i < lNetRS.FieldCount; i++)
+                    lRow.Add(lNetRS.Fields(i).FieldName.ToUpperInvariant(), lNetRS.Fields(i).AsString);
+                if (pStokKodu == null || (string)lRow["YPLNDRSTOKKOD"] == pStokKodu)
+                    lRows.Add(lRow);
                 lNetRS.SonrakiK();
             }
 
             string lResult = "";
             fUI.Send(_ =>
             {
-                using (RehberForm lForm = new RehberForm(pTitle, lRows))
-                    if (lForm.ShowDialog() == DialogResult.OK)
-                        lResult = lForm.Secilen;
+                using (DorlevelBOMStokKoduRhb lForm = new DorlevelBOMStokKoduRhb(lRows, pStokKodu != null))
+                {
+                    lForm.ShowDialog();
+                    lResult = lForm.SelectedKod;
+                }
             }, null);
             return lResult;
         }
