@@ -109,7 +109,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void PreRequirements_FromStockStartAtOnce_FromAnotherOrderAfterItEnds_FromAPurchaseOnDelivery()
+        public void PreRequirements_FromStockStartAtOnce_PerUnitOfTheProduct_FromAnotherOrderAfterItEnds_FromAPurchaseOnDelivery()
         {
             var result = Run(Load("prerequisites"));
             Assert.Equal(new[]
@@ -117,7 +117,8 @@ namespace Program.Tests
                 "M1 PO10 OP10 04 08:00-04 09:40", "M1 PO40 OP10 05 10:00-05 10:30",
                 "M2 PO30 OP20 04 08:00-04 10:00", "M2 PO20 OP20 04 10:00-04 11:40"
             }, result.Placements.Select(Piece));
-            Assert.Equal(Tuple.Create("RM1", 300.0, 140.0), result.Stock.Single());
+            // PO20 needs 100 of RM1, PO30 (two pieces from one of RM1) 30.
+            Assert.Equal(Tuple.Create("RM1", 300.0, 170.0), result.Stock.Single());
         }
 
         [Fact]

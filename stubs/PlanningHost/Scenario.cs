@@ -147,8 +147,8 @@ namespace PlanningHost
     }
 
     /// <summary>
-    /// Material the order's first operation needs: UnitQuantity per piece of the order, covered from stock,
-    /// from the orders in FromOrders and from documents of the product.
+    /// Material the order's first operation needs: UnitQuantity pieces of the order are made from one piece of
+    /// the product, covered from stock, from the orders in FromOrders and from documents of the product.
     /// </summary>
     public class PreRequirementData
     {

@@ -81,12 +81,12 @@ namespace BaseAlgorithm
 
     /// <summary>
     /// Which fields of a PreRequirementInfo are filled: a job's prerequisite or the preceding
-    /// operation; trUnitPreReq marks a prerequisite needed per unit produced.
+    /// operation. trUnitPreReq is the job's prerequisite, which is needed per unit produced.
     /// </summary>
     public enum TPreReqType
     {
         prtJob,
         prtOperation,
-        trUnitPreReq
+        trUnitPreReq = prtJob
     }
 }
