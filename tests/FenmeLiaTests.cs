@@ -222,6 +222,14 @@ namespace Program.Tests
         public void L1_OpenAccountSummary_OpensTheFormForAnErpAccount()
         {
             _app.OpenDashboard();
+            // Before the page hands over its token the cloud refuses the form: it closes back to
+            // the Dashboard, with no message and no wait window left.
+            _app.Notices.Clear();
+            _app.Page("OpenAccountSummary", FenmeLiaFixture.Marmara, "MARMARA BANKASI", JsonConvert.SerializeObject(new[] { new[] { FenmeLiaFixture.Marmara, "MARMARA BANKASI" } }));
+            Assert.True(_app.Run(() => ProcessHelper.Dashboard.Logic.AccountSummary.IsDisposed));
+            Assert.Empty(_app.Notices);
+            Assert.False(_app.Run(() => ProcessHelper.LoadingScreen.Visible));
+
             _app.Page("SetIdmToken", "idm-L1");
             _app.Page("OpenAccountSummary", FenmeLiaFixture.Marmara, "MARMARA BANKASI", JsonConvert.SerializeObject(new[] { new[] { FenmeLiaFixture.Marmara, "MARMARA BANKASI" } }));
 
@@ -355,6 +363,14 @@ namespace Program.Tests
                 ((Button)FenmeLiaFixture.Field(form, "getDataButton")).PerformClick();
             });
             Assert.Contains(_app.Cloud.Requests.Skip(asked), r => r == "POST transactions");
+
+            // A refused token closes the form back to the Dashboard, with no message.
+            _app.Notices.Clear();
+            FintechEhoCloudService.IdmToken = null;
+            _app.Run(() => ((Button)FenmeLiaFixture.Field(form, "getDataButton")).PerformClick());
+            Assert.True(_app.Run(() => form.IsDisposed));
+            Assert.Empty(_app.Notices);
+            Assert.False(_app.Run(() => ProcessHelper.LoadingScreen.Visible));
         }
     }
 }

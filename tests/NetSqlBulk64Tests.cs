@@ -10,7 +10,8 @@ namespace Program.Tests
     /// <summary>006's jobs as its COM client runs them, on the SQL Server stand-in and the Oracle client stand-in.</summary>
     public class NetSqlBulk64Tests
     {
-        const string Lines = "MAM-001|ÇALIŞMA MASASI|12.5|2025-01-06 10:30:00|AHMETYILMAZ_DEPO\nHAM-002|VİDA M6X20|400||\nYM-001|MASA AYAĞI|48|2025-01-07|\n";
+        // Tab-delimited, the options' default field terminator.
+        const string Lines = "MAM-001\tÇALIŞMA MASASI\t12.5\t2025-01-06 10:30:00\tAHMETYILMAZ_DEPO\nHAM-002\tVİDA M6X20\t400\t\t\nYM-001\tMASA AYAĞI\t48\t2025-01-07\t\n";
 
         // 006 parses the file's numbers and dates in the caller's culture; Lines is written in the invariant one.
         public NetSqlBulk64Tests() => System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
@@ -76,7 +77,7 @@ namespace Program.Tests
         [Fact]
         public void BulkInsertFromFile_ShortLine_FailsWithItsRowAndColumnIndex()
         {
-            var e = Assert.Throws<Exception>(() => new NetSqlBulkInsert64().BulkInsertFromFile(Options(0, "A-01|BİR|1||\nA-02|İKİ|2\n")));
+            var e = Assert.Throws<Exception>(() => new NetSqlBulkInsert64().BulkInsertFromFile(Options(0, "A-01\tBİR\t1\t\t\nA-02\tİKİ\t2\n")));
             Assert.Contains("Current Row Index: 2 - Current Column Index: 3", e.Message);
         }
 
@@ -90,7 +91,6 @@ namespace Program.Tests
                 DBUserPassword = "stand-in",
                 DestinationTableName = "TBLDOSYAAKTAR",
                 FilePath = file,
-                FieldTerminator = "|",
                 FieldCount = 5,
                 DestinationColumnMappings = "STOK_KODU;ACIKLAMA;MIKTAR;TARIH;KAYITYAPANKUL",
             };

@@ -409,6 +409,8 @@ namespace fenmeLia
 				{
 					_refreshDashboard();
 					Close();
+					ProcessHelper.LoadingScreen.HideScreen();
+					return;
 				}
 
 				_bankAccountTransactionResponse = response?.Transactions;

@@ -496,6 +496,8 @@ namespace fenmeLia
                 {
                     _refreshDashboard();
                     this.Close();
+                    ProcessHelper.LoadingScreen.HideScreen();
+                    return;
                 }
                 _firmSettings = composedFirmSettings.FirmSettings;
                 // When no currency settings exist, the defaults "MB" and CurrencyERPType -1 are
@@ -527,6 +529,8 @@ namespace fenmeLia
                 {
                     _refreshDashboard();
                     this.Close();
+                    ProcessHelper.LoadingScreen.HideScreen();
+                    return;
                 }
                 _bankAccountTransactionResponse = response?.Transactions;
 

@@ -31,7 +31,7 @@ namespace NetSqlBulk64
             // set FieldCount, because with 0 the reader reports no columns.
             BatchSize = 100000 ;
             BulkCopyTimeout = 10000;
-            FieldTerminator = "/t";
+            FieldTerminator = "\t";
             FieldCount = 0 ;
             KeepIdentity = false;
             DestinationColumnMappings = "";
