@@ -67,6 +67,9 @@ namespace Program.Tests
         [Fact]
         public void T7_LogIn_ListsTheCompaniesAndReadsTheStockParametersThroughTheBridge()
         {
+            // The ERP refuses a password that is not the user's.
+            f.LogIn("2");
+            Assert.False(f.Ext.Bridge.Bagli());
             f.LogIn("1");
 
             var companies = ElveTorPaneFixture.Option(f.Ext.ExtractorLoginUI.SettingOptionList, "NBOMXDBName").OptionValueList.Select(v => v.Name);

@@ -65,10 +65,12 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void E3_ServiceEntry_StoppedIsStarted_HealthyIsLeft_FailingHealthUrlKillsThroughWmiAndRestarts()
+        public void E3_ServiceEntry_StoppedIsStarted_UnhealthyOrSilentIsKilledThroughWmiAndRestarted_HealthyIsLeft()
         {
             int port = FreePort();
-            Services(Rest, "mono", Bin + "/NetOpenXRest.exe http://127.0.0.1:" + port + "/");
+            string standIn = Bin + "/NetOpenXRest.exe http://127.0.0.1:" + port + "/";
+            // Started first with its SQL Server out of reach.
+            Services(Rest, "mono", standIn + " 127.0.0.1," + FreePort());
             var sso = Seeded(1);
             Check(sso);
             Assert.False(new HealthCheckerJob().serviceExists(sso));
@@ -77,14 +79,21 @@ namespace Program.Tests
             rest.HealthCheckUrl = "http://127.0.0.1:" + port + "/api/v2/HealthCheck";
             Check(rest);
             int first = ServicePid();
-            Assert.True(WaitFor(() => Answers(rest.HealthCheckUrl)));
+            Assert.True(WaitFor(() => Answer(rest.HealthCheckUrl) != null));
+            Assert.Contains("\"IsSuccessful\":false", Answer(rest.HealthCheckUrl));
+            Services(Rest, "mono", standIn);
             Check(rest);
-            Assert.Equal(first, ServicePid());
+            Assert.True(WaitFor(() => Process.GetProcesses().All(p => p.Id != first)));
+            int second = ServicePid();
+            Assert.NotEqual(first, second);
+            Assert.True(WaitFor(() => Answer(rest.HealthCheckUrl)?.Contains("true") == true));
+            Check(rest);
+            Assert.Equal(second, ServicePid());
 
             rest.HealthCheckUrl = "http://127.0.0.1:" + FreePort() + "/api/v2/HealthCheck";
             Check(rest);
-            Assert.True(WaitFor(() => Process.GetProcesses().All(p => p.Id != first)));
-            Assert.NotEqual(first, ServicePid());
+            Assert.True(WaitFor(() => Process.GetProcesses().All(p => p.Id != second)));
+            Assert.NotEqual(second, ServicePid());
             Assert.Contains(Process.GetProcesses(), p => p.Id == ServicePid());
         }
 
@@ -204,15 +213,15 @@ namespace Program.Tests
             new HealthCheckerJob().Execute(new JobExecutionContextImpl(null, fired, new HealthCheckerJob()));
         }
 
-        static bool Answers(string url)
+        static string Answer(string url)
         {
             try
             {
-                return new WebClient().DownloadString(url).Contains("true");
+                return new WebClient().DownloadString(url);
             }
             catch (WebException)
             {
-                return false;
+                return null;
             }
         }
 

@@ -2,7 +2,10 @@
 // the ERP uses (here the SQL Server stand-in) and hands out its objects.
 using System;
 using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
 using NetOpenX50;
+using Newtonsoft.Json.Linq;
 
 namespace NetOpenX50Server
 {
@@ -25,8 +28,9 @@ namespace NetOpenX50Server
 
         /// <summary>
         /// Opens company DbAdi as user KulAdi in branch SubeKodu. Like the server, it refuses
-        /// without a password or token, and a token login without the desktop's key (HashCode);
-        /// with Baglan it connects at once, so a wrong database fails here.
+        /// without a password or token, a password that is not the user's, and a token login
+        /// without the desktop's key (HashCode); with Baglan it connects at once, so a wrong
+        /// database fails here.
         /// </summary>
         public NetOpenX50.Sirket yeniSirketWithToken(TVTTipi VTTipi, string DbAdi, string DbKulAdi, string DbSifre, string KulAdi, string Sifre, string Token, int SubeKodu, bool Baglan)
         {
@@ -36,6 +40,8 @@ namespace NetOpenX50Server
                 throw new NotSupportedException($"Database type {VTTipi} is not served here.");
             if (string.IsNullOrEmpty(Sifre) && string.IsNullOrEmpty(Token))
                 throw new UnauthorizedAccessException($"No password or token for user {KulAdi}.");
+            if (!string.IsNullOrEmpty(Sifre) && (string)User(KulAdi)?["Password"] != Sifre)
+                throw new UnauthorizedAccessException($"The user name or password of {KulAdi} is incorrect.");
             var company = new Sirket(new SqlConnectionStringBuilder
             {
                 DataSource = Server,
@@ -46,6 +52,16 @@ namespace NetOpenX50Server
             if (Baglan)
                 company.Connect();
             return company;
+        }
+
+        /// <summary>
+        /// The ERP user of that name, from the users that the REST stand-in serves too
+        /// (NetOpenXRest.fixture.json, copied beside this assembly), or null.
+        /// </summary>
+        static JToken User(string name)
+        {
+            string fixture = Path.Combine(Path.GetDirectoryName(typeof(Kernel).Assembly.Location), "NetOpenXRest.fixture.json");
+            return JObject.Parse(File.ReadAllText(fixture))["Users"].FirstOrDefault(u => string.Equals((string)u["Name"], name, StringComparison.OrdinalIgnoreCase));
         }
 
         public NetOpenX50.NetRS yeniNetRS(NetOpenX50.Sirket Sirket)

@@ -2,9 +2,9 @@
 // ElveTor and ElviRel's health check. An HttpListener on the loopback prefix given on the command
 // line serves: the OAuth2 token endpoint (password and refresh_token grants, users and branches from
 // NetOpenXRest.fixture.json), the Bearer check (401 for an unknown or ended token), Operations, public,
-// HealthCheck, Queries and Queries/NetRS (T-SQL run on the SQL Server stand-in through SqlClient, in
-// the company database the login named), the controllers' JSON store (Controllers.cs) and Print
-// (Printing.cs).
+// HealthCheck (healthy while the SQL Server stand-in answers), Queries and Queries/NetRS (T-SQL run on
+// the SQL Server stand-in through SqlClient, in the company database the login named), the controllers'
+// JSON store (Controllers.cs) and Print (Printing.cs).
 // Start: mono NetOpenXRest.exe http://127.0.0.1:7070/ [more prefixes, e.g. http://localhost:7070/ for
 // ElviRel's default health URL] [sql data source, default 127.0.0.1,$SQLSTANDIN_PORT]
 // The store lives in $NETOPENXREST_DIR (default /tmp/netopenxrest), one JSON file per controller.
@@ -101,7 +101,7 @@ namespace NetOpenXRest
             if (head == "token" && req.HttpMethod == "POST")
                 return Token(System.Web.HttpUtility.ParseQueryString(body), ref status);
             if (head == "healthcheck")
-                return new JObject { ["IsSuccessful"] = true };
+                return HealthCheck();
             if (head == "public")
                 return Public(seg.Length > 1 ? seg[1].ToLowerInvariant() : "", req, ref status);
 
@@ -194,6 +194,25 @@ namespace NetOpenXRest
             }
             status = 404;
             return Fail("404", "no such public call: " + what);
+        }
+
+        /// <summary>Healthy while the SQL Server stand-in answers a trivial query; otherwise the reason.</summary>
+        static object HealthCheck()
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ServiceConnection + ";Connect Timeout=5"))
+                using (var cmd = new SqlCommand("SELECT 1", conn))
+                {
+                    conn.Open();
+                    cmd.ExecuteScalar();
+                }
+                return new JObject { ["IsSuccessful"] = true };
+            }
+            catch (SqlException ex)
+            {
+                return Fail("500", "SQL Server cannot be reached: " + ex.Message);
+            }
         }
 
         static bool IsCompany(string name)

@@ -18,11 +18,16 @@ export MONO_REGISTRY_PATH="$run/registry"
 alive() { [ -f "$run/$1" ] && kill -0 "$(cat "$run/$1")" 2>/dev/null; }
 
 if [ "${1:-}" = stop ]; then
-  if alive elvirel.lock; then
-    kill "$(cat "$run/elvirel.lock")"
-    for _ in $(seq 1 60); do alive elvirel.lock || break; sleep 0.5; done
-    alive elvirel.lock && { echo "ElviRel did not end" >&2; exit 1; }
+  # ElviRel's processes are found by their lock file argument: mono-service deletes the lock at
+  # SIGTERM before the process ends, and a failed start may have left one running without it.
+  elvirel() { pgrep -f -- "-l:$run/elvirel.lock" || true; }
+  pids="$(elvirel)"
+  if [ -n "$pids" ]; then
+    kill $pids
+    for _ in $(seq 1 60); do [ -z "$(elvirel)" ] && break; sleep 0.5; done
+    [ -n "$(elvirel)" ] && { echo "ElviRel did not end (pid $(elvirel | xargs))" >&2; exit 1; }
   fi
+  rm -f "$run/elvirel.lock"
   for f in rest.pid sso.pid; do alive $f && kill "$(cat "$run/$f")"; rm -f "$run/$f"; done
   echo "ElviRel and its stand-ins stopped"
   exit 0
