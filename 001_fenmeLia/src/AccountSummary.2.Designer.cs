@@ -485,7 +485,8 @@ namespace fenmeLia
             this.colErpCheckBillNo,
             this.colTransactionResult,
             this.colDekontNo,
-            this.colUserDescription});
+            this.colUserDescription,
+            this.colUniqueId});
             this.gridView.GridControl = this.grdAccountSummary;
             this.gridView.HorzScrollVisibility = DevExpress.XtraGrid.Views.Base.ScrollVisibility.Always;
             this.gridView.Name = "gridView";
