@@ -341,6 +341,30 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void L6_AccountSummary_ListsACardSlipWhoseDekontHasNoLines()
+        {
+            // The fee line was posted as a credit card slip, and its dekont has no lines.
+            SqlServerStandIn.Execute("INSERT INTO TBLBNKHESTRA (ENTEGREFKEY, NETHESKODU, TARIH, BA, TUTAR, BELGENO, HARTURU, YEDEK15) VALUES ('ER-KK-0003', 'MRM.TL.01', GETDATE(), 'A', 45.5, 'KK0000000000003', 2, @id)", ("id", "FNL-0003"));
+            SqlServerStandIn.Execute("INSERT INTO WELRIDOR_VOUCHERTYPE (UniqueId, VoucherType, CreateDate, Status, IsCreatePaymentCheckEnabled) VALUES (@id, 6, GETDATE(), 3, 0)", ("id", "FNL-0003"));
+            try
+            {
+                _app.OpenDashboard();
+                _app.Page("SetIdmToken", "idm-L6");
+                _app.Notices.Clear();
+                _app.Page("OpenAccountSummary", FenmeLiaFixture.Marmara, "MARMARA BANKASI", JsonConvert.SerializeObject(new[] { new[] { FenmeLiaFixture.Marmara, "MARMARA BANKASI" } }));
+
+                Assert.Empty(_app.Notices);
+                var rows = _app.Run(() => (List<DorlevelAccountSummaryData>)ProcessHelper.Dashboard.Logic.AccountSummary.grdAccountSummary.DataSource);
+                Assert.Equal("KK0000000000003", rows.Single(r => r.UniqueId == "FNL-0003").ErpFicheNo);
+            }
+            finally
+            {
+                SqlServerStandIn.Execute("DELETE FROM TBLBNKHESTRA WHERE YEDEK15 = @id", ("id", "FNL-0003"));
+                SqlServerStandIn.Execute("DELETE FROM WELRIDOR_VOUCHERTYPE WHERE UniqueId = @id", ("id", "FNL-0003"));
+            }
+        }
+
+        [Fact]
         public void L6_AccountSummary_RefusesARangeOfMoreThan180Days()
         {
             _app.OpenDashboard();

@@ -134,7 +134,7 @@ namespace fenmeLia
                             int _OppositeCurrSiraNo = GetCurrencyNumberFromDorlevelNumber(SekOppositeCurrencyType);
                             SekOppositeCurrency = Constant.DorlevelCurrencyTypes.First(p => p.Key == _OppositeCurrSiraNo).Value;
 
-                            if (dekoTras.FirstOrDefault()?.DOVTIP != 0)
+                            if ((dekoTras.FirstOrDefault()?.DOVTIP ?? 0) != 0)
                             { // Kredi kartı işlemlerinde 0 başlar 
                                 SekOppositeCurrencyAmount = Math.Round(dekoTras.FirstOrDefault().TUTAR / dekoTras.FirstOrDefault().DOVTUT, 4);
                             }

@@ -630,10 +630,13 @@ namespace fenmeLia.Process
             else if (accountSummaryItem.VoucherType == 3 || accountSummaryItem.VoucherType == 6)
             {
                 formId = 11;
-                // Throws when no dekont line shares this document number.
+                // With no dekont line sharing this document number the form opens with no key.
                 var opendekSlip = GetDekoTra(accountSummaryItem.ErpFicheNo).FirstOrDefault();
-                pKeys.Add(opendekSlip.SeriNo);
-                pKeys.Add(opendekSlip.DekontNo.ToString());
+                if (opendekSlip != null)
+                {
+                    pKeys.Add(opendekSlip.SeriNo);
+                    pKeys.Add(opendekSlip.DekontNo.ToString());
+                }
             }
             else if (accountSummaryItem.VoucherType == 4)
             {
