@@ -217,6 +217,23 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void L15_GridMenu_OpensWhileTheFilterRowHasFocus()
+        {
+            AccountSummary form = Open();
+            ContextMenuStrip menu = _app.Run(() =>
+            {
+                // The user has clicked into the auto-filter row, so no line has focus.
+                DataGridView grid = FenmeLiaFixture.Find<DataGridView>(form.grdAccountSummary);
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                form.grdAccountSummary.ContextMenuStrip.Show(form.grdAccountSummary, new System.Drawing.Point(10, 10));
+                return form.grdAccountSummary.ContextMenuStrip;
+            });
+            Assert.True(_app.Run(() => menu.Visible));
+            Assert.False(_app.Run(() => ((ToolStripItem)FenmeLiaFixture.Field(form, "ficInceleToolStripMenuItem")).Enabled));
+            _app.Run(() => menu.Close());
+        }
+
+        [Fact]
         public void L15_ViewOptions_BalanceColumnErpLinesF9MenuAndGroupingSaved()
         {
             AccountSummary form = Open();

@@ -446,7 +446,7 @@ namespace fenmeLia
             DorlevelAccountSummaryData selectedRow = (DorlevelAccountSummaryData)gridView.GetRow(gridView.FocusedRowHandle);
             // Only rows that already have a slip number open the slip. This handler passes false
             // and the change handler passes true.
-            if (!string.IsNullOrEmpty(selectedRow.ErpFicheNo))
+            if (selectedRow != null && !string.IsNullOrEmpty(selectedRow.ErpFicheNo))
             {
                 ProcessHelper.OpenErpSlip(selectedRow, false);
             }
@@ -455,7 +455,7 @@ namespace fenmeLia
         private void fisDegistirToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var selectedRow = (DorlevelAccountSummaryData)gridView.GetRow(gridView.FocusedRowHandle);
-            if (!string.IsNullOrEmpty(selectedRow.ErpFicheNo))
+            if (selectedRow != null && !string.IsNullOrEmpty(selectedRow.ErpFicheNo))
             {
                 ProcessHelper.OpenErpSlip(selectedRow, true);
             }

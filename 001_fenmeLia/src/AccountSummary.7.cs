@@ -447,10 +447,10 @@ namespace fenmeLia
             int voucherType = Convert.ToInt32(gridView.GetFocusedRowCellValue("VoucherType"));
             // Reviewing and changing the fiche need an ERP fiche number, and are never offered on
             // Virman rows.
-            var erpDurum = !string.IsNullOrEmpty(gridView.GetFocusedRowCellValue("ErpFicheNo").ToString()) && voucherType != (int)TransactionVoucherType.Transfer;
+            var erpDurum = !string.IsNullOrEmpty(gridView.GetFocusedRowCellValue("ErpFicheNo")?.ToString()) && voucherType != (int)TransactionVoucherType.Transfer;
             var dorlevelAccountSummaryData = (DorlevelAccountSummaryData)gridView.GetFocusedRow();
             // Enum.Parse throws if AccountBankCode is not an EhoBanks name or numeric value.
-            var accountBank = (EhoBanks)Enum.Parse(typeof(EhoBanks), dorlevelAccountSummaryData.AccountBankCode);
+            var accountBank = dorlevelAccountSummaryData == null ? (EhoBanks?)null : (EhoBanks)Enum.Parse(typeof(EhoBanks), dorlevelAccountSummaryData.AccountBankCode);
             ficInceleToolStripMenuItem.Enabled = erpDurum;
             fisDegistirToolStripMenuItem.Enabled = erpDurum;
             viewDekontPdfMenuItem.Visible = accountBank == EhoBanks.Ziraat || accountBank == EhoBanks.Halkbank || accountBank == EhoBanks.YapiKredi;
