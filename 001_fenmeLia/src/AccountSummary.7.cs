@@ -151,12 +151,12 @@ namespace fenmeLia
                             return Math.Round(Convert.ToDouble(exchange.ExchangeRate), 4);
                     }
                     var response = welriDor.Common.Services.FintechEhoCloudService.GetExchangeRateFromTCMB(_currName, _date);
-                    // On "IdmError" the dashboard is refreshed and the form closed. The method
-                    // still goes on to return the parsed rate from the same response.
+                    // On "IdmError" the dashboard is refreshed, the form closed and 0 returned.
                     if (response.ErrorMessage == "IdmError")
                     {
                         _refreshDashboard();
                         Close();
+                        return 0;
                     }
                     return Math.Round(Convert.ToDouble(response.ExchangeRate), 4);
                 }
@@ -397,6 +397,7 @@ namespace fenmeLia
                 if (checkBillForm.selectedCheckBills.Exists(x => x.DovCinsi != accountCurrency))
                 {
                     InfoMessage.Show("Hareket para birimi ile Çek/Senet para birimi uyuşmamaktadır.");
+                    checkBillForm.Dispose();
                     return;
                 }
 
@@ -410,6 +411,7 @@ namespace fenmeLia
                     checkBillForm.selectedCheckBills.Count > 0)
                     {
                         InfoMessage.Show("Hareket tutarı ile Çek/Senet tutarı uyuşmamaktadır.");
+                        checkBillForm.Dispose();
                         return;
                     }
                 }
