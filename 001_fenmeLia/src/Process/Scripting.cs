@@ -61,7 +61,9 @@ namespace fenmeLia.Process
         }
         public void OpenWebBrowser(string url)
         {
-            System.Diagnostics.Process.Start(new ProcessStartInfo { FileName = url, UseShellExecute = true });
+            if (!Uri.TryCreate(url, UriKind.Absolute, out var uri) || (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps))
+                return;
+            System.Diagnostics.Process.Start(new ProcessStartInfo { FileName = uri.AbsoluteUri, UseShellExecute = true });
         }
         public void NotificationHasOpened()
         {
