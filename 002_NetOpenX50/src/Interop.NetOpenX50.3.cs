@@ -170,7 +170,7 @@ namespace NetOpenX50
         [return: MarshalAs(UnmanagedType.Interface)]
         CariEkBilgi EkBilgi();
         [DispId(403)]
-        double RiskBul([In] bool OrtakGruplarKumule, [In] TCariRiskTipi RiskTipi, [In, MarshalAs(UnmanagedType.BStr)] string CariKodu, [In] DateTime Tarih, [In, MarshalAs(UnmanagedType.BStr), DefaultParameterValue("")] string BelgeTipi, [In, MarshalAs(UnmanagedType.BStr), DefaultParameterValue("")] string BelgeNo);
+        double RiskBul([In] bool OrtakGruplarKumule, [In] TCariRiskTipi RiskTipi, [In, MarshalAs(UnmanagedType.BStr)] string CariKodu, [In] DateTime Tarih, [In, MarshalAs(UnmanagedType.BStr), Optional, DefaultParameterValue("")] string BelgeTipi, [In, MarshalAs(UnmanagedType.BStr), Optional, DefaultParameterValue("")] string BelgeNo);
         [DispId(404)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CariRiskBilgi RiskBilgiGetir([In] bool OrtakGruplarKumule, [In, MarshalAs(UnmanagedType.BStr)] string CariKodu, [In] DateTime Tarih, [In, MarshalAs(UnmanagedType.BStr)] string BelgeTipi, [In, MarshalAs(UnmanagedType.BStr)] string BelgeNo);
