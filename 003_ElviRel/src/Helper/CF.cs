@@ -42,11 +42,11 @@ namespace ElviRel.Helper
                 var value =
                   aSource
                     .GetType()
-                    .GetProperty(prop.Item1)
+                    .GetProperty(prop.Item1, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
                     .GetValue(aSource, null);
                 aTarget
                     .GetType()
-                    .GetProperty(prop.Item1)
+                    .GetProperty(prop.Item1, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
                     .SetValue(aTarget, value, null);
 
             }
