@@ -51,6 +51,16 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Load_AddsTheMissingDefaults_AndLeavesTheUsersNotificationEntryAsItIs()
+        {
+            File.WriteAllText(ConfigFile, "{'Services':[{'MachineName':'localhost','ServiceName':'Dorlevel.Notification.WinService','IsProcess':false}]}");
+            var manager = new ServiceParamManager();
+            Assert.True(manager.Load(ConfigFile));
+            Assert.Equal(3, manager.Param.Services.Count);
+            Assert.False(manager.Param.Services.Single(s => s.ServiceName == "Dorlevel.Notification.WinService").IsProcess);
+        }
+
+        [Fact]
         public void Load_RefusesAFileThatIsNotJson_AndLeavesItAsItWas()
         {
             File.WriteAllText(ConfigFile, "not json");

@@ -114,7 +114,8 @@ namespace ElviRel.Managers
 
                 // The notification entry is also watched as a process, with a fixed executable
                 // path.
-                ServiceParamService lNotificationService = CheckAndAddServiceParam(ref lAdded, pActive: true,
+                bool lNotificationAdded = false;
+                ServiceParamService lNotificationService = CheckAndAddServiceParam(ref lNotificationAdded, pActive: true,
                     pServiceName: "Dorlevel.Notification.WinService",
                     pHealthCheckUrl: "http://localhost:2025/api/Notification/HealthCheck",
                     pCheckFrequency: 1,
@@ -123,7 +124,7 @@ namespace ElviRel.Managers
                     pCheckAndStartOnHealthService: true);
                 if (UtiliyExtentions.isAssigned(lNotificationService))
                 {
-                    if (lAdded)
+                    if (lNotificationAdded)
                     {
                         lNotificationService.IsProcess = true;
                         lNotificationService.ProcessFileName = "C:\\Program Files (x86)\\VendorSoft\\Merkezi Yönetim\\SsoService\\Notification\\Dorlevel.Notification.WinService.exe";
