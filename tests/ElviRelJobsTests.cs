@@ -98,6 +98,15 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void E3_AServiceThatEndsWhileStarting_EndsTheStart()
+        {
+            // "true" ends at once without writing the pid file its arguments name, as a service whose start fails.
+            Services(Rest, "true", Path.Combine(_dir, "service.pid"));
+            var rest = Seeded(0);
+            Assert.True(System.Threading.Tasks.Task.Run(() => new HealthCheckerJob().StartService(rest)).Wait(TimeSpan.FromSeconds(10)));
+        }
+
+        [Fact]
         public void E4_ProcessEntry_StartedWhenMissing_KeptWhileResponding_RestartedWhenHung()
         {
             string name = "elvirel" + Guid.NewGuid().ToString("N").Substring(0, 6);

@@ -94,6 +94,11 @@ namespace System.ServiceProcess
             }
         }
 
+        /// <summary>Status is read from the pid file each time, so no state is cached to refresh.</summary>
+        public void Refresh()
+        {
+        }
+
         public bool CanStop => Status == ServiceControllerStatus.Running;
 
         public void Start()

@@ -159,7 +159,7 @@ namespace ElviRel.Models
             }
         }
         /// <summary>
-        /// WaitForStatus has no timeout and blocks this run until the service reports Running. Only
+        /// Waits while the service reports StartPending and logs whether it reached Running. Only
         /// InvalidOperationException is caught, so other errors leave the job.
         /// </summary>
         public void StartService(ServiceParamService pServiceParamService)
@@ -174,8 +174,16 @@ namespace ElviRel.Models
                 try
                 {
                     serviceController.Start();
-                    serviceController.WaitForStatus(ServiceControllerStatus.Running);
-                    LogMe.Add(pServiceName + " servisi başlatıldı.");
+                    serviceController.Refresh();
+                    while (serviceController.Status == ServiceControllerStatus.StartPending)
+                    {
+                        System.Threading.Thread.Sleep(250);
+                        serviceController.Refresh();
+                    }
+                    if (serviceController.Status == ServiceControllerStatus.Running)
+                        LogMe.Add(pServiceName + " servisi başlatıldı.");
+                    else
+                        LogMe.Add(pServiceName + " servisi başlatılamadı: " + serviceController.Status.ToString());
                 }
                 catch (InvalidOperationException ex)
                 {
@@ -188,7 +196,7 @@ namespace ElviRel.Models
             }
         }
         /// <summary>
-        /// Like StartService, it waits with no timeout and catches only InvalidOperationException.
+        /// It waits with no timeout and catches only InvalidOperationException.
         /// </summary>
         public void StopService(string pMachineName, string pServiceName)
         {
