@@ -28,6 +28,7 @@ namespace ElviRel.Models
         public void DeSerialize(string xml)
         {
             ServiceParams param = JSonSerializer<ServiceParams>.DeSerialize(xml);
+            if (param.isAssigned())
             foreach (var tmpService in param.Services)
             {
                 if (tmpService.MachineName.ToLower() == "localhost")
