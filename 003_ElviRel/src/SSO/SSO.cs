@@ -33,25 +33,37 @@ namespace ElviRel.SSO
             var baseKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Dorlevel\10.0");
             if (UtiliyExtentions.isAssigned(baseKey))
             {
-                return baseKey.GetValue(@"Sso", null).ToString();
+                using (baseKey)
+                {
+                    return Convert.ToString(baseKey.GetValue(@"Sso", null));
+                }
             }
 
             baseKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Dorlevel\9.0");
             if (UtiliyExtentions.isAssigned(baseKey))
             {
-                return baseKey.GetValue(@"Sso", null).ToString();
+                using (baseKey)
+                {
+                    return Convert.ToString(baseKey.GetValue(@"Sso", null));
+                }
             }
 
             baseKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Dorlevel\8.0");
             if (UtiliyExtentions.isAssigned(baseKey))
             {
-                return baseKey.GetValue(@"Sso", null).ToString();
+                using (baseKey)
+                {
+                    return Convert.ToString(baseKey.GetValue(@"Sso", null));
+                }
             }
 
             baseKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Dorlevel\7.0");
             if (UtiliyExtentions.isAssigned(baseKey))
             {
-                return baseKey.GetValue(@"Sso", null).ToString();
+                using (baseKey)
+                {
+                    return Convert.ToString(baseKey.GetValue(@"Sso", null));
+                }
             }
 
             return "";
