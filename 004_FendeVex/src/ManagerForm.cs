@@ -189,9 +189,11 @@ namespace FendeVex
 
         private ServiceControllerStatus GetServiceStatus()
         {
-            ServiceController sc = new ServiceController(_ServiceName);
-            // Status throws when no service with this name is installed on the machine.
-            return sc.Status;
+            using (ServiceController sc = new ServiceController(_ServiceName))
+            {
+                // Status throws when no service with this name is installed on the machine.
+                return sc.Status;
+            }
         }
 
         private void CheckServiceStatus()
@@ -216,7 +218,7 @@ namespace FendeVex
             // instead of throwing.
             int TimeoutValue = 10000;
 
-            ServiceController sc = new ServiceController(serviceName);
+            using (ServiceController sc = new ServiceController(serviceName))
             try
             {
                 TimeSpan timeout = TimeSpan.FromMilliseconds(TimeoutValue);
@@ -235,7 +237,7 @@ namespace FendeVex
         {
             int TimeoutValue = 10000;
 
-            ServiceController sc = new ServiceController(serviceName);
+            using (ServiceController sc = new ServiceController(serviceName))
             try
             {
                 TimeSpan timeout = TimeSpan.FromMilliseconds(TimeoutValue);

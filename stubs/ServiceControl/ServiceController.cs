@@ -14,7 +14,7 @@ using Newtonsoft.Json;
 
 namespace System.ServiceProcess
 {
-    public class ServiceController
+    public class ServiceController : IDisposable
     {
         class Entry
         {
@@ -92,6 +92,11 @@ namespace System.ServiceProcess
                     throw new InvalidOperationException("Service " + ServiceName + " was not found on computer '.'.");
                 return ProcessId > 0 ? ServiceControllerStatus.Running : ServiceControllerStatus.Stopped;
             }
+        }
+
+        /// <summary>No handle to the service manager is held, so nothing is released.</summary>
+        public void Dispose()
+        {
         }
 
         /// <summary>Status is read from the pid file each time, so no state is cached to refresh.</summary>
