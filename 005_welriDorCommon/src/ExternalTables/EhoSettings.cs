@@ -139,9 +139,11 @@ namespace welriDor.Common.ExternalTables
         public async void InsertUpdate(EhoSettingsModel model)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append($"IF EXISTS(SELECT * FROM EHOSETTINGS WHERE SettingKey=@Key) ");
+            sb.Append($"SET XACT_ABORT ON; BEGIN TRAN; ");
+            sb.Append($"IF EXISTS(SELECT * FROM EHOSETTINGS WITH (UPDLOCK, HOLDLOCK) WHERE SettingKey=@Key) ");
             sb.Append($" BEGIN UPDATE EHOSETTINGS SET SettingValue=@Value, ModifiedDate=@ModifiedDate WHERE SettingKey=@Key END");
             sb.Append($" ELSE BEGIN INSERT INTO EHOSETTINGS(SettingKey, SettingValue, ModifiedDate) VALUES (@Key, @Value, @ModifiedDate) END");
+            sb.Append($"; COMMIT TRAN;");
 
             try
             {
