@@ -16,6 +16,7 @@ namespace welriDor.Common.ExternalTables
         private readonly string _connectionString;
         private readonly Log _log;
         private static EhoSettings _instance = null;
+        private bool _tableReady;
 
         /// <summary>
         /// The first call's connection string and log are kept, and later arguments are ignored.
@@ -58,6 +59,7 @@ namespace welriDor.Common.ExternalTables
                     using (SqlCommand comm = new SqlCommand(sb.ToString(), conn))
                     {
                         comm.ExecuteNonQuery();
+                        _tableReady = true;
                     }
                 }
             }
@@ -138,6 +140,9 @@ namespace welriDor.Common.ExternalTables
         /// </summary>
         public async void InsertUpdate(EhoSettingsModel model)
         {
+            // A table that could not be made with the instance is made before the first write.
+            if (!_tableReady)
+                CreateTable();
             StringBuilder sb = new StringBuilder();
             sb.Append($"SET XACT_ABORT ON; BEGIN TRAN; ");
             sb.Append($"IF EXISTS(SELECT * FROM EHOSETTINGS WITH (UPDLOCK, HOLDLOCK) WHERE SettingKey=@Key) ");

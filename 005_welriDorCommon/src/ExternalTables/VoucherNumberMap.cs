@@ -20,6 +20,7 @@ namespace welriDor.Common.ExternalTables
         private readonly string _tableName;
         private readonly Log _log;
         private static VoucherNumberMap _instance = null;
+        private bool _tableReady;
 
         /// <summary>
         /// One instance per process; as with VoucherType, the first call's arguments are kept and
@@ -62,6 +63,7 @@ namespace welriDor.Common.ExternalTables
                     conn.Open();
                     using (var comm = new SqlCommand(sb.ToString(), conn))
                         comm.ExecuteNonQuery();
+                    _tableReady = true;
                 }
             }
             catch (Exception ex)
@@ -75,6 +77,9 @@ namespace welriDor.Common.ExternalTables
         /// </summary>
         public void InsertTable(VoucherNumberMapModel model)
         {
+            // A table that could not be made with the instance is made before the first write.
+            if (!_tableReady)
+                CreateTable();
             var query = $"INSERT INTO {_tableName} (BankMWUniqueId, ErpUniqueId, VoucherType, VoucherTypeDetail, CreateDate) VALUES (@bankMWUniqueId, @erpUniqueId, @voucherType, @voucherTypeDetail, GETDATE())";
             try
             {

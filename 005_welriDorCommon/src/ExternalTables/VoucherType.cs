@@ -18,6 +18,7 @@ namespace welriDor.Common.ExternalTables
         private readonly string _tableName;
         private readonly Log _log;
         private static VoucherType _instance = null;
+        private bool _tableReady;
 
         /// <summary>
         /// One instance per process. The connection string, log and table name from the first call
@@ -76,6 +77,7 @@ namespace welriDor.Common.ExternalTables
                     using (var comm = new SqlCommand(sb.ToString(), conn))
                     {
                         await comm.ExecuteNonQueryAsync().ConfigureAwait(false);
+                        _tableReady = true;
                     }
                 }
             }
@@ -92,6 +94,9 @@ namespace welriDor.Common.ExternalTables
         /// </summary>
         public void InsertTable(string uniqueId, int voucherType, int status, bool IsCreatePaymentCheckEnabled = false)
         {
+            // A table that could not be made with the instance is made before the first write.
+            if (!_tableReady)
+                CreateTableAsync().Wait();
             var query = $@"
                             DECLARE @currentDate DATETIME
                             SET @currentDate = GETDATE()
@@ -353,7 +358,8 @@ namespace welriDor.Common.ExternalTables
                                 ALTER TABLE {_tableName} ADD {columnName} {columnType};
                                 END
                                 BEGIN
-                                EXEC('UPDATE {_tableName} SET {columnName} ='+@defaultValue);
+                                DECLARE @sql NVARCHAR(MAX) = 'UPDATE {_tableName} SET {columnName} =' + CAST(@defaultValue AS NVARCHAR(50));
+                                EXEC(@sql);
                                 END
                             END";
             try
