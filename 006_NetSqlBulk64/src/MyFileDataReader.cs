@@ -214,9 +214,10 @@ namespace NetSqlBulk64
 
         public int GetValues(object[] values)
         {
-            Fill(ref values);
+            object[] row = values;
+            Fill(ref row);
 
-            Array.Copy(values, Values2, FieldCount);
+            Array.Copy(row, values, Math.Min(FieldCount, Math.Min(row.Length, values.Length)));
 
             return FieldCount;
         }
@@ -251,7 +252,7 @@ namespace NetSqlBulk64
             if (TypeList.Count > i)
                 return TypeList[i];
             else
-                return (Type)this[i];
+                return typeof(string);
         }
 
         public float GetFloat(int i)
@@ -281,7 +282,7 @@ namespace NetSqlBulk64
 
         public bool IsDBNull(int i)
         {
-            return this[i] is DBNull;
+            return this[i] == null;
         }
 
         public int GetOrdinal(string name)
