@@ -75,6 +75,19 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void BulkInsertFromFile_Oracle_ALoadThatFailsInTheCopyTurnsTheTriggersBackOn()
+        {
+            using (var conn = new OracleConnection("Data Source=erp;User Id=ERPORA;Password=any"))
+            {
+                conn.Open();
+                Oracle(conn, "DELETE FROM TBLDOSYAAKTAR");
+                Assert.Throws<Exception>(() => new NetSqlBulkInsert64().BulkInsertFromFile(Options(2, "A-01\tBİR\tbir\t\t\n")));
+                Oracle(conn, "INSERT INTO TBLDOSYAAKTAR (STOK_KODU) VALUES ('A-02')");
+                Assert.Equal("ERPORA", Oracle(conn, "SELECT KAYITYAPANKUL FROM TBLDOSYAAKTAR WHERE STOK_KODU = 'A-02'"));
+            }
+        }
+
+        [Fact]
         public void BulkInsertFromFile_ShortLine_FailsWithItsRowAndColumnIndex()
         {
             var e = Assert.Throws<Exception>(() => new NetSqlBulkInsert64().BulkInsertFromFile(Options(0, "A-01\tBİR\t1\t\t\nA-02\tİKİ\t2\n")));

@@ -273,7 +273,7 @@ namespace NetSqlBulk64
 
         /// <summary>
         /// Disables all triggers on the destination table for the load and enables them again after
-        /// WriteToServer returns. The column types read here let GetValue convert the text fields.
+        /// WriteToServer ends, even when it throws. The column types read here let GetValue convert the text fields.
         /// </summary>
         private static void OracleInsert(NetSqlBulkInsertOptions64 Options, MyFileDataReader reader, string OraConStr)
         {
@@ -317,6 +317,8 @@ namespace NetSqlBulk64
                         DestColumnTypes.Add(strColName, Clr);
                         reader.TypeList.Add(Clr);
                     }
+                    Reader.Dispose();
+                    command.Dispose();
 
                     // With mappings, TypeList is rebuilt in mapping order, so TypeList[i] is the
                     // type of the column that field i goes to. Names must match the names Oracle
@@ -340,10 +342,16 @@ namespace NetSqlBulk64
                     // it.
                     reader.OracleBulkCopy = bulkCopy;
 
-                    bulkCopy.WriteToServer(reader);
-
-                    DisableCommand.CommandText = strEnableAllTrgSql;
-                    DisableCommand.ExecuteScalar();
+                    try
+                    {
+                        bulkCopy.WriteToServer(reader);
+                    }
+                    finally
+                    {
+                        DisableCommand.CommandText = strEnableAllTrgSql;
+                        DisableCommand.ExecuteScalar();
+                        DisableCommand.Dispose();
+                    }
 
                     bulkCopy.Close();
                 }

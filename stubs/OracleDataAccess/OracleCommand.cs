@@ -9,7 +9,7 @@ using Npgsql;
 
 namespace Oracle.DataAccess.Client
 {
-    public sealed class OracleCommand
+    public sealed class OracleCommand : IDisposable
     {
         public OracleConnection Connection { get; set; }
         public string CommandText { get; set; }
@@ -39,6 +39,11 @@ namespace Oracle.DataAccess.Client
             return new NpgsqlCommand(ToPostgres(CommandText), Connection.Pg);
         }
 
+        /// <summary>Each run disposes its own PostgreSQL command, so nothing is left to release.</summary>
+        public void Dispose()
+        {
+        }
+
         /// <summary>
         /// ALTER TABLE t DISABLE|ENABLE ALL TRIGGERS (the table's own triggers in Oracle) becomes
         /// DISABLE|ENABLE TRIGGER USER. Unquoted names fold to upper case in Oracle and to lower case
@@ -52,7 +57,7 @@ namespace Oracle.DataAccess.Client
     /// The columns of a result: names as Oracle reports them (unquoted names in upper case) and
     /// their CLR types. The rows are not kept, since no caller reads them.
     /// </summary>
-    public sealed class OracleDataReader
+    public sealed class OracleDataReader : IDisposable
     {
         readonly List<string> names = new List<string>();
         readonly List<Type> types = new List<Type>();
@@ -69,6 +74,11 @@ namespace Oracle.DataAccess.Client
         public int FieldCount => names.Count;
         public string GetName(int i) => names[i];
         public Type GetFieldType(int i) => types[i];
+
+        /// <summary>The result was read when the reader was made, so no cursor is left to close.</summary>
+        public void Dispose()
+        {
+        }
 
         internal static string OracleName(string pgName) =>
             pgName == pgName.ToLowerInvariant() ? pgName.ToUpperInvariant() : pgName;
