@@ -401,6 +401,7 @@ namespace BaseAlgorithm
             {
                 List<OperationProdResourceMachineInfo> CartesianList = new List<OperationProdResourceMachineInfo>();
                 List<OperationProdResourceMachineInfo> tmpList2 = new List<OperationProdResourceMachineInfo>();
+                Dictionary<OperationProdResourceMachineInfo, List<ProdResourceCombination>> tmpChosen = new Dictionary<OperationProdResourceMachineInfo, List<ProdResourceCombination>>();
 
                 try
                 {
@@ -414,8 +415,10 @@ namespace BaseAlgorithm
                             foreach (ProdResourceCombinations item2 in item)
                             {
                                 OperationProdResourceMachineInfo newOpr = YeniOprmiOlustur(pJobItem, pOperationItem, new MachineClass(Machine, this.getMachinePriorty()), ScheduleData, StartTime, this);
+                                List<ProdResourceCombination> tmpUsed = new List<ProdResourceCombination>();
                                 foreach (ProdResourceCombination tmp2 in item2.List)
                                 {
+                                    tmpUsed.Add(tmp2);
                                     // The same resource code appearing twice in one combination
                                     // raises that item's required count instead of adding a second
                                     // item. A combination RR becomes one item with count 2.
@@ -434,6 +437,7 @@ namespace BaseAlgorithm
                                 // A candidate is kept only if every resource's required count fits
                                 // its available count. Otherwise the shortfall is recorded in
                                 // pTmpErrorList.
+                                tmpChosen[newOpr] = tmpUsed;
                                 if (CheckAvailableProductionResourceCount(newOpr, pTmpErrorList))
                                     CartesianList.Add(newOpr);
                             }
@@ -451,15 +455,13 @@ namespace BaseAlgorithm
                                 foreach (ProdResourceCombinations item3 in item)
                                 {
                                     OperationProdResourceMachineInfo newOpr = YeniOprmiOlustur(pJobItem, pOperationItem, new MachineClass(Machine, this.getMachinePriorty()), ScheduleData, StartTime, this);
-                                    // The resource items of the partial candidate from the earlier
-                                    // pairs are carried over before this pair's combination is
-                                    // applied.
-                                    foreach (ProdResourceClass tmp22 in newOpr2.ProdResourceItems)
-                                    {
-                                        newOpr.AddToProdResourceItems(tmp22);
-                                        newOpr.MachineItem.Priority = tmp22.Priority;
-                                    }
-                                    foreach (ProdResourceCombination tmp3 in item3.List)
+                                    // The combinations chosen for the partial candidate from the
+                                    // earlier pairs are applied again, with new resource items,
+                                    // before this pair's combination is applied.
+                                    List<ProdResourceCombination> tmpUsed = new List<ProdResourceCombination>(tmpChosen[newOpr2]);
+                                    foreach (ProdResourceCombination tmp33 in item3.List)
+                                        tmpUsed.Add(tmp33);
+                                    foreach (ProdResourceCombination tmp3 in tmpUsed)
                                     {
                                         ProdResourceClass pri = newOpr.ProdResourceItems.FirstOrDefault(x => x.ProdResourceCode == tmp3.ProdResourceCode);
                                         if (pri != null)
@@ -474,6 +476,7 @@ namespace BaseAlgorithm
                                         }
                                         newOpr.MachineItem.Priority = pri.Priority;
                                     }
+                                    tmpChosen[newOpr] = tmpUsed;
                                     if (CheckAvailableProductionResourceCount(newOpr, pTmpErrorList))
                                         CartesianList.Add(newOpr);
                                 }
