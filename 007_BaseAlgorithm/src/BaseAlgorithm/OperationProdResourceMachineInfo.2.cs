@@ -219,7 +219,7 @@ namespace BaseAlgorithm
             // run time.
             if (MachineItem.Machine.Type == ScheduleDataModel.TMachineType.mtContinuousOven && IsContinuousOvenSetScheduling)
             {
-                lRunTimeAsMilliSecond = Utils.GetJobOperationRunTimeOfSecondpartofCountinouosMachineForQuantityAsMilliSeconds(Job.JobItem, Operation, MachineItem.Machine, ProductionOperationQuantity, GetSetProductionQuantityOfContinuousOven(), false);
+                lRunTimeAsMilliSecond = Utils.GetJobOperationRunTimeOfSecondpartofCountinouosMachineForQuantityAsMilliSeconds(Job.JobItem, Operation, MachineItem.Machine, Quantity, GetSetProductionQuantityOfContinuousOven(), false);
             }
 
             return lRunTimeAsMilliSecond;
