@@ -268,8 +268,8 @@ namespace BaseAlgorithm
                 IAvailableTime firstAvailableTimeForProdRes, firstAvailableTimeForProdResList;
                 IAvailableTimeList AvailableTimeListForProdRes = null;
 
-                // If the machine has no window after BaseTime, this zero-length window at BaseTime
-                // is what gets returned. This method never returns null: it returns a window or
+                // The window starts as a zero-length window at BaseTime and is filled from the
+                // machine's next window. This method never returns null: it returns a window or
                 // throws.
                 AvailableTimeClass _availableTimeItem = new AvailableTimeClass(BaseTime, BaseTime, ScheduleInfoType, MachineItem.Machine.ProcessorCount);
 
@@ -352,6 +352,8 @@ namespace BaseAlgorithm
                                 }
                             }
                         }
+                        else
+                            throw new NRS.BaseAlgorithmException(MachineItem.Machine.MachineInfo.Code + " makinesi için " + BaseTime.ToString() + " zamanından sonra uygun zaman bulunamamıştır", "IntersectAvailableTimeOfMachineAndProdResources");
                     }
                     else
                         throw new NRS.BaseAlgorithmException(MachineItem.Machine.MachineInfo.Code + " makinesi için uygun zaman bilgisi bulunamamıştır", "IntersectAvailableTimeOfMachineAndProdResources");
