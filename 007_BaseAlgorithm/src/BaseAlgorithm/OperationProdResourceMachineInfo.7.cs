@@ -96,12 +96,12 @@ namespace BaseAlgorithm
                     availableProcessorCount = Math.Max(availableProcessorCount, GetMinimumProdResourceSetCount());
 
                     #region hazırlık operasyonları dışı rassourceları ayarla
-                    // Required counts of non-setup resources are reset first, so the
-                    // multiplication at 104 does not start from a count already scaled in an
-                    // earlier pass.
+                    // Required counts of non-setup resources are reset first when the count below
+                    // is applied, so the multiplication at 104 does not start from a count already
+                    // scaled in an earlier pass.
                     foreach (var prResource in ProdResourceItems)
                     {
-                        if (!prResource.JustForSetupTime)
+                        if (!prResource.JustForSetupTime && availableProcessorCount >= pOldMachineProcessorCount)
                         {
                             prResource.ResetRequiredProdResourceCount();
                         }
