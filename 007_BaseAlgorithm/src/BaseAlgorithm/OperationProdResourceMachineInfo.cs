@@ -178,10 +178,10 @@ namespace BaseAlgorithm
                     {
                         DateTime lMinStartTimeFromMetarialRequirementPlan = this.MinStartTimeForMetarialRequirementPlan.value;
                         // DateTime.Compare returns 1 only when the first date is later, so this
-                        // keeps the earlier of the two limits. Example: delivery on day 20 with
-                        // EarliestPlaningDayCount 5 gives day 15. A release date of day 10 keeps
-                        // day 10, and a release date of day 18 gives day 15.
-                        lMinStartTime = (DateTime.Compare(lMinStartTimeFromMetarialRequirementPlan, lMinStartTimeFromEarliestPlaningDayCount) == 1) ? lMinStartTimeFromEarliestPlaningDayCount : lMinStartTimeFromMetarialRequirementPlan;
+                        // keeps the later of the two limits. Example: delivery on day 20 with
+                        // EarliestPlaningDayCount 5 gives day 15. A release date of day 10 gives
+                        // day 15, and a release date of day 18 keeps day 18.
+                        lMinStartTime = (DateTime.Compare(lMinStartTimeFromMetarialRequirementPlan, lMinStartTimeFromEarliestPlaningDayCount) == 1) ? lMinStartTimeFromMetarialRequirementPlan : lMinStartTimeFromEarliestPlaningDayCount;
                     }
                     else
                     {
