@@ -93,12 +93,12 @@ namespace BaseAlgorithm
             AvailableTimeList = GetAvailabletimesForQuantity();
         }
         /// <summary>
-        /// The reset does not rebuild AvailableTimeList, so the list still matches the last count
-        /// that was set.
+        /// The reset also rebuilds AvailableTimeList, so the list matches the original count.
         /// </summary>
         public void ResetRequiredProdResourceCount()
         {
             fRequiredProdResourceCount = OrgRequiredProdResourceCount;
+            AvailableTimeList = GetAvailabletimesForQuantity();
         }
 
         private IAvailableTimeList GetAvailabletimesForQuantity()
