@@ -360,7 +360,6 @@ namespace BaseAlgorithm
                 }
                 if (pAvt != null)
                 {
-                    pAvt = pAvailableTimeList.GetNextAvailableTimeAfterTime(pAvt.EndTime);
                     totalAvailableTime += recursiveFunc(pMaxStartDateofAlternativeMachines, pAvailableTimeList, pAvt);
                 }
             }
@@ -496,6 +495,7 @@ namespace BaseAlgorithm
                     {
                         try
                         {
+                            job = null;
                             IJob ijob = ijobList.GetJob(i);
                             if (ijob != null)
                             {
