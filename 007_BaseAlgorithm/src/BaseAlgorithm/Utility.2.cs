@@ -156,19 +156,20 @@ namespace BaseAlgorithm
                 {
                     // Round-robin for the different-set policy. Once the current item is finished,
                     // its remaining cycles are taken off tmpSetCountToProduce. Its slot then goes
-                    // to the largest operation not yet in the list, if there is one. The search
-                    // for the next unscheduled entry starts after that slot and wraps to 0.
+                    // to the largest unscheduled operation not yet in the list, if there is one.
+                    // The search for the next unscheduled entry starts after that slot and wraps
+                    // to 0.
                     int tmpCurrentIndexInLoop = tmpOprmiListChosen.IndexOf(OperationProdResourceMachineInfoItem);
                     if (OperationProdResourceMachineInfoItem.OperationItem.OperationItem.IsScheduled == true)
                     {
                         tmpSetCountToProduce = tmpSetCountToProduce - Convert.ToInt32(Math.Ceiling((OperationProdResourceMachineInfoItem.OperationItem.QuantityToSchedule - OperationProdResourceMachineInfoItem.ScheduledQuantity) / Utils.ConvertQuUnitToQuUnit1(OperationProdResourceMachineInfoItem.Job.Product, OperationProdResourceMachineInfoItem.RobotProductGroupList[0].DetailList[0].RobotProductSetDetail.ProductionQuantity, OperationProdResourceMachineInfoItem.RobotProductGroupList[0].DetailList[0].RobotProductSetDetail.ProductionQuantityUnit)));
-                        OperationProdResourceMachineInfo tmpOprmiAcc = OperationProdResourceMachineInfoList.Where(x => tmpOprmiListChosen.Contains(x) == false)
+                        OperationProdResourceMachineInfo tmpOprmiAcc = OperationProdResourceMachineInfoList.Where(x => tmpOprmiListChosen.Contains(x) == false && x.OperationItem.OperationItem.IsScheduled == false)
                                                                                                            .OrderByDescending(x => x.ProductionOperationQuantity)
                                                                                                            .ThenByDescending(x => x.OperationItem.QuantityToSchedule)
                                                                                                            .FirstOrDefault();
-                        if (tmpOprmiAcc != null)
+                        if (tmpOprmiAcc != null && tmpCurrentIndexInLoop > -1)
                         {
-                            tmpOprmiListChosen[tmpOprmiListChosen.IndexOf(OperationProdResourceMachineInfoItem)] = tmpOprmiAcc;
+                            tmpOprmiListChosen[tmpCurrentIndexInLoop] = tmpOprmiAcc;
                             tmpCurrentIndexInLoop = tmpOprmiListChosen.IndexOf(tmpOprmiAcc);
                         }
                     }
@@ -199,6 +200,7 @@ namespace BaseAlgorithm
                     }
 
                     tmpBestGroup = OperationProdResourceMachineInfoItem.RobotProductGroupList[0];
+                    tmpOldRobotProductGroupList.Add(tmpBestGroup);
                 }
 
                 tmpOperationProdResourceMachineInfoList.Clear();
@@ -282,10 +284,13 @@ namespace BaseAlgorithm
                 }
             }
 
-            // Clears the flag only on the rows of the group used last.
-            foreach (var item in tmpBestGroup.DetailList)
+            // Clears the flag on the rows of every group used.
+            foreach (var tmpOldGroup in tmpOldRobotProductGroupList)
             {
-                item.Oprmi.IsContinuousOvenSetScheduling = false;
+                foreach (var item in tmpOldGroup.DetailList)
+                {
+                    item.Oprmi.IsContinuousOvenSetScheduling = false;
+                }
             }
 
             return returnVal;
@@ -419,8 +424,9 @@ namespace BaseAlgorithm
 
         /// <summary>
         /// This is the sort score of a set. Under the quantity policy it is the sum of the
-        /// per-cycle quantities of its details, converted with the product of the group's first
-        /// row. Under the assortment policy, and any other policy, it is the number of details.
+        /// per-cycle quantities of its details, each converted with the product of its matching
+        /// row; a detail with no matching row adds its quantity as is. Under the assortment
+        /// policy, and any other policy, it is the number of details.
         /// </summary>
         private static double OrderFuncOfContinousOvenSets(TSetSelectionPolicy pSetSelectionPolicy, RobotProductGroup p)
         {
@@ -431,11 +437,12 @@ namespace BaseAlgorithm
                     for (int i = 0; i < p.RobotProductSet.RobotProductSetDetailList.RobotProductSetCount; i++)
                     {
                         var tmpRobotProductSetDetail = p.RobotProductSet.RobotProductSetDetailList.GetRobotProductSetDetail(i);
-                        if (p.DetailList.Where(x => x.RobotProductSetDetail == tmpRobotProductSetDetail)
+                        var tmpMatchedOprmi = p.DetailList.Where(x => x.RobotProductSetDetail == tmpRobotProductSetDetail)
                                         .Select(x => x.Oprmi)
-                                        .FirstOrDefault() != null)
+                                        .FirstOrDefault();
+                        if (tmpMatchedOprmi != null)
                         {
-                            tmpQuantityOfSet += Utils.ConvertQuUnitToQuUnit1(p.DetailList[0].Oprmi.Job.Product, tmpRobotProductSetDetail.ProductionQuantity, tmpRobotProductSetDetail.ProductionQuantityUnit);
+                            tmpQuantityOfSet += Utils.ConvertQuUnitToQuUnit1(tmpMatchedOprmi.Job.Product, tmpRobotProductSetDetail.ProductionQuantity, tmpRobotProductSetDetail.ProductionQuantityUnit);
                         }
                         else
                         {
