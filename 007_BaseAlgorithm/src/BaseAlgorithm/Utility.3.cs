@@ -68,6 +68,8 @@ namespace BaseAlgorithm
                 // time. The group is left mid-round and the result is returned as is.
                 if (IsFinish == false)
                 {
+                    if (!IsFirstRun)
+                        ResetSetuptimeControlFromCache();
                     return IsFinish;
                 }
 
