@@ -120,7 +120,8 @@ namespace BaseAlgorithm
                                 IAvailableTime availableTime = prc.ProdResource.AvailableTimesForQuantityWithProdOrderNumber(1, tmpOprmi.Job.ProductionOrder.Number).GetNextAvailableTimeAfterTime(this.ScheduledStartTime);
                                 // FirstOrDefault always finds an item here, because the filter
                                 // above kept only oprmis using this code.
-                                tmpOprmi.ProdResourceItems.FirstOrDefault(pr => pr.ProdResourceCode == prodResCode).MinStartTime.UpdateValue(availableTime.StartTime, true);
+                                if (availableTime != null)
+                                    tmpOprmi.ProdResourceItems.FirstOrDefault(pr => pr.ProdResourceCode == prodResCode).MinStartTime.UpdateValue(availableTime.StartTime, true);
                             }
                         }
                     }

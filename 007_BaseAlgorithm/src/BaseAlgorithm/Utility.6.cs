@@ -417,9 +417,8 @@ namespace BaseAlgorithm
                 if (!ProdRes.JustForSetupTime || pForSetupTime)
                 {
                     IAvailableTime tmpIAv = ProdRes.AvailableTimeList.GetNextAvailableTimeAfterTime(pStarTime);
-                    // tmpIAv is used with no null check. The resource's list must therefore return
-                    // a slot after every time it is asked for.
-                    while (tmpIAv.StartTime < pEndTime)
+                    // The walk also stops when the resource's list has no later slot.
+                    while (tmpIAv != null && tmpIAv.StartTime < pEndTime)
                     {
                         DateTime
                         startTime = tmpIAv.StartTime,
