@@ -768,9 +768,9 @@ namespace BaseAlgorithm
         {
             DateTime result = pDate;
 
-            result = GetDateFromSubContractorLogisticAfterTime(preSubContractorLogistic, pDate);
+            result = GetDateFromSubContractorLogisticBeforeTime(preSubContractorLogistic, pDate);
 
-            IAvailableTime availableTime = pAvailableTimeList.GetNextAvailableTimeAfterTime(result);
+            IAvailableTime availableTime = pAvailableTimeList.GetPrevAvailableTimeBeforeTime(result);
             if (availableTime != null)
                 return availableTime.StartTime;
             return result;
