@@ -257,6 +257,7 @@ namespace BaseAlgorithm
                             real_SplittedOprmiList.Add(OperationProdResourceMachineInfoItem);
                             if (SchedulingOfalreadyStarted)
                                 firstAvailableMachine.FixOperationProdResourceMachineInfos.Remove(OperationProdResourceMachineInfoItem);
+                            SchedulingOfalreadyStarted = true;
                         }
                         if (remainingsiblingOprmiList.Count > 0)
                         {
