@@ -359,10 +359,11 @@ namespace BaseAlgorithm
                             // removes items.
                             foreach (var item in bestAvailableTimeItems.Where(a => a.StartTime == avtTmp.StartTime && a.EndTime != avtTmp.EndTime).ToList())
                             {
-                                // The removed slots' usedCandidates are not carried over here,
-                                // unlike in the boiler branch.
+                                // The removed slots' usedCandidates move onto the kept slot, as in
+                                // the boiler branch.
                                 avtTmp.Quantity += item.Quantity;
                                 avtTmp.EndTime = item.EndTime;
+                                avtTmp.usedCandidates.AddRange(item.usedCandidates);
                                 bestAvailableTimeItems.Remove(item);
                             }
                         }
@@ -371,8 +372,8 @@ namespace BaseAlgorithm
                         for (int i = 0; i < bestAvailableTimeItems.Count; i++)
                         {
                             AvailableTimeClass avtTmp = bestAvailableTimeItems.ElementAt(i);
-                            // Same grouping as the oven, but the removed slots' candidates move
-                            // onto the kept slot.
+                            // Same grouping as the oven, and the removed slots' candidates move
+                            // onto the kept slot in the same way.
                             foreach (var item in bestAvailableTimeItems.Where(a => a.StartTime == avtTmp.StartTime && a.EndTime != avtTmp.EndTime).ToList())
                             {
                                 avtTmp.Quantity += item.Quantity;
