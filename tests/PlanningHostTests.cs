@@ -150,5 +150,15 @@ namespace Program.Tests
                 "M1 PO1 OP10 04 08:00-04 10:00", "M1 PO2 OP10 04 10:00-04 11:00"
             }, result.Placements.Select(Piece));
         }
+
+        [Fact]
+        public void SimpleSchedule_SetupAndRunPiecesKeepOnlyThePartOfTheShiftTheyUse()
+        {
+            var plant = new Plant(Load("normal"));
+            var op = plant.Jobs.Single(j => j.Data.Number == "PO2").Operations[0];
+            BaseAlgorithm.Utils.SimpleSchedule(op, op.MachineList.GetMachine(0), new DateTime(2027, 1, 4), 30 * 60000.0);
+            Assert.Equal(new[] { "04 08:00-04 08:30 setup", "04 08:30-04 12:00", "04 13:00-04 15:30" },
+                ((JobScheduleInfoList)op.ScheduleInfoList).Items.Select(x => x.StartDate.ToString("dd HH:mm") + "-" + x.EndDate.ToString("dd HH:mm") + (x.ScheduleInfoType == TScheduleInfoType.sitSetupTime ? " setup" : "")));
+        }
     }
 }

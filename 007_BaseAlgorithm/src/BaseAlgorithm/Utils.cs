@@ -178,7 +178,7 @@ namespace BaseAlgorithm
                         }
                     case TQuantityUnit.quQuantityUnit2:
                         {
-                            if (ep.Numerator_2 > 0)
+                            if (ep.Numerator_1 > 0)
                             {
                                 // Goes through unit 1 using the first pair, then converts that
                                 // result to unit 3.
@@ -186,7 +186,7 @@ namespace BaseAlgorithm
                             }
                             else
                             {
-                                throw new BaseAlgorithmException("ep.Numerator_2 nesnesinin değeri 0 dan büyük olmalı", "ConvertQuUnitToQuUnit1");
+                                throw new BaseAlgorithmException("ep.Numerator_1 nesnesinin değeri 0 dan büyük olmalı", "ConvertQuUnitToQuUnit1");
                             }
                         }
                     case TQuantityUnit.quQuantityUnit3:
@@ -938,7 +938,7 @@ namespace BaseAlgorithm
                         IAvailableTime availTime = avalList.GetNextAvailableTimeAfterTime(pMinStartTime);
                         // A strict comparison keeps the earlier machine in the list when free
                         // times tie. The result is null when no machine yields a time.
-                        if (DateTime.Compare(availTime.StartTime, minStartTime) == -1)
+                        if (availTime != null && DateTime.Compare(availTime.StartTime, minStartTime) == -1)
                         {
                             minStartTime = availTime.StartTime;
                             minStartTimeMachine = machine;
@@ -1015,7 +1015,7 @@ namespace BaseAlgorithm
                             StartDate = usingEndTime;
 
                             // Add new schedule info	
-                            AddNewScheduleInfo(JobOperation, Machine.Code, ProdResourceSetNo, availableTime.StartTime, availableTime.EndTime, 0, TScheduleInfoType.sitSetupTime);
+                            AddNewScheduleInfo(JobOperation, Machine.Code, ProdResourceSetNo, usingStartTime, usingEndTime, 0, TScheduleInfoType.sitSetupTime);
                             #endregion
                         }
                         else
@@ -1050,7 +1050,7 @@ namespace BaseAlgorithm
                         usedTimeSpan = usingEndTime - usingStartTime;
                         // Each run piece gets quantity in proportion to its share of the total run
                         // time. Example: for 100 units over 10 h, a 4 h piece gets 40.
-                        AddNewScheduleInfo(JobOperation, Machine.Code, ProdResourceSetNo, availableTime.StartTime, availableTime.EndTime, JobOperation.OperationQuantity * usedTimeSpan.TotalMilliseconds / runTime, TScheduleInfoType.sitSchedule);
+                        AddNewScheduleInfo(JobOperation, Machine.Code, ProdResourceSetNo, usingStartTime, usingEndTime, JobOperation.OperationQuantity * usedTimeSpan.TotalMilliseconds / runTime, TScheduleInfoType.sitSchedule);
                         #endregion
                     }
 
@@ -1767,13 +1767,15 @@ namespace BaseAlgorithm
             double result = Default;
             // When the option is missing, the default's own text is parsed back. ToString and
             // TryParse both use the current culture, so the round trip holds.
-            double.TryParse(GetOptionValue(ScheduleOptionList, OptionName, Default.ToString()), out result);
+            if (!double.TryParse(GetOptionValue(ScheduleOptionList, OptionName, Default.ToString()), out result))
+                result = Default;
             return result;
         }
         public static int GetOptionValue(this IScheduleOptionList ScheduleOptionList, string OptionName, int Default)
         {
             int result = Default;
-            int.TryParse(GetOptionValue(ScheduleOptionList, OptionName, Default.ToString()), out result);
+            if (!int.TryParse(GetOptionValue(ScheduleOptionList, OptionName, Default.ToString()), out result))
+                result = Default;
             return result;
         }
         public static DateTime GetOptionValue(this IScheduleOptionList ScheduleOptionList, string OptionName, DateTime Default)
@@ -1781,7 +1783,8 @@ namespace BaseAlgorithm
             DateTime result = Default;
             // When the option is missing, the default is parsed back from DateTime.ToString(),
             // which keeps whole seconds only.
-            DateTime.TryParse(GetOptionValue(ScheduleOptionList, OptionName, Default.ToString()), out result);
+            if (!DateTime.TryParse(GetOptionValue(ScheduleOptionList, OptionName, Default.ToString()), out result))
+                result = Default;
             return result;
         }
         #endregion ScheduleOptions
@@ -2262,7 +2265,7 @@ namespace BaseAlgorithm
                                 if (smallerPartJSI != null)
                                 {
                                     double unitRunTimeofCurrentSmallerPartJSI = (smallerPartJSI.EndDate - smallerPartJSI.StartDate).TotalMilliseconds;
-                                    if (CompareValue(currentJSI.OperationQuantity, smallerPartJSI.OperationQuantity) == 0 && smallerPartJSI.StartDate >= bf && unitRunTimeofCurrentJSI + unitRunTimeofCurrentSmallerPartJSI <= unitRunTimeAsMilliseconds)
+                                    if (smallerPartJSI.MachineCode == activeJobOperationMachine.Code && CompareValue(currentJSI.OperationQuantity, smallerPartJSI.OperationQuantity) == 0 && smallerPartJSI.StartDate >= bf && unitRunTimeofCurrentJSI + unitRunTimeofCurrentSmallerPartJSI <= unitRunTimeAsMilliseconds)
                                     {
                                         unitRunTimeofCurrentJSI += unitRunTimeofCurrentSmallerPartJSI;
                                         bf = smallerPartJSI.EndDate;
@@ -2378,10 +2381,10 @@ namespace BaseAlgorithm
                                         }
                                         #endregion Aynı kalma
                                     }
-                                    // On the last index of the list, any leftover below one lot is
-                                    // added to the last lot. If no lot was cut at all, the
+                                    // On the last schedule piece of the list, any leftover below one
+                                    // lot is added to the last lot. If no lot was cut at all, the
                                     // leftover becomes the only lot.
-                                    if (index == jobBasedList.JobScheduleInfoCount - 1 && CompareValue(quantity, 0) == 1)
+                                    if (IsLastScheduleInfoOnMachine(jobBasedList, index, activeJobOperationMachine.Code) && CompareValue(quantity, 0) == 1)
                                     {
                                         if (cjuListResult.Count > 0)
                                             cjuListResult.Last().Quantity += quantity;
@@ -2472,7 +2475,7 @@ namespace BaseAlgorithm
                                                     // symRemNumPart and the quantity carried in from
                                                     // earlier pieces are taken off.
                                                     cju.EndDate = jsi.StartDate.AddMilliseconds(cycleTimeForSetupWhenAvailable * Math.Ceiling((quUnitLotSize - symRemNumPart - remindNumericPart) / productionQuantityForSetupWhenAvailable));
-                                                    symRemNumPart = (Math.Ceiling(((quUnitLotSize - symRemNumPart - remindNumericPart)) / productionQuantityForSetupWhenAvailable) * productionQuantityForSetupWhenAvailable) - quUnitLotSize;
+                                                    symRemNumPart = (Math.Ceiling(((quUnitLotSize - symRemNumPart - remindNumericPart)) / productionQuantityForSetupWhenAvailable) * productionQuantityForSetupWhenAvailable) - (quUnitLotSize - symRemNumPart - remindNumericPart);
                                                 }
 
                                                 isFirstCandidate = false;
@@ -2483,7 +2486,7 @@ namespace BaseAlgorithm
                                                 // straight on from the previous lot end, counting
                                                 // cycles for the lot size less symRemNumPart.
                                                 cju.EndDate = cju.StartDate.AddMilliseconds(cycleTimeForSetupWhenAvailable * Math.Ceiling((quUnitLotSize - symRemNumPart) / productionQuantityForSetupWhenAvailable));
-                                                symRemNumPart = (Math.Ceiling(((quUnitLotSize - symRemNumPart)) / productionQuantityForSetupWhenAvailable) * productionQuantityForSetupWhenAvailable) - quUnitLotSize;
+                                                symRemNumPart = (Math.Ceiling(((quUnitLotSize - symRemNumPart)) / productionQuantityForSetupWhenAvailable) * productionQuantityForSetupWhenAvailable) - (quUnitLotSize - symRemNumPart);
                                             }
 
                                             currentStartDate = cju.EndDate;
@@ -2499,7 +2502,7 @@ namespace BaseAlgorithm
                                             }
                                             #endregion Aynı kalma
                                         }
-                                        if (index == jobBasedList.JobScheduleInfoCount - 1 && CompareValue(quantity, 0) == 1)
+                                        if (IsLastScheduleInfoOnMachine(jobBasedList, index, activeJobOperationMachine.Code) && CompareValue(quantity, 0) == 1)
                                         {
                                             cju = new CandidateUsageClass(activeJob, activeJobOperation, activeJobOperationMachine.Code, jsi.UsingProcessorCount);
                                             cju.StartDate = currentStartDate;
@@ -2638,7 +2641,7 @@ namespace BaseAlgorithm
                                         cju.Quantity = QuantityToNextOperationAsQuUnit1;
                                         cjuListResult.Add(cju);
                                     }
-                                    if (index == jobBasedList.JobScheduleInfoCount - 1 && CompareValue(quantity, 0) == 1)
+                                    if (IsLastScheduleInfoOnMachine(jobBasedList, index, activeJobOperationMachine.Code) && CompareValue(quantity, 0) == 1)
                                     {
                                         cju = new CandidateUsageClass(activeJob, activeJobOperation, activeJobOperationMachine.Code, jsi.UsingProcessorCount);
                                         cju.StartDate = currentStartDate;
@@ -2815,7 +2818,7 @@ namespace BaseAlgorithm
                                             cju.Quantity = QuantityToNextOperationAsQuUnit1;
                                             cjuListResult.Add(cju);
                                         }
-                                        if (index == jobBasedList.JobScheduleInfoCount - 1 && CompareValue(quantity, 0) == 1)
+                                        if (IsLastScheduleInfoOnMachine(jobBasedList, index, activeJobOperationMachine.Code) && CompareValue(quantity, 0) == 1)
                                         {
                                             cju = new CandidateUsageClass(activeJob, activeJobOperation, activeJobOperationMachine.Code, jsiCurrent.UsingProcessorCount);
                                             cju.StartDate = currentStartDate;
@@ -2865,6 +2868,17 @@ namespace BaseAlgorithm
             }
         }
 
+        private static bool IsLastScheduleInfoOnMachine(IJobScheduleInfoList list, int index, string machineCode)
+        {
+            for (int i = index + 1; i < list.JobScheduleInfoCount; i++)
+            {
+                IJobScheduleInfo next = list.GetScheduleInfo(i);
+                if (next != null && next.MachineCode == machineCode && next.ScheduleInfoType == TScheduleInfoType.sitSchedule && !next.IsUAKRecord)
+                    return false;
+            }
+            return true;
+        }
+
         /// <summary>
         /// All UAK schedule pieces of the operation become one lot carrying
         /// UakUsableQuantityAsCandidate, starting at the earliest piece start. Nothing is added
@@ -2894,9 +2908,9 @@ namespace BaseAlgorithm
                             else
                             {
                                 cju.StartDate = cju.StartDate > jsi.StartDate ? jsi.StartDate : cju.StartDate;
-                                // The end moves to a piece's end only when that piece starts after
-                                // the current end.
-                                cju.EndDate = cju.EndDate < jsi.StartDate ? jsi.EndDate : cju.EndDate;
+                                // The end moves to a piece's end when that piece ends after the
+                                // current end.
+                                cju.EndDate = cju.EndDate < jsi.EndDate ? jsi.EndDate : cju.EndDate;
                             }
                         }
                     }
