@@ -105,6 +105,7 @@ namespace ElveTor
         }
         public void DisConnect()
         {
+            StopProgress();
             DestroyExtractor();
         }
         public virtual Boolean ExtractToERP(TreeView pTreeView)
@@ -272,6 +273,10 @@ namespace ElveTor
         #region Component Designer generated code
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (backgroundWorker1 != null))
+            {
+                StopProgress();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
