@@ -600,7 +600,7 @@ namespace ElveTor
             {
                 if (tmpGrp.ExpanderType == TExpanderType.etForGeneralSetting)
                 {
-                    tmpGrp.Collapse();
+                    tmpGrp.Expand();
                 }
             }
         }
