@@ -49,6 +49,7 @@ namespace ElveTor.CustomControls
                 ToolTip.IsBalloon = true;
                 ToolTip.ShowAlways = true;
                 ToolTip.SetToolTip(lLbl, pSo.LabelHint);
+                lLbl.Disposed += (sender, e) => ToolTip.Dispose();
             }
             this.Controls.Add(lLbl);
             return lLbl;
