@@ -110,7 +110,7 @@ namespace ElveTor.CustomControls
         /// </summary>
         private void UpdateSettingOptionValue(object sender, EventArgs e)
         {
-            string lValue = GetValue();
+            string lValue = GetValue().Substring((this.Name + "#%%#").Length);
 
             if (fSo.Value != lValue)
                 fSo.ValueChanged = true;
