@@ -71,7 +71,7 @@ namespace ElveTor.CustomControls
                     Control lCtrl = ((Control)sender).Parent;
                     if (lCtrl.Parent != null)
                     {
-                        lCtrl.Parent.SelectNextControl(lCtrl.Parent, true, true, true, true);
+                        lCtrl.Parent.SelectNextControl((Control)sender, true, true, true, true);
                     }
                         
                     else if (lCtrl.Controls.Count > 0)
