@@ -225,7 +225,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
                         insertCumle += ")";
                         ExecuteQuery(insertCumle, true);
 
-                        List<JObject> lMasUrunRecord = ExecuteQuery("SELECT MAX(INCKEYNO) INCKEYNO FROM TBLCONFIGMAS", true);
+                        List<JObject> lMasUrunRecord = ExecuteQuery("SELECT MAX(INCKEYNO) INCKEYNO FROM TBLCONFIGMAS WHERE TASLAK_KODU = " + LBOMUtils.Trnk(lNewTaslakNo), true);
                         double lMasID;
                         if (lMasUrunRecord is object)
                         {
@@ -532,7 +532,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
             }
             catch (Exception)
             {
-                return string.Empty;
+                throw;
             }
             finally
             { }
@@ -604,7 +604,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
                         return false;
                 }
             }
-            catch (Exception) { return false; }
+            catch (Exception) { throw; }
             finally { }
         }
 
@@ -643,7 +643,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
 
                     if (lResult[0].GetValue("MAMULMU").ToString() == "E")
                     {
-                        Formul_top = LBOMUtils.StrToIntOrDefault(lResult[0].GetValue("XFORMUL_TOPLAMI").ToString(), 0);
+                        Formul_top = LBOMUtils.StrToDoubleOrDefault(lResult[0].GetValue("XFORMUL_TOPLAMI").ToString(), 0);
                         OtoRec = lResult[0].GetValue("OTOREC").ToString();
                     }
                     else
@@ -654,7 +654,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
                 else
                     return false;
             }
-            catch (Exception) { return false; }
+            catch (Exception) { throw; }
             finally { }
         }
 
@@ -717,25 +717,25 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
                     dbCumle = LBOMUtils.Trnk(lResult[0].GetValue("MIKTARSABITLE").ToString()) + "," +
                                   LBOMUtils.Trnk(lResult[0].GetValue("STOK_MALIYET").ToString()) + ",";
 
-                    if (lResult[0].GetValue("OPKODU").ToString() is null)
+                    if (lResult[0].GetValue("OPKODU").Type == JTokenType.Null)
                         dbCumle += "NULL,";
                     else
                         dbCumle += LBOMUtils.Trnk(lResult[0].GetValue("OPKODU").ToString()) + ",";
 
 
-                    dbCumle += LBOMUtils.StrToIntOrDefault(lResult[0].GetValue("F_YEDEK1").ToString(), 0).ToString() + "," +
-                                  LBOMUtils.StrToIntOrDefault(lResult[0].GetValue("F_YEDEK2").ToString(), 0).ToString() + ",";
+                    dbCumle += LBOMUtils.FloatToDBStr(LBOMUtils.StrToDoubleOrDefault(lResult[0].GetValue("F_YEDEK1").ToString(), 0)) + "," +
+                                  LBOMUtils.FloatToDBStr(LBOMUtils.StrToDoubleOrDefault(lResult[0].GetValue("F_YEDEK2").ToString(), 0)) + ",";
 
-                    if (lResult[0].GetValue("C_YEDEK2").ToString() is null)
+                    if (lResult[0].GetValue("C_YEDEK2").Type == JTokenType.Null)
                         dbCumle += "NULL,";
                     else
                         dbCumle += LBOMUtils.Trnk(lResult[0].GetValue("C_YEDEK2").ToString()) + ",";
 
                     dbCumle += LBOMUtils.StrToIntOrDefault(lResult[0].GetValue("ONCELIK").ToString(), 0).ToString() + "," +
-                                  LBOMUtils.StrToIntOrDefault(lResult[0].GetValue("PLANLAMA_ORANI").ToString(), 0).ToString() + ",";
+                                  LBOMUtils.FloatToDBStr(LBOMUtils.StrToDoubleOrDefault(lResult[0].GetValue("PLANLAMA_ORANI").ToString(), 0)) + ",";
 
 
-                    if (lResult[0].GetValue("C_YEDEK1").ToString() is null)
+                    if (lResult[0].GetValue("C_YEDEK1").Type == JTokenType.Null)
                         dbCumle += "NULL,";
                     else
                         dbCumle += LBOMUtils.Trnk(lResult[0].GetValue("C_YEDEK1").ToString()) + ",";
@@ -773,7 +773,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
             {
                 inckeyNo = 0;
                 found = "H";
-                return false;
+                throw;
             }
             finally
             { }
