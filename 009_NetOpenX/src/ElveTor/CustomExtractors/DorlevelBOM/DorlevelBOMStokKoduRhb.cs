@@ -168,12 +168,17 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
         private void dataGridView1_DoubleClick(object sender, EventArgs e)
         {
             //Datagridde satıra çift tıklayınca satırın değerlerini ata ve formu kapat
+            DataGridView.HitTestInfo vHit = dataGridView1.HitTest(dataGridView1.PointToClient(Control.MousePosition).X, dataGridView1.PointToClient(Control.MousePosition).Y);
+            if (vHit.RowIndex < 0)
+                return;
             SelectStokKoduAndCloseForm();
         }
 
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             //Hücreye çift tıklayınca da değer alınmalı
+            if (e?.RowIndex < 0)
+                return;
             SelectStokKoduAndCloseForm();
         }
 
