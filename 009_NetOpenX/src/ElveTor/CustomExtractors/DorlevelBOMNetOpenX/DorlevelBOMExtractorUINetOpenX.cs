@@ -150,7 +150,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
             catch (Exception ex)
             {
                 LBOMLogHelper.WriteLog("Veritabanı cümlesi çalışması sırasıbda hata:", ex.Message);
-                return null;
+                throw;
             }
             finally
             {
@@ -251,7 +251,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
 
                         ExecuteQuery(lSql, true);
 
-                        var lResult = ExecuteQuery("SELECT MAX(INCKEYNO) INCKEYNO FROM TBLCONFIGMAS", true);
+                        var lResult = ExecuteQuery("SELECT MAX(INCKEYNO) INCKEYNO FROM TBLCONFIGMAS WHERE TASLAK_KODU = " + LBOMUtils.Trnk(lTaslakKodu), true);
                         
                         if (lResult != null)
                         {
@@ -606,7 +606,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
             }
             catch (Exception)
             {
-                return String.Empty;
+                throw;
             }
             finally
             {
@@ -717,7 +717,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
             }
             catch (Exception)
             {
-                return false;
+                throw;
             }
             finally
             {
@@ -774,7 +774,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
 
                     if (LBOMUtils.GetStringValue(lResult[0].GetValue("MAMULMU")) == "E")
                     {
-                        Formul_top = LBOMUtils.StrToIntOrDefault(LBOMUtils.GetStringValue(lResult[0].GetValue("XFORMUL_TOPLAMI")), 0);
+                        Formul_top = LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(lResult[0].GetValue("XFORMUL_TOPLAMI")), 0);
                         OtoRec = LBOMUtils.GetStringValue(lResult[0].GetValue("OTOREC"));
                     }
                     else
@@ -787,7 +787,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
             }
             catch (Exception)
             {
-                return false;
+                throw;
             }
             finally
             {
@@ -877,8 +877,8 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
                         dbCumle = dbCumle + LBOMUtils.Trnk(LBOMUtils.GetStringValue(lResult[0].GetValue("OPKODU"))) + ",";
 
                     dbCumle = dbCumle +
-                        LBOMUtils.StrToIntOrDefault(LBOMUtils.GetStringValue(lResult[0].GetValue("F_YEDEK1")), 0) + "," +
-                        LBOMUtils.StrToIntOrDefault(LBOMUtils.GetStringValue(lResult[0].GetValue("F_YEDEK2")), 0) + ",";//2
+                        LBOMUtils.FloatToDBStr(LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(lResult[0].GetValue("F_YEDEK1")), 0)) + "," +
+                        LBOMUtils.FloatToDBStr(LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(lResult[0].GetValue("F_YEDEK2")), 0)) + ",";//2
                     
                     if (LBOMUtils.GetStringValue(lResult[0].GetValue("C_YEDEK2")) == null)
                         dbCumle = dbCumle + "NULL,";
@@ -888,7 +888,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
 
                     dbCumle = dbCumle +
                         LBOMUtils.StrToIntOrDefault(LBOMUtils.GetStringValue(lResult[0].GetValue("ONCELIK")), 0) + "," +
-                        LBOMUtils.StrToIntOrDefault(LBOMUtils.GetStringValue(lResult[0].GetValue("PLANLAMA_ORANI")), 0) + ",";//2
+                        LBOMUtils.FloatToDBStr(LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(lResult[0].GetValue("PLANLAMA_ORANI")), 0)) + ",";//2
 
                     if (LBOMUtils.GetStringValue(lResult[0].GetValue("C_YEDEK1")) == null)
                         dbCumle = dbCumle + "NULL,";
@@ -927,7 +927,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
             {
                 inckeyNo = 0;
                 found = "H";
-                return false;
+                throw;
             }
             finally
             {
