@@ -32,13 +32,6 @@ namespace ElveTor
             CheckRegistryAndSelectExtractorUI();
         }
 
-        /// <summary>
-        /// Disconnects every listed extractor when this object is finalized.
-        /// </summary>
-        ~TaskpaneHostUI()
-        {
-            DisConnect();
-        }
         #endregion
         #region Methods
         #region Private
@@ -202,8 +195,15 @@ namespace ElveTor
         #endregion
 
         #region Dispose
+        /// <summary>
+        /// Disconnects every listed extractor when this object is disposed.
+        /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                DisConnect();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
