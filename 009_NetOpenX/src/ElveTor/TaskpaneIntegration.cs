@@ -112,12 +112,13 @@ namespace ElveTor
 
         /// <summary>
         /// Disconnects the extractors (the NetOpenX bridge ends here, not only when the host is
-        /// finalized), then releases the task pane view's COM object after deleting the view.
+        /// disposed), then releases the task pane view's COM object after deleting the view.
         /// </summary>
         private void UnloadUI()
         {
-            mTaskpaneHost.DisConnect();
+            mTaskpaneHost?.DisConnect();
             mTaskpaneHost = null;
+            if (mTaskpaneView == null) return;
             mTaskpaneView.DeleteView();
             Marshal.ReleaseComObject(mTaskpaneView);
             mTaskpaneView = null;
@@ -177,10 +178,10 @@ namespace ElveTor
         {
             // Removes the two keys that ComRegister created.
             string keyPath = string.Format(@"SOFTWARE\SolidWorks\AddIns\{0:b}", t.GUID);
-            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(keyPath);
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(keyPath, false);
 
             keyPath = string.Format(@"Software\SolidWorks\AddInsStartup\{0:b}", t.GUID);
-            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(keyPath);
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(keyPath, false);
         }
         #endregion
     }
