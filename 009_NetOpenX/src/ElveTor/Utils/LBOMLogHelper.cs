@@ -70,14 +70,20 @@ namespace ElveTor.Utils
             if (pSaveLogAnyWay || fSaveLogs)
             {
                 fFile = new StreamWriter(fFileName);
-                fFile.WriteLine(string.Format("{0}\t{1}", LBOMResourceHelper.GetObject("LBOMLogTextHeaderDate") + "                  ",
-                                                            LBOMResourceHelper.GetObject("LBOMLogTextHeaderLog")));
-                fFile.WriteLine(string.Format("{0}\t{1}", "----------------------", "---------"));
-                foreach (var lLog in fLogs)
+                try
                 {
-                    fFile.WriteLine(lLog);
+                    fFile.WriteLine(string.Format("{0}\t{1}", LBOMResourceHelper.GetObject("LBOMLogTextHeaderDate") + "                  ",
+                                                                LBOMResourceHelper.GetObject("LBOMLogTextHeaderLog")));
+                    fFile.WriteLine(string.Format("{0}\t{1}", "----------------------", "---------"));
+                    foreach (var lLog in fLogs)
+                    {
+                        fFile.WriteLine(lLog);
+                    }
                 }
-                fFile.Close();
+                finally
+                {
+                    fFile.Close();
+                }
 
                 Process.Start("notepad.exe", fFileName);
             }
