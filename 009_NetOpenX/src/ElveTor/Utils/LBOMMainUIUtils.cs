@@ -88,7 +88,7 @@ namespace ElveTor.Utils
 
                     // The name copies the code only when no stock-name property is mapped. When
                     // one is mapped, an empty property value gives an empty name.
-                    string hierarchyStokName = pCustomPropertyNameStokAdi == "" ? hierarchyStokKodu : StokAdi;
+                    string hierarchyStokName = LBOMUtils.GetOptionValue(pCustomPropertyMatchSettingOptionList, pCustomPropertyNameStokAdi, "") == "" ? hierarchyStokKodu : StokAdi;
                     // Without an OpNo property, the operation number is the entry's position under
                     // its parent, counted before it is added. createAraBilesen pads it, so the
                     // third entry gets "0003". Merged repeats do not advance it.
@@ -140,7 +140,7 @@ namespace ElveTor.Utils
                 // component's ReceteID as its parent, OpNo "1", and the component's own mass,
                 // volume and area. It does not use a counter value.
                 if (semiBilesen != null)
-                    addDummyNode(child2_node, pMainSettingOptionList, pCustomPropertyMatchSettingOptionList, pCustomPropertyNameStokKodu, pCustomPropertyNameStokAdi,
+                    addDummyNode(hasComponentNode(node) ? node.GetFirstChild() : null, pMainSettingOptionList, pCustomPropertyMatchSettingOptionList, pCustomPropertyNameStokKodu, pCustomPropertyNameStokAdi,
                                 pCustomPropertyNameYapKod, pCustomPropertyNameSldWOlcBr, pCustomPropertyNameERPOlcBr, pCustomPropertyNameBilAciklama,
                                 pCustomPropertyNameMalzemeKodu, pCustomPropertyNameOpNo, component_modelDoc, ConfigName, semiBilesen, "", "", 1, semiBilesen, 1,
                                 semiBilesen.ReceteID, "1", 0, 0, miktar, VolumeValue, AreaValue, 1,
