@@ -62,7 +62,7 @@ namespace NetOpenX.Rest.Client.BLL
         {
 
             Model.TResult<string> result = new Model.TResult<string>();
-            result = baseGetInternal<Model.TResult<string>>(BASEURL + "/ReadLastNumber?customerCode=" + customerCode);
+            result = baseGetInternal<Model.TResult<string>>(BASEURL + "/ReadLastNumber?customerCode=" + Uri.EscapeDataString(customerCode ?? string.Empty));
 
             return result;
 
