@@ -17,9 +17,10 @@ namespace NetOpenX.Rest.Client.Model.Custom
         {
             if (parameters.Length > 0)
             {
-                // A failed parse still assigns the enum's zero value, so Tip stops being null.
-                Enum.TryParse(parameters[0], out Model.Enums.JTCekSenType tmpTip);
-                Tip = tmpTip;
+                // A failed parse sets Tip to null, so it is omitted from the request.
+                Tip = Enum.TryParse(parameters[0], out Model.Enums.JTCekSenType tmpTip)
+                    ? tmpTip
+                    : (Model.Enums.JTCekSenType?)null;
             }
 
             if (parameters.Length > 1) BordroNo = parameters[1];
