@@ -38,6 +38,7 @@ namespace NetOpenX.Rest.Client.Model
             this.DbPassword = newLogin.DbPassword;
             this.DorlevelUser = newLogin.DorlevelUser;
             this.DorlevelPassword = newLogin.DorlevelPassword;
+            this.HashCode = newLogin.HashCode;
             this.BranchCode = newLogin.BranchCode;
         }
 
