@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using PlanningHost;
 using ScheduleDataModel;
 using Xunit;
@@ -159,6 +160,38 @@ namespace Program.Tests
             BaseAlgorithm.Utils.SimpleSchedule(op, op.MachineList.GetMachine(0), new DateTime(2027, 1, 4), 30 * 60000.0);
             Assert.Equal(new[] { "04 08:00-04 08:30 setup", "04 08:30-04 12:00", "04 13:00-04 15:30" },
                 ((JobScheduleInfoList)op.ScheduleInfoList).Items.Select(x => x.StartDate.ToString("dd HH:mm") + "-" + x.EndDate.ToString("dd HH:mm") + (x.ScheduleInfoType == TScheduleInfoType.sitSetupTime ? " setup" : "")));
+        }
+
+        [Fact]
+        public void ResourcePairs_ALaterPairTakesTheSecondMould_WhenTheFirstIsAlreadyUsed()
+        {
+            var scenario = Load("resource");
+            scenario.Orders.RemoveAt(1);
+            scenario.Resources.Add(new ResourceData { Code = "KALIP2", Name = "Mould 2" });
+            scenario.Orders[0].Operations[0].ResourceSets[0].Pairs.Add(new ResourcePairData { Resources = { "KALIP1", "KALIP2" } });
+            var result = Run(scenario);
+            Assert.Equal(new[] { "KALIP1", "KALIP2" }, result.Placements.Single().Resources);
+        }
+
+        [Fact]
+        public void EarliestPlanningDay_WithTheSupplyPlan_NoOrderStartsEarlierThanTheDaysBeforeItsDueDate()
+        {
+            var scenario = Load("normal");
+            scenario.Options["EnErkenTeslimTarihi"] = "2";
+            scenario.SpecialParameters.Add(new SpecialParameterData { Group = "MRP", Key = "TEDARIK_PLANI_DIKKATE_ALINSIN", Value = "E" });
+            var result = Run(scenario);
+            foreach (var order in scenario.Orders)
+                Assert.True(result.Placements.Where(p => p.Order == order.Number).Min(p => p.Start) >= order.DueDate.AddDays(-2), order.Number + " starts too early");
+        }
+
+        [Fact]
+        public async Task MoreWorkThanTheCalendarHolds_TheRunEndsWithAnError()
+        {
+            var scenario = Load("normal");
+            scenario.Orders[0].Quantity = 20000;
+            var run = Task.Run(() => Host.Run(scenario));
+            Assert.Same(run, await Task.WhenAny(run, Task.Delay(TimeSpan.FromSeconds(60))));
+            await Assert.ThrowsAnyAsync<Exception>(() => run);
         }
     }
 }
