@@ -10,6 +10,7 @@ using ElveTor.CustomControls;
 using ElveTor.CustomExtractors;
 using ElveTor.CustomExtractors.DorlevelBOM;
 using ElveTor.Models;
+using ElveTor.Utils;
 using LogoBOMExtractor.Interfaces;
 using Xunit;
 
@@ -263,6 +264,23 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void T10_DoubleClickingAColumnHeaderPicksNothing()
+        {
+            f.Click(f.Node("HAM-002"), MouseButtons.Left);
+            f.Dialog = form =>
+            {
+                if (!(form is DorlevelBOMStokKoduRhb)) return false;
+                var grid = form.Controls.OfType<LBOMDataGridView>().Single();
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => !r.IsNewRow && (string)r.Cells[0].Value != "HAM-002").Cells[0];
+                typeof(DorlevelBOMStokKoduRhb).GetMethod("dataGridView1_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, -1) });
+                form.Close();
+                return true;
+            };
+            f.Run(() => f.Main("NBOMStokKodu").ButtonClickImp(null, EventArgs.Empty));
+            Assert.Equal("HAM-002", f.Main("NBOMStokKodu").Value);
+        }
+
+        [Fact]
         public void T11_TreeMenu_ExcludeIncludeExpandCollapseAndTheEditedCodesList()
         {
             TreeNode legs = f.Node("YM-001");
@@ -300,6 +318,36 @@ namespace Program.Tests
             f.Run(() => ElveTorBomFixture.Find<Button>(LBOMMainUI.SingleInstance, "btnExtractBOM").PerformClick());
 
             AssertTheDraft(f.Messages);
+        }
+
+        [Fact]
+        public void T8_RawMaterialsGoUnderPartsOnly()
+        {
+            var map = f.Ext.ExtractorSettingUI.CustomPropertyMatchSettingOptionList;
+            var material = new LBOMSettingOption { Name = "NBOMMalzemeKodu", Value = "Aciklama" };
+            map.Add(material);
+            LBOMMainUIUtils.HammaddeYarimamDonus = true;
+            try
+            {
+                f.Run(() => ElveTorBomFixture.Find<Button>(LBOMMainUI.SingleInstance, "btnGetBOM").PerformClick());
+                Assert.Equal(new[] { "HAM-001", "HAM-002" }, f.Run(() => f.Node("YM-001").Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray()));
+                Assert.Single(f.Run(() => f.Node("Tabla").Nodes.Cast<TreeNode>().ToArray()));
+            }
+            finally
+            {
+                LBOMMainUIUtils.HammaddeYarimamDonus = false;
+                map.Remove(material);
+            }
+        }
+
+        [Fact]
+        public void T12_Kaydet_KeepsANullOperationCodeOfTheRecipeNull()
+        {
+            f.Run(() => ElveTorBomFixture.Find<Button>(LBOMMainUI.SingleInstance, "btnExtractBOM").PerformClick());
+
+            string draft = (string)SqlServerStandIn.Execute("SELECT MAX(TASLAK_KODU) FROM CONFIGMAS");
+            int id = Convert.ToInt32(SqlServerStandIn.Execute("SELECT INCKEYNO FROM CONFIGMAS WHERE TASLAK_KODU = @t", ("@t", draft)));
+            Assert.IsType<DBNull>(SqlServerStandIn.Execute("SELECT URM_OPKODU FROM CONFIGTRA WHERE CONFIGMAS_ID = @id AND HAM_KODU = 'HAM-001'", ("@id", id)));
         }
 
         /// <summary>The last draft: its message, head, component lines and picture.</summary>

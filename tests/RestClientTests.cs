@@ -190,6 +190,15 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void R5_ReadLastNumber_TakesACustomerCodeWithReservedCharacters()
+        {
+            var receipts = service.LogIn().CreateManager<ProducerReceiptManager>();
+            receipts.PostInternal(new ProducerReceipt { Ust = new ProducerReceiptHeader { Cari_Kodu = "320 A&B", FATIRS_NO = "UR0000000000007" } });
+
+            Assert.Equal("UR0000000000007", receipts.ReadLastNumber("320 A&B").Data);
+        }
+
+        [Fact]
         public void R6_PrintedDocument_IsAPdfSavedToAFile()
         {
             oAuth2 auth = service.LogIn();
