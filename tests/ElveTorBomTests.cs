@@ -177,7 +177,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T7_LogIn_ListsTheCompaniesAndHandsTheSessionToTheExtractor()
+        public void LogIn_ListsTheCompaniesAndHandsTheSessionToTheExtractor()
         {
             var before = f.Ext.RestoAuth2;
             f.LogIn("1");
@@ -190,7 +190,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T8_ReceteGetir_ReadsTheActiveAssemblyIntoTheTree()
+        public void ReceteGetir_ReadsTheActiveAssemblyIntoTheTree()
         {
             TreeNode root = f.Run(() => f.Tree.Nodes.Cast<TreeNode>().Single());
             Assert.Equal("MAM-001 [ Y-001 ]", root.Text);
@@ -203,7 +203,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T9_EditTheSelectedNode_CodeNameUnitsAndAnOpNoUniqueAmongSiblings()
+        public void EditTheSelectedNode_CodeNameUnitsAndAnOpNoUniqueAmongSiblings()
         {
             TreeNode tabla = f.Node("Tabla");
             f.Click(tabla, MouseButtons.Left);
@@ -227,7 +227,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T10_StockCodePicker_FiltersSortsAndFillsCodeAndName()
+        public void StockCodePicker_FiltersSortsAndFillsCodeAndName()
         {
             f.Click(f.Node("HAM-002"), MouseButtons.Left);
             List<string> shown = null;
@@ -264,7 +264,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T10_DoubleClickingAColumnHeaderPicksNothing()
+        public void DoubleClickingAColumnHeaderPicksNothing()
         {
             f.Click(f.Node("HAM-002"), MouseButtons.Left);
             f.Dialog = form =>
@@ -281,7 +281,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T11_TreeMenu_ExcludeIncludeExpandCollapseAndTheEditedCodesList()
+        public void TreeMenu_ExcludeIncludeExpandCollapseAndTheEditedCodesList()
         {
             TreeNode legs = f.Node("YM-001");
             ToolStripItem Item(string key) => f.Tree.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == LBOMResourceHelper.GetString(key));
@@ -313,7 +313,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T12_Kaydet_SendsTheBomAsADraftWithThePicture()
+        public void Kaydet_SendsTheBomAsADraftWithThePicture()
         {
             f.Run(() => ElveTorBomFixture.Find<Button>(LBOMMainUI.SingleInstance, "btnExtractBOM").PerformClick());
 
@@ -321,7 +321,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T8_RawMaterialsGoUnderPartsOnly()
+        public void RawMaterialsGoUnderPartsOnly()
         {
             var map = f.Ext.ExtractorSettingUI.CustomPropertyMatchSettingOptionList;
             var material = new LBOMSettingOption { Name = "NBOMMalzemeKodu", Value = "Aciklama" };
@@ -341,7 +341,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T12_Kaydet_KeepsANullOperationCodeOfTheRecipeNull()
+        public void Kaydet_KeepsANullOperationCodeOfTheRecipeNull()
         {
             f.Run(() => ElveTorBomFixture.Find<Button>(LBOMMainUI.SingleInstance, "btnExtractBOM").PerformClick());
 

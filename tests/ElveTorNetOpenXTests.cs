@@ -44,7 +44,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T4_SavedSettingsAreCheckedByTheRunningBridge()
+        public void SavedSettingsAreCheckedByTheRunningBridge()
         {
             var bridge = f.Ext.BridgeProcess;
             void Save(string company) => f.Run(() =>
@@ -65,7 +65,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T7_LogIn_ListsTheCompaniesAndReadsTheStockParametersThroughTheBridge()
+        public void LogIn_ListsTheCompaniesAndReadsTheStockParametersThroughTheBridge()
         {
             // The ERP refuses a password that is not the user's.
             f.LogIn("2");
@@ -86,7 +86,7 @@ namespace Program.Tests
         /// process's first UI thread), so here the pane's thread shows them itself.
         /// </summary>
         [Fact]
-        public void T10_TheBridgesLookupsFillTheStockAndConfigurationCodes()
+        public void TheBridgesLookupsFillTheStockAndConfigurationCodes()
         {
             var remote = f.Ext.Bridge;
             var local = f.Run(() =>
@@ -131,7 +131,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T12_Aktar_SendsTheBomThroughTheBridgeAsADraftWithThePicture()
+        public void Aktar_SendsTheBomThroughTheBridgeAsADraftWithThePicture()
         {
             f.Run(() => ElveTorPaneFixture.Find<Button>(LBOMMainUI.SingleInstance, "btnExtractBOM").PerformClick());
 

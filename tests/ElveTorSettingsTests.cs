@@ -85,7 +85,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T1_ConnectToSW_ShowsThePaneInTheCadHostWindow() => InCadHost((window, host) =>
+        public void ConnectToSW_ShowsThePaneInTheCadHostWindow() => InCadHost((window, host) =>
         {
             Assert.True(host.Visible);
             var extractors = Find<ComboBox>(host, "cbERPSelection").Items.Cast<LBOMExtractorSelectionItem>().Select(i => i.Value).ToList();
@@ -94,7 +94,7 @@ namespace Program.Tests
         });
 
         [Fact]
-        public void T3_TheChosenRestConnectionIsRememberedForTheNextStart()
+        public void TheChosenRestConnectionIsRememberedForTheNextStart()
         {
             InCadHost((window, host) =>
             {
@@ -107,7 +107,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T4_SaveChecksTheLoginAndTheNextStartChecksSilently()
+        public void SaveChecksTheLoginAndTheNextStartChecksSilently()
         {
             InCadHost((window, host) =>
             {
@@ -125,7 +125,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T3_T4_T14_TheNetOpenXConnectionStartsItsBridgeAtSaveAndAtTheNextStart_ClosingEndsIt()
+        public void TheNetOpenXConnectionStartsItsBridgeAtSaveAndAtTheNextStart_ClosingEndsIt()
         {
             var bridges = new List<Process>();
             InCadHost((window, host) =>
@@ -151,7 +151,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T5_CustomPropertyMappingsAreAddedUpdatedDeletedAndSaved()
+        public void CustomPropertyMappingsAreAddedUpdatedDeletedAndSaved()
         {
             InCadHost((window, host) =>
             {
@@ -181,7 +181,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T6_LogsWritesTheLogAndOpensItInNotepad()
+        public void LogsWritesTheLogAndOpensItInNotepad()
         {
             string bin = Path.Combine(Path.GetTempPath(), "elvetor-notepad-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(bin);
@@ -213,7 +213,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void T13_SettingsFromTheMainScreenGoBackByCancelOrSave() => InCadHost((window, host) =>
+        public void SettingsFromTheMainScreenGoBackByCancelOrSave() => InCadHost((window, host) =>
         {
             var extractor = SelectRest(host);
             FillAndSave(extractor.ExtractorSettingUI);
@@ -235,7 +235,7 @@ namespace Program.Tests
         });
 
         [Fact]
-        public void T14_ClosingTheWindowDisconnectsTheAddIn() => InCadHost((window, host) =>
+        public void ClosingTheWindowDisconnectsTheAddIn() => InCadHost((window, host) =>
         {
             window.Close();
             Assert.Empty(window.App.TaskPanes.Controls);

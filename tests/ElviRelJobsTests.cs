@@ -45,7 +45,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void E1_MonoServiceRunsElviRel_AndSigtermEndsTheProcess()
+        public void MonoServiceRunsElviRel_AndSigtermEndsTheProcess()
         {
             Directory.CreateDirectory(Path.Combine(Bin, "DATA"));
             File.Delete(Path.Combine(Bin, "DATA", "sp.nshc"));
@@ -65,7 +65,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void E3_ServiceEntry_StoppedIsStarted_UnhealthyOrSilentIsKilledThroughWmiAndRestarted_HealthyIsLeft()
+        public void ServiceEntry_StoppedIsStarted_UnhealthyOrSilentIsKilledThroughWmiAndRestarted_HealthyIsLeft()
         {
             int port = FreePort();
             string standIn = Bin + "/NetOpenXRest.exe http://127.0.0.1:" + port + "/";
@@ -98,7 +98,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void E3_AServiceThatEndsWhileStarting_EndsTheStart()
+        public void AServiceThatEndsWhileStarting_EndsTheStart()
         {
             // "true" ends at once without writing the pid file its arguments name, as a service whose start fails.
             Services(Rest, "true", Path.Combine(_dir, "service.pid"));
@@ -107,7 +107,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void E4_ProcessEntry_StartedWhenMissing_KeptWhileResponding_RestartedWhenHung()
+        public void ProcessEntry_StartedWhenMissing_KeptWhileResponding_RestartedWhenHung()
         {
             string name = "elvirel" + Guid.NewGuid().ToString("N").Substring(0, 6);
             File.Copy("/bin/sleep", Path.Combine(_dir, name));
@@ -137,7 +137,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void E5_AfterAKill_TheSsoLoginsOfTheKilledPidAreRemoved()
+        public void AfterAKill_TheSsoLoginsOfTheKilledPidAreRemoved()
         {
             Services(Rest, "sleep", "600");
             var rest = Seeded(0);
@@ -170,7 +170,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void E6_EachLevelIsWrittenToTheDaysLogOnlyWhenItsFlagIsSet()
+        public void EachLevelIsWrittenToTheDaysLogOnlyWhenItsFlagIsSet()
         {
             LogMe.InitializeLogConfigurations();
             string log = LogManager.Configuration.FindTargetByName<FileTarget>("FileTarget").FileName.Render(new LogEventInfo { TimeStamp = DateTime.Now });

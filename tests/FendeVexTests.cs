@@ -49,7 +49,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void F1_Open_ShowsTheServiceStatus_TheFilesEntries_TheSelectedEntrysDetails_AndTheLogFlags()
+        public void Open_ShowsTheServiceStatus_TheFilesEntries_TheSelectedEntrysDetails_AndTheLogFlags()
         {
             StartService();
             Open();
@@ -67,7 +67,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void F2_Kaydet_StopsTheRunningService_SavesTheEdits_AndStartsItAgain()
+        public void Kaydet_StopsTheRunningService_SavesTheEdits_AndStartsItAgain()
         {
             int before = StartService();
             Open();
@@ -98,7 +98,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void F3_RunStop_StartsAndStopsTheService_AndRefreshShowsAStopFromOutside()
+        public void RunStop_StartsAndStopsTheService_AndRefreshShowsAStopFromOutside()
         {
             Open();
             Assert.Equal("Stopped", Get<Label>("lblServiceStatus").Text);

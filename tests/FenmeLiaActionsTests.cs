@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Jobs L7-L10 and L13-L15 of 001 fenmeLia: the AccountSummary form's actions, as its user runs them.</summary>
+    /// <summary>The AccountSummary form's actions in 001 fenmeLia, as its user runs them.</summary>
     [Collection("fenmeLia")]
     public class FenmeLiaActionsTests : IDisposable
     {
@@ -72,7 +72,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L7_CellButtons_TakeCodesFromTheErpLookupsAndTheChosenCheques()
+        public void CellButtons_TakeCodesFromTheErpLookupsAndTheChosenCheques()
         {
             AccountSummary form = Open();
             _app.Host.Chooser = (caption, columns, rows) => rows.FindIndex(r => (string)r[0] == "120.02.001");
@@ -107,7 +107,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L8_BankCodeForVirmanRows_GoesToTheSelectedVirmanRowsOnly()
+        public void BankCodeForVirmanRows_GoesToTheSelectedVirmanRowsOnly()
         {
             AccountSummary form = Open();
             List<object[]> offered = null;
@@ -127,7 +127,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L9_ChangeSlipType_MakesTheVirmanAHavaleWithItsRuleApplied()
+        public void ChangeSlipType_MakesTheVirmanAHavaleWithItsRuleApplied()
         {
             AccountSummary form = Open();
             _app.Run(() =>
@@ -143,7 +143,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L10_NotToTransfer_IsMarkedAndUnmarkedInTheVoucherTypeTable()
+        public void NotToTransfer_IsMarkedAndUnmarkedInTheVoucherTypeTable()
         {
             AccountSummary form = Open();
             Func<object> status = () => SqlServerStandIn.Execute("SELECT Status FROM WELRIDOR_VOUCHERTYPE WHERE UniqueId = @id", ("id", "FNL-0003"));
@@ -168,7 +168,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L13_DekontGoruntule_MergesTheReceiptsPagesIntoOneFile()
+        public void DekontGoruntule_MergesTheReceiptsPagesIntoOneFile()
         {
             const string egeTl = "{\"BankCode\":\"67\",\"BankId\":\"INT-67\",\"AccountId\":\"ACC-EGE-TL\",\"AccountNo\":\"67890101\",\"Iban\":\"TR130090200000000067890101\",\"Currency\":\"TRY\",\"IdmToken\":\"idm-test\",\"TenantId\":\"T1\"}";
             string file = Path.Combine(Path.GetTempPath() + "welriDor", "Dekont-FNL-1001.pdf");
@@ -185,7 +185,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L14_Exports_WriteTheGridsRowsUnderTheDatedHeader()
+        public void Exports_WriteTheGridsRowsUnderTheDatedHeader()
         {
             AccountSummary form = Open();
             string folder = Path.Combine(Path.GetTempPath(), "fenmelia-export-" + Guid.NewGuid().ToString("N"));
@@ -217,7 +217,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L15_GridMenu_OpensWhileTheFilterRowHasFocus()
+        public void GridMenu_OpensWhileTheFilterRowHasFocus()
         {
             AccountSummary form = Open();
             ContextMenuStrip menu = _app.Run(() =>
@@ -234,7 +234,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L15_ViewOptions_BalanceColumnErpLinesF9MenuAndGroupingSaved()
+        public void ViewOptions_BalanceColumnErpLinesF9MenuAndGroupingSaved()
         {
             AccountSummary form = Open();
             try

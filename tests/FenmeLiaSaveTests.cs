@@ -15,8 +15,8 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// Jobs L11 (Kaydet makes the ERP vouchers through the ERP's COM API) and L12 (open a line's
-    /// ERP slip through the desktop) of 001 fenmeLia's AccountSummary, checked in the database.
+    /// Kaydet making the ERP vouchers through the ERP's COM API, and opening a line's ERP slip
+    /// through the desktop, in 001 fenmeLia's AccountSummary, checked in the database.
     /// </summary>
     [Collection("fenmeLia")]
     public class FenmeLiaSaveTests : IDisposable
@@ -92,7 +92,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L11_Kaydet_WritesEachKindOfVoucherAndUpdatesTheCards()
+        public void Kaydet_WritesEachKindOfVoucherAndUpdatesTheCards()
         {
             Unpost("FNL-1001", "FNL-1002", "FNL-1003", "FNL-1004", "FNL-1005");
             SqlServerStandIn.Execute("UPDATE TBLBNKHESSABIT SET IBANNO = NULL, BANKAHESNO = NULL WHERE NETHESKODU = 'EGE.TL.03'");
@@ -133,7 +133,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L11_Kaydet_RefusesLinesWithAMissingCode()
+        public void Kaydet_RefusesLinesWithAMissingCode()
         {
             AccountSummary form = Open(FenmeLiaFixture.Marmara, "MARMARA BANKASI");
             _app.Notices.Clear();
@@ -148,7 +148,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L11_Kaydet_AsksBeforeMakingATransferThatIsAlreadyInTheErp()
+        public void Kaydet_AsksBeforeMakingATransferThatIsAlreadyInTheErp()
         {
             Unpost("FNL-3001");
             // The virman came in on EGE.TL.02 from EGE.TL.01, where it was entered by hand.
@@ -164,7 +164,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L12_FisIncele_AsksTheDesktopToOpenTheLinesErpSlip()
+        public void FisIncele_AsksTheDesktopToOpenTheLinesErpSlip()
         {
             AccountSummary form = Open(FenmeLiaFixture.Marmara, "MARMARA BANKASI");
             var asked = new List<JObject>();

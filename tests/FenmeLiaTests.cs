@@ -177,7 +177,7 @@ namespace Program.Tests
     {
     }
 
-    /// <summary>Jobs L0-L6 of 001 fenmeLia, from the desktop's and the dashboard page's calls.</summary>
+    /// <summary>The plug-in of 001 fenmeLia, from the desktop's and the dashboard page's calls.</summary>
     [Collection("fenmeLia")]
     public class FenmeLiaTests : IDisposable
     {
@@ -195,7 +195,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L0_PluginEntry_DescribesItselfShowsTheDashboardAndAnswersTheHost()
+        public void PluginEntry_DescribesItselfShowsTheDashboardAndAnswersTheHost()
         {
             var plugin = _app.Plugin;
             Assert.False(string.IsNullOrEmpty(plugin.GetDescription()));
@@ -219,7 +219,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L1_OpenAccountSummary_OpensTheFormForAnErpAccount()
+        public void OpenAccountSummary_OpensTheFormForAnErpAccount()
         {
             _app.OpenDashboard();
             // Before the page hands over its token the cloud refuses the form: it closes back to
@@ -240,7 +240,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L1_OpenAccountSummary_RefusesAnIbanUnknownToTheErp()
+        public void OpenAccountSummary_RefusesAnIbanUnknownToTheErp()
         {
             _app.OpenDashboard();
             _app.Notices.Clear();
@@ -252,7 +252,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L2_Ongorulen_SendsTheTotalsOfTheErpMovementsToThePage()
+        public void Ongorulen_SendsTheTotalsOfTheErpMovementsToThePage()
         {
             List<string> scripts = _app.OpenDashboard();
             _app.Page("Ongorulen", "All");
@@ -271,7 +271,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L3_OpenDorlevelWindow_SendsTheChosenLookupRowToThePage()
+        public void OpenDorlevelWindow_SendsTheChosenLookupRowToThePage()
         {
             List<string> scripts = _app.OpenDashboard();
             List<object[]> listed = null;
@@ -284,7 +284,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L4_SetIdmToken_FetchesTheCompanysSettingsWithTheToken()
+        public void SetIdmToken_FetchesTheCompanysSettingsWithTheToken()
         {
             _app.OpenDashboard();
             // Before the page hands over its token the cloud refuses the plug-in.
@@ -297,7 +297,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L5_RefreshNotificationAndClose()
+        public void RefreshNotificationAndClose()
         {
             _app.OpenDashboard();
             WebView2 page = _app.Run(() => FenmeLiaFixture.Find<WebView2>(ProcessHelper.Dashboard));
@@ -312,7 +312,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L6_AccountSummary_ListsTheCloudsLinesMatchedAgainstTheErp()
+        public void AccountSummary_ListsTheCloudsLinesMatchedAgainstTheErp()
         {
             _app.OpenDashboard();
             _app.Page("SetIdmToken", "idm-L6");
@@ -341,7 +341,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L6_AccountSummary_ListsACardSlipWhoseDekontHasNoLines()
+        public void AccountSummary_ListsACardSlipWhoseDekontHasNoLines()
         {
             // The fee line was posted as a credit card slip, and its dekont has no lines.
             SqlServerStandIn.Execute("INSERT INTO TBLBNKHESTRA (ENTEGREFKEY, NETHESKODU, TARIH, BA, TUTAR, BELGENO, HARTURU, YEDEK15) VALUES ('ER-KK-0003', 'MRM.TL.01', GETDATE(), 'A', 45.5, 'KK0000000000003', 2, @id)", ("id", "FNL-0003"));
@@ -365,7 +365,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void L6_AccountSummary_RefusesARangeOfMoreThan180Days()
+        public void AccountSummary_RefusesARangeOfMoreThan180Days()
         {
             _app.OpenDashboard();
             _app.Page("SetIdmToken", "idm-L6");

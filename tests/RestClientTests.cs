@@ -61,7 +61,7 @@ namespace Program.Tests
         public RestClientTests(RestStandIn service) => this.service = service;
 
         [Fact]
-        public void R1_LoginRefreshAndLogOut_EndTheTokensOnTheService()
+        public void LoginRefreshAndLogOut_EndTheTokensOnTheService()
         {
             oAuth2 auth = service.LogIn();
             Assert.True(auth.oAuth2loginResult.IsSuccessStatusCode);
@@ -82,7 +82,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void R1_Call_LogsInAgainWhenTheServiceAnswers401()
+        public void Call_LogsInAgainWhenTheServiceAnswers401()
         {
             oAuth2 auth = service.LogIn();
             var query = auth.CreateManager<QueryManager>();
@@ -96,7 +96,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void R1_AWrongPasswordIsRefusedWithTheServicesReason()
+        public void AWrongPasswordIsRefusedWithTheServicesReason()
         {
             AuthResult result = service.LogIn("wrong").oAuth2loginResult;
 
@@ -107,7 +107,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void R2_PublicCalls_AnswerWithoutAToken()
+        public void PublicCalls_AnswerWithoutAToken()
         {
             var pub = new PublicManager(service.Url);
 
@@ -119,7 +119,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void R3_Queries_RunOnTheCompanyDatabase()
+        public void Queries_RunOnTheCompanyDatabase()
         {
             var query = service.LogIn().CreateManager<QueryManager>();
 
@@ -136,7 +136,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void R4_CardsAndDocuments_ArePostedReadUpdatedAndDeleted()
+        public void CardsAndDocuments_ArePostedReadUpdatedAndDeleted()
         {
             oAuth2 auth = service.LogIn();
             var arps = auth.CreateManager<ARPsManager>();
@@ -166,7 +166,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void R5_CustomCalls_AreComputedFromWhatWasStored()
+        public void CustomCalls_AreComputedFromWhatWasStored()
         {
             oAuth2 auth = service.LogIn();
             var moves = auth.CreateManager<ARPTransactionsManager>();
@@ -190,7 +190,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void R5_ReadLastNumber_TakesACustomerCodeWithReservedCharacters()
+        public void ReadLastNumber_TakesACustomerCodeWithReservedCharacters()
         {
             var receipts = service.LogIn().CreateManager<ProducerReceiptManager>();
             receipts.PostInternal(new ProducerReceipt { Ust = new ProducerReceiptHeader { Cari_Kodu = "320 A&B", FATIRS_NO = "UR0000000000007" } });
@@ -199,7 +199,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void R6_PrintedDocument_IsAPdfSavedToAFile()
+        public void PrintedDocument_IsAPdfSavedToAFile()
         {
             oAuth2 auth = service.LogIn();
             auth.CreateManager<GLSlipsManager>().PostInternal(new GLSlips { Fisno = "M70", AyKodu = 12 });
@@ -213,7 +213,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void R7_Describe_ListsTheModelsFields()
+        public void Describe_ListsTheModelsFields()
         {
             string description = service.LogIn().CreateManager<ItemsManager>().Describe();
 
