@@ -35,12 +35,12 @@ namespace FendeVex
         private void PrepareGrid()
         {
             this.grdServices.CellFormatting += new System
-                    .Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
+                    .Windows.Forms.DataGridViewCellFormattingEventHandler(this.grdServices_CellFormatting);
 
             // Attach the KeyDown event-handling method to the 
             // DataGridView control.
             this.grdServices.KeyDown += new
-                System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
+                System.Windows.Forms.KeyEventHandler(this.grdServices_KeyDown);
 
             this.grdServices.ReadOnly = true;
 
@@ -69,7 +69,7 @@ namespace FendeVex
             this.grdServices.Columns[10].Visible = false;
         }
 
-        private void dataGridView1_CellFormatting(object sender, System
+        private void grdServices_CellFormatting(object sender, System
             .Windows.Forms.DataGridViewCellFormattingEventArgs e)
         {
             // Column 5 holds the FrequencyType value. If the cast fails, the cell shows the
@@ -87,7 +87,7 @@ namespace FendeVex
             }
         }
 
-        private void dataGridView1_KeyDown(object sender, System
+        private void grdServices_KeyDown(object sender, System
             .Windows.Forms.KeyEventArgs e)
         {
             // Check for the tab key. 

@@ -29,7 +29,7 @@ namespace NetSqlBulk64
         public int CurrentIndex { get; set; }
         public int CurrentColIndex { get; set; }
 
-        protected object[] Values2;
+        protected object[] Values;
 
         public SqlBulkCopy SqlBulkCopy { get; set; }
         public OracleBulkCopy OracleBulkCopy { get; set; }
@@ -57,7 +57,7 @@ namespace NetSqlBulk64
             Stream = new StreamReader(pNetSqlBulkInsertOptions.FilePath, System.Text.Encoding.UTF8, true);
             
             // Placeholder until the first Read replaces it with the split line.
-            Values2 = new object[fFieldCount];
+            Values = new object[fFieldCount];
 
             TypeList = new List<Type>();
         }
@@ -65,7 +65,7 @@ namespace NetSqlBulk64
         public void Close()
         {
             Array.Clear(FieldTerminator, 0, FieldTerminator.Length);
-            Array.Clear(Values2, 0, Values2.Length);
+            Array.Clear(Values, 0, Values.Length);
 
             Stream.Close();
             Stream.Dispose();
@@ -105,7 +105,7 @@ namespace NetSqlBulk64
             Eof = (CurrentRecord == null);
             if (!Eof)
             {
-                Values2 = CurrentRecord.Split(FieldTerminator, StringSplitOptions.None);
+                Values = CurrentRecord.Split(FieldTerminator, StringSplitOptions.None);
                 CurrentIndex += 1;
             }
 
@@ -147,12 +147,12 @@ namespace NetSqlBulk64
 
         public string GetName(int i)
         {
-            return Values2[i].ToString();
+            return Values[i].ToString();
         }
 
         public string GetString(int i)
         {
-            return Values2[i].ToString();
+            return Values[i].ToString();
         }
 
         /// <summary>
@@ -164,40 +164,40 @@ namespace NetSqlBulk64
         {
             CurrentColIndex = i;
 
-            if ((string)Values2[i] == "") return DBNull.Value;
+            if ((string)Values[i] == "") return DBNull.Value;
             else if (fNetSqlBulkInsertOptions.DatabaseType == 2)
             {
                 // Values mapped to KAYITYAPANKUL or DUZELTMEYAPANKUL are cut to 12 characters, so
                 // a 15-character value keeps its first 12. The check is by mapping position, so it
                 // applies only when mappings are given.
                 if (OracleBulkCopy.ColumnMappings.Count > i && (OracleBulkCopy.ColumnMappings[i].DestinationColumn == "KAYITYAPANKUL" || OracleBulkCopy.ColumnMappings[i].DestinationColumn == "DUZELTMEYAPANKUL"))
-                    return TruncateLongString(Values2[i].ToString(), 12);
+                    return TruncateLongString(Values[i].ToString(), 12);
                 else
                 {
 
                     // A byte[] column receives the text's bytes in the system default code page.
                     // Unlisted types get the raw string.
-                    if (TypeList[i] == typeof(Char) || TypeList[i] == typeof(char)) return (string)Values2[i];
-                    else if (TypeList[i] == typeof(String) || TypeList[i] == typeof(string)) return (string)Values2[i];
-                    else if (TypeList[i] == typeof(DateTime)) return DateTime.Parse((string)Values2[i]);
-                    else if (TypeList[i] == typeof(Int64)) return Int64.Parse((string)Values2[i]);
-                    else if (TypeList[i] == typeof(Int32)) return Int32.Parse((string)Values2[i]);
-                    else if (TypeList[i] == typeof(Int16)) return Int16.Parse((string)Values2[i]);
-                    else if (TypeList[i] == typeof(SByte) || TypeList[i] == typeof(sbyte)) return SByte.Parse((string)Values2[i]);
-                    else if (TypeList[i] == typeof(Byte) || TypeList[i] == typeof(byte)) return Byte.Parse((string)Values2[i]);
-                    else if (TypeList[i] == typeof(Decimal) || TypeList[i] == typeof(decimal)) return Decimal.Parse((string)Values2[i]);
-                    else if (TypeList[i] == typeof(Single)) return Double.Parse((string)Values2[i]);
-                    else if (TypeList[i] == typeof(Double) || TypeList[i] == typeof(double)) return Double.Parse((string)Values2[i]);
-                    else if (TypeList[i] == typeof(byte[]) || TypeList[i] == typeof(Byte[])) return System.Text.Encoding.Default.GetBytes((string)Values2[i]);
-                    else return Values2[i];
+                    if (TypeList[i] == typeof(Char) || TypeList[i] == typeof(char)) return (string)Values[i];
+                    else if (TypeList[i] == typeof(String) || TypeList[i] == typeof(string)) return (string)Values[i];
+                    else if (TypeList[i] == typeof(DateTime)) return DateTime.Parse((string)Values[i]);
+                    else if (TypeList[i] == typeof(Int64)) return Int64.Parse((string)Values[i]);
+                    else if (TypeList[i] == typeof(Int32)) return Int32.Parse((string)Values[i]);
+                    else if (TypeList[i] == typeof(Int16)) return Int16.Parse((string)Values[i]);
+                    else if (TypeList[i] == typeof(SByte) || TypeList[i] == typeof(sbyte)) return SByte.Parse((string)Values[i]);
+                    else if (TypeList[i] == typeof(Byte) || TypeList[i] == typeof(byte)) return Byte.Parse((string)Values[i]);
+                    else if (TypeList[i] == typeof(Decimal) || TypeList[i] == typeof(decimal)) return Decimal.Parse((string)Values[i]);
+                    else if (TypeList[i] == typeof(Single)) return Double.Parse((string)Values[i]);
+                    else if (TypeList[i] == typeof(Double) || TypeList[i] == typeof(double)) return Double.Parse((string)Values[i]);
+                    else if (TypeList[i] == typeof(byte[]) || TypeList[i] == typeof(Byte[])) return System.Text.Encoding.Default.GetBytes((string)Values[i]);
+                    else return Values[i];
 
                 }
             }
             else
             {   if (SqlBulkCopy.ColumnMappings.Count > i  && (SqlBulkCopy.ColumnMappings[i].DestinationColumn == "KAYITYAPANKUL" || SqlBulkCopy.ColumnMappings[i].DestinationColumn == "DUZELTMEYAPANKUL"))
-                    return TruncateLongString(Values2[i].ToString(), 12);
+                    return TruncateLongString(Values[i].ToString(), 12);
                 else
-                    return Values2[i];
+                    return Values[i];
             }
 
         }
@@ -228,8 +228,8 @@ namespace NetSqlBulk64
         public object this[int i]
         {
             get {
-                if ((string)Values2[i] == "") return null;
-                else return Values2[i]; }
+                if ((string)Values[i] == "") return null;
+                else return Values[i]; }
         }
 
         public DateTime GetDateTime(int i)

@@ -117,10 +117,10 @@ namespace NetSqlBulk64
                                 // cleanup below deletes by @@SPID.
                                 using (SqlCommand LogCmd = new SqlCommand("NSP_SETQUERYINFO", Con))
                                 {
-                                    String strXmlString2 = XmlSerializerUtil.GenerateXmlString(Options.QueryInfo);
+                                    String strQueryInfoXml = XmlSerializerUtil.GenerateXmlString(Options.QueryInfo);
 
                                     LogCmd.CommandType = CommandType.StoredProcedure;
-                                    LogCmd.Parameters.Add("@INFO", System.Data.SqlDbType.VarChar).Value = strXmlString2;
+                                    LogCmd.Parameters.Add("@INFO", System.Data.SqlDbType.VarChar).Value = strQueryInfoXml;
                                     LogCmd.Parameters.Add("@CUMLE", System.Data.SqlDbType.NText).Value = "";
                                     LogCmd.ExecuteNonQuery();
                                 }
@@ -292,12 +292,12 @@ namespace NetSqlBulk64
 
                     bulkCopy.Connection.Open();
 
-                    OracleCommand DisableCommand = new OracleCommand();
+                    OracleCommand TriggerCommand = new OracleCommand();
 
-                    DisableCommand.Connection = bulkCopy.Connection;
-                    DisableCommand.CommandText = strDisableAllTrgSql;
-                    DisableCommand.CommandType = CommandType.Text;
-                    DisableCommand.ExecuteScalar();
+                    TriggerCommand.Connection = bulkCopy.Connection;
+                    TriggerCommand.CommandText = strDisableAllTrgSql;
+                    TriggerCommand.CommandType = CommandType.Text;
+                    TriggerCommand.ExecuteScalar();
 
                     OracleCommand command = new OracleCommand();
                     command.Connection = bulkCopy.Connection;
@@ -306,18 +306,18 @@ namespace NetSqlBulk64
 
                     // WHERE 1=2 returns no rows but still gives the column names and CLR types in
                     // table order.
-                    OracleDataReader Reader = command.ExecuteReader();
+                    OracleDataReader SchemaReader = command.ExecuteReader();
 
                     // TypeList is filled in table order. That matches the file fields only when no
                     // mappings are given.
-                    for (int col = 0; col < Reader.FieldCount; col++)
+                    for (int col = 0; col < SchemaReader.FieldCount; col++)
                     {
-                        Type Clr = Reader.GetFieldType(col);
-                        string strColName = Reader.GetName(col);
+                        Type Clr = SchemaReader.GetFieldType(col);
+                        string strColName = SchemaReader.GetName(col);
                         DestColumnTypes.Add(strColName, Clr);
                         reader.TypeList.Add(Clr);
                     }
-                    Reader.Dispose();
+                    SchemaReader.Dispose();
                     command.Dispose();
 
                     // With mappings, TypeList is rebuilt in mapping order, so TypeList[i] is the
@@ -348,9 +348,9 @@ namespace NetSqlBulk64
                     }
                     finally
                     {
-                        DisableCommand.CommandText = strEnableAllTrgSql;
-                        DisableCommand.ExecuteScalar();
-                        DisableCommand.Dispose();
+                        TriggerCommand.CommandText = strEnableAllTrgSql;
+                        TriggerCommand.ExecuteScalar();
+                        TriggerCommand.Dispose();
                     }
 
                     bulkCopy.Close();

@@ -6,6 +6,6 @@ namespace ElviRel.Helper
     public interface ISerializer
     {
         string Serialize();
-        void DeSerialize(string xml);
+        void DeSerialize(string json);
     }
 }

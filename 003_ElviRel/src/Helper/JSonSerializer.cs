@@ -22,14 +22,14 @@ namespace ElviRel.Helper
         /// <summary>
         /// Takes JSON text. A null in the text leaves that member at its default.
         /// </summary>
-        public static T DeSerialize(string xml)
+        public static T DeSerialize(string json)
         {
             JsonSerializerSettings settings = new JsonSerializerSettings
             {
                 NullValueHandling = NullValueHandling.Ignore,
                 DateFormatString = UtilityConstant.DateTimeFormat
             };
-            return JsonConvert.DeserializeObject<T>(xml, settings);
+            return JsonConvert.DeserializeObject<T>(json, settings);
         }
     }
 }

@@ -89,8 +89,8 @@ namespace ElviRel.Models
                 {
                     // Looks up processes by ServiceName, not ProcessFileName. The process name is
                     // given without its extension.
-                    var tmpExists = Process.GetProcessesByName(tmpServiceName, tmpMachineName);
-                    if (tmpExists.Length > 0 && tmpExists[0].Responding)
+                    var tmpProcesses = Process.GetProcessesByName(tmpServiceName, tmpMachineName);
+                    if (tmpProcesses.Length > 0 && tmpProcesses[0].Responding)
                     {
                         return ServiceControllerStatus.Running;
                     }
@@ -232,11 +232,11 @@ namespace ElviRel.Models
                 var pMachineName = pServiceParamService.MachineName;
                 string pServiceName = pServiceParamService.ServiceName;
                 LogMe.Add(pServiceName + " servis processes i sonlandırılacak.");
-                var tmpExists = Process.GetProcessesByName(pServiceName, pMachineName);
-                if (tmpExists.Length > 0)
+                var tmpProcesses = Process.GetProcessesByName(pServiceName, pMachineName);
+                if (tmpProcesses.Length > 0)
                 {
                     LogMe.Add(pServiceName + " servis processi sonlandırılıyor.");
-                    tmpExists[0].Kill();
+                    tmpProcesses[0].Kill();
                     LogMe.Add(pServiceName + " servis processi sonlandırıldı.");
                 }
                 else

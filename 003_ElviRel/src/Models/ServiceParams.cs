@@ -25,9 +25,9 @@ namespace ElviRel.Models
         /// IsSameMachine matches it. A null MachineName throws here. The parsed values, Services
         /// and the log flags included, are then copied onto this instance.
         /// </summary>
-        public void DeSerialize(string xml)
+        public void DeSerialize(string json)
         {
-            ServiceParams param = JSonSerializer<ServiceParams>.DeSerialize(xml);
+            ServiceParams param = JSonSerializer<ServiceParams>.DeSerialize(json);
             if (param.isAssigned())
             foreach (var tmpService in param.Services)
             {
