@@ -250,7 +250,7 @@ namespace NetSqlBulk64
                     if (e.Message.Contains("Received an invalid column length from the bcp client for colid")) //Assume "length is too long" exception here...
                     {
                         var pattern = "\\d+";
-                        var match = Regex.Match(e.Message.ToString(), pattern);
+                        var match = Regex.Match(e.Message, pattern);
                         var index = Convert.ToInt32(match.Value) - 1;
 
                         var fi = typeof(SqlBulkCopy).GetField("_sortedColumnMappings", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -55,15 +55,12 @@ namespace NetSqlBulk64
         /// </summary>
         public static string LogTag(string TagName, string TagValue)
         {   
-            string LogTag;
             string StrTagValue = "";
 
             if (TagValue == null || TagValue.Trim().Length == 0) StrTagValue = "";
             else StrTagValue = TagValue.Trim();
 
-            LogTag = "<" + TagName + "><![CDATA[" + StrTagValue + "]]>" + "</" + TagName + ">";
-
-            return LogTag;
+            return "<" + TagName + "><![CDATA[" + StrTagValue + "]]>" + "</" + TagName + ">";
         }
     }
 }

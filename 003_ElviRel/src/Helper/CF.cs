@@ -19,7 +19,6 @@ namespace ElviRel.Helper
             List<Tuple<string, Type>> sourceProps =
               typeof(TSource)
                 .GetProperties(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
-                .Cast<PropertyInfo>()
                 .Where(aProp => aProp.CanRead)
                 .Select(aProp => new Tuple<string, Type>(aProp.Name, Nullable.GetUnderlyingType(aProp.PropertyType) ?? aProp.PropertyType))
                 .ToList();
@@ -28,7 +27,6 @@ namespace ElviRel.Helper
               aTarget
                 .GetType()
                 .GetProperties(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
-                .Cast<PropertyInfo>()
                 .Where(aProp => aProp.CanWrite)
                 .Select(aProp => new Tuple<string, Type>(aProp.Name, Nullable.GetUnderlyingType(aProp.PropertyType) ?? aProp.PropertyType))
                 .ToList();

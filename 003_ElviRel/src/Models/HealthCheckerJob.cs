@@ -412,10 +412,9 @@ namespace ElviRel.Models
 
             try
             {
-                string tmpBaseAdress = path;
                 string tmpAddition = "";
 
-                client.BaseAddress = new Uri(tmpBaseAdress);
+                client.BaseAddress = new Uri(path);
 
                 client.DefaultRequestHeaders
                       .Accept
