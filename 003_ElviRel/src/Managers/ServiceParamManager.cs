@@ -165,7 +165,7 @@ namespace ElviRel.Managers
                     HealthCheckUrl = pHealthCheckUrl,
                     CheckFrequency = pCheckFrequency,
                     CheckFrequencyType = pCheckFrequencyType,
-                    StartDate = DateTime.ParseExact("2020-01-01 00:00:00", "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
+                    StartDate = DateTime.ParseExact("2020-01-01 00:00:00", UtilityConstant.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture),
                     CheckAndStartOnStopped = pCheckAndStartOnStopped,
                     CheckAndStartOnHealthService = pCheckAndStartOnHealthService
                 };
