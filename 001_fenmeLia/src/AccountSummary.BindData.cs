@@ -56,8 +56,8 @@ namespace fenmeLia
                 string description = GetDescriptionByUniqueId(item.Id, item.TransactionVoucherType, item.Type);
                 bool isNonTransferable = VoucherTypeTable.GetVoucherStatus(item.Id) == (int)welriDor.Common.Models.Enums.ProgressStatus.NonTransferable;
 
-                string CommandFCari = string.Empty;
-                string ProcessCarha = string.Empty;
+                string ErpBankCode = string.Empty;
+                string ErpCustomerCode = string.Empty;
                 string Plasiyer = string.Empty;
                 string MuhRefcode = string.Empty;
                 string ProjeKodu = string.Empty;
@@ -70,7 +70,7 @@ namespace fenmeLia
                 int SekOppositeCurrencyType = 0;
                 string SekOppositeCurrency = "";
                 double? SekOppositeAmount = null;
-                double? SekOppositeCurrencyAmount = null;
+                double? SekCurrencyAmount = null;
                 string MissingField = string.Empty;
                 // Null when there are no slip settings or none has this transaction's rule id; the
                 // unposted branch then relies on matching alone.
@@ -85,8 +85,8 @@ namespace fenmeLia
 
                         // The opposite account code goes to the bank code for IslemTipi 1 or 2 and
                         // to the customer code for IslemTipi 0.
-                        if (logTra.IslemTipi == 1 || logTra.IslemTipi == 2) CommandFCari = logTra.KarsiHesKod;
-                        if (logTra.IslemTipi == 0) ProcessCarha = logTra.KarsiHesKod;
+                        if (logTra.IslemTipi == 1 || logTra.IslemTipi == 2) ErpBankCode = logTra.KarsiHesKod;
+                        if (logTra.IslemTipi == 0) ErpCustomerCode = logTra.KarsiHesKod;
                         Plasiyer = logTra.PlasiyerKodu;
                         MuhRefcode = logTra.MuhRefKod;
                         ProjeKodu = logTra.ProjeKodu;
@@ -105,7 +105,7 @@ namespace fenmeLia
                         }
                         if (logTra.DovizTipi != 0)
                         {
-                            SekOppositeCurrencyAmount = Math.Round(logTra.Tutar / logTra.DOVIZTUTAR, 4);
+                            SekCurrencyAmount = Math.Round(logTra.Tutar / logTra.DOVIZTUTAR, 4);
                         }
                     }
                     #endregion
@@ -117,7 +117,7 @@ namespace fenmeLia
                         // The dekont row marked B supplies the bank code and the one marked M the
                         // accounting code. The remaining fields come from the first row and stay
                         // null when there are no rows.
-                        CommandFCari = dekoTras.FirstOrDefault(w => w.CM == "B")?.Kod;
+                        ErpBankCode = dekoTras.FirstOrDefault(w => w.CM == "B")?.Kod;
                         AccountingCode = dekoTras.FirstOrDefault(w => w.CM == "M")?.Kod;
                         ProjeKodu = dekoTras.FirstOrDefault()?.ProjeKodu;
                         Plasiyer = dekoTras.FirstOrDefault()?.PlasiyerKodu;
@@ -136,7 +136,7 @@ namespace fenmeLia
 
                             if ((dekoTras.FirstOrDefault()?.DOVTIP ?? 0) != 0)
                             { // Kredi kartı işlemlerinde 0 başlar 
-                                SekOppositeCurrencyAmount = Math.Round(dekoTras.FirstOrDefault().TUTAR / dekoTras.FirstOrDefault().DOVTUT, 4);
+                                SekCurrencyAmount = Math.Round(dekoTras.FirstOrDefault().TUTAR / dekoTras.FirstOrDefault().DOVTUT, 4);
                             }
                         }
                     }
@@ -167,10 +167,10 @@ namespace fenmeLia
                             // ScVerilenK.
                             case 1:
                             case 3:
-                                CommandFCari = string.Join(";", checkBills.Select(s => s.VirmanHesapKodu).Distinct().ToList());
+                                ErpBankCode = string.Join(";", checkBills.Select(s => s.VirmanHesapKodu).Distinct().ToList());
                                 break;
                             default:
-                                CommandFCari = string.Join(";", checkBills.Select(s => s.BankaKodu).Distinct().ToList());
+                                ErpBankCode = string.Join(";", checkBills.Select(s => s.BankaKodu).Distinct().ToList());
                                 break;
                         }
 
@@ -178,10 +178,10 @@ namespace fenmeLia
                         {
                             case 1:
                             case 3:
-                                ProcessCarha = string.Join(";", checkBills.Select(s => s.BorcCariKodu).Distinct().ToList());
+                                ErpCustomerCode = string.Join(";", checkBills.Select(s => s.BorcCariKodu).Distinct().ToList());
                                 break;
                             default:
-                                ProcessCarha = string.Join(";", checkBills.Select(s => s.ScVerilenK).Distinct().ToList());
+                                ErpCustomerCode = string.Join(";", checkBills.Select(s => s.ScVerilenK).Distinct().ToList());
                                 break;
                         }
 
@@ -191,7 +191,7 @@ namespace fenmeLia
                         SekOppositeCurrency = item.CurrencyCode == "TRY" ? "TL" : item.CurrencyCode;
                         // The rate comes from the first cheque only.
                         if (item.CurrencyCode != "TRY" && item.CurrencyCode != "TL")
-                            SekOppositeCurrencyAmount = Math.Round(checkBills.FirstOrDefault().DEKTUTAR / checkBills.FirstOrDefault().DEKDOVTUT, 4);
+                            SekCurrencyAmount = Math.Round(checkBills.FirstOrDefault().DEKTUTAR / checkBills.FirstOrDefault().DEKDOVTUT, 4);
                     }
                     #endregion
                     #region Nakit Transfer Fişi Bilgileri Getiriliyor
@@ -200,13 +200,13 @@ namespace fenmeLia
                         var safeDepositColumn = GetSavedSafeDepositColumnsById(item.Id);
 
                         SafeDepositCard = safeDepositColumn.KSMAS_KOD;
-                        CommandFCari = safeDepositColumn.KOD;
+                        ErpBankCode = safeDepositColumn.KOD;
                         Plasiyer = safeDepositColumn.PLASIYER_KODU;
                         ProjeKodu = safeDepositColumn.PROJE_KODU;
                         MuhRefcode = safeDepositColumn.REFKOD;
                         if (safeDepositColumn.DOVIZTIPI != 0)
                         { // TL 'de 0 dövizli 1'den başlar
-                            SekOppositeCurrencyAmount = Math.Round(safeDepositColumn.TUTAR / safeDepositColumn.DOVIZTUTAR, 4);
+                            SekCurrencyAmount = Math.Round(safeDepositColumn.TUTAR / safeDepositColumn.DOVIZTUTAR, 4);
                         }
                         // The opposite currency comes from the safe deposit card, not from the
                         // saved column's currency type.
@@ -222,14 +222,14 @@ namespace fenmeLia
                     if (tranSettings != null)
                     {
                         description = tranSettings?.Description ?? string.Empty;
-                        CommandFCari = tranSettings.ErpBankCode;
-                        ProcessCarha = tranSettings.ErpCustomerCode;
+                        ErpBankCode = tranSettings.ErpBankCode;
+                        ErpCustomerCode = tranSettings.ErpCustomerCode;
 
                         if (tranSettings.IsPlasiyerCodeFromCurrentAccount)
                         {
                             // Uses the customer code from settings when present, otherwise the
                             // customer matched by opposite IBAN or account number.
-                            var accCode = !string.IsNullOrEmpty(ProcessCarha) ? ProcessCarha : GetMatchedCustomerCodeByIbanOrAccountNo(item.OppositeIban, item.OppositeAccountNumber, item.Description, (TransactionVoucherType)VoucherType);
+                            var accCode = !string.IsNullOrEmpty(ErpCustomerCode) ? ErpCustomerCode : GetMatchedCustomerCodeByIbanOrAccountNo(item.OppositeIban, item.OppositeAccountNumber, item.Description, (TransactionVoucherType)VoucherType);
                             Plasiyer = GetPlasiyerCodeFromCurrentAccount(accCode);
                         }
                         // The settings salesperson code is the fallback when the account lookup
@@ -251,16 +251,16 @@ namespace fenmeLia
                     {
                         // A bank code from the slip settings has priority; matching by opposite
                         // IBAN or account number only runs when the settings left it empty.
-                        CommandFCari = !string.IsNullOrEmpty(CommandFCari) ? CommandFCari : GetMatchedBankCodeByIbanOrAccountNo(item.OppositeIban, item.OppositeAccountNumber, item.CurrencyCode, item.Description, (TransactionVoucherType)VoucherType, netHesCodes.NetHesCode, netHesCodes.NetBankCode);
+                        ErpBankCode = !string.IsNullOrEmpty(ErpBankCode) ? ErpBankCode : GetMatchedBankCodeByIbanOrAccountNo(item.OppositeIban, item.OppositeAccountNumber, item.CurrencyCode, item.Description, (TransactionVoucherType)VoucherType, netHesCodes.NetHesCode, netHesCodes.NetBankCode);
                     }
                     if (VoucherType == 1)
                     {
-                        ProcessCarha = !string.IsNullOrEmpty(ProcessCarha) ? ProcessCarha : GetMatchedCustomerCodeByIbanOrAccountNo(item.OppositeIban, item.OppositeAccountNumber, item.Description, (TransactionVoucherType)VoucherType);
+                        ErpCustomerCode = !string.IsNullOrEmpty(ErpCustomerCode) ? ErpCustomerCode : GetMatchedCustomerCodeByIbanOrAccountNo(item.OppositeIban, item.OppositeAccountNumber, item.Description, (TransactionVoucherType)VoucherType);
                     }
                     // For type 1 the customer code takes precedence: when both codes were
                     // resolved, the bank code is dropped. This must run before the clearing below,
                     // or type 1 would lose the customer code instead.
-                    if (VoucherType == 1 && !string.IsNullOrEmpty(CommandFCari) && !string.IsNullOrEmpty(ProcessCarha)) { CommandFCari = string.Empty; }
+                    if (VoucherType == 1 && !string.IsNullOrEmpty(ErpBankCode) && !string.IsNullOrEmpty(ErpCustomerCode)) { ErpBankCode = string.Empty; }
                     #endregion
                     #region Çek Senet Fiş Bilgileri
                     if (VoucherType == 4 || VoucherType == 5)
@@ -324,7 +324,7 @@ namespace fenmeLia
                     #region Nakit Transfer Fiş Bilgileri
                     if (VoucherType == 8)
                     {
-                        CommandFCari = !string.IsNullOrEmpty(CommandFCari) ? CommandFCari : GetMatchedBankCodeByIbanOrAccountNo(item.AccountIban, item.AccountNumber, item.AccountCurrency, item.Description, (TransactionVoucherType)8, netHesCodes.NetHesCode, netHesCodes.NetBankCode);
+                        ErpBankCode = !string.IsNullOrEmpty(ErpBankCode) ? ErpBankCode : GetMatchedBankCodeByIbanOrAccountNo(item.AccountIban, item.AccountNumber, item.AccountCurrency, item.Description, TransactionVoucherType.SafeDeposit, netHesCodes.NetHesCode, netHesCodes.NetBankCode);
                     }
                     else
                     {
@@ -342,14 +342,14 @@ namespace fenmeLia
                     // never both. Bank code wins here, except for type 1, where the step above has
                     // already emptied the bank code whenever a customer code was also found, so
                     // the customer code survives.
-                    if (!string.IsNullOrEmpty(CommandFCari) && (VoucherType == 8 || VoucherType == 1 || VoucherType == 2))
+                    if (!string.IsNullOrEmpty(ErpBankCode) && (VoucherType == 8 || VoucherType == 1 || VoucherType == 2))
                     {
-                        ProcessCarha = string.Empty;
+                        ErpCustomerCode = string.Empty;
                     }
                     // For type 1 a customer code always leaves the bank code empty.
-                    if (!string.IsNullOrEmpty(ProcessCarha) && VoucherType == 1)
+                    if (!string.IsNullOrEmpty(ErpCustomerCode) && VoucherType == 1)
                     {
-                        CommandFCari = string.Empty;
+                        ErpBankCode = string.Empty;
                     }
                     // The card number is kept only for type 6, even when the settings supply one.
                     if (!string.IsNullOrEmpty(CreditCardNumber) && VoucherType != 6)
@@ -368,7 +368,7 @@ namespace fenmeLia
                     ProcessType = item.TransactionType,
 
                     Currency = item.CurrencyCode == "TRY" ? "TL" : item.CurrencyCode, // Bankadan gelen TRY TL'ye
-                    CurrencyRate = SekOppositeCurrencyAmount,
+                    CurrencyRate = SekCurrencyAmount,
 
                     Amount = item.Amount,
                     ErpFicheNo = erpFicheNo,
@@ -381,8 +381,8 @@ namespace fenmeLia
                     ReceiverBranchCode = item.OppositeBranchCode,
                     ErpSafeDepositCode = SafeDepositCard,
                     ErpCreditCardNo = CreditCardNumber,
-                    ErpBankCode = CommandFCari,
-                    ErpCustomerCode = ProcessCarha,
+                    ErpBankCode = ErpBankCode,
+                    ErpCustomerCode = ErpCustomerCode,
                     PlasiyerCode = Plasiyer,
                     ProjectCode = ProjeKodu,
                     MuhRefCode = MuhRefcode,
@@ -429,7 +429,7 @@ namespace fenmeLia
                 // a status from the collected codes, which also reports the missing field.
                 ethsisAccountSummaryData.Status = !string.IsNullOrEmpty(erpFicheNo)
                     ? DataStatus.Paired.GetDescription()
-                    : GetSummaryStatusText(VoucherType, CommandFCari, ProcessCarha, ErpCheckBillNo, AccountingCode, CreditCardNumber, SafeDepositCard, ProjeKodu, Plasiyer, MuhRefcode, out MissingField, isNonTransferable, ethsisAccountSummaryData.OppositeCurrType, ethsisAccountSummaryData.OppositeCurrAmount);
+                    : GetSummaryStatusText(VoucherType, ErpBankCode, ErpCustomerCode, ErpCheckBillNo, AccountingCode, CreditCardNumber, SafeDepositCard, ProjeKodu, Plasiyer, MuhRefcode, out MissingField, isNonTransferable, ethsisAccountSummaryData.OppositeCurrType, ethsisAccountSummaryData.OppositeCurrAmount);
                 ethsisAccountSummaryData.MissingField = MissingField;                
 
                 dorlevelAccountSummaries.Add(ethsisAccountSummaryData);

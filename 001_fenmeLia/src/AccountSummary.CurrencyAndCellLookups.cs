@@ -106,11 +106,11 @@ namespace fenmeLia
                 {
                     if (currencyKeys.CurrencyType != currencyKeys.OppositeCurrencyType)
                     {
-                        currencyKeys.OppositeCurrencyAmount = GetCurrencyValue(dorlevelAccountSummaryData.Date, currencyKeys.OppositeCurrencyType, out UserCurrencyResourceType md);
+                        currencyKeys.OppositeCurrencyAmount = GetCurrencyValue(dorlevelAccountSummaryData.Date, currencyKeys.OppositeCurrencyType, out UserCurrencyResourceType oppositeCurrencyResourceType);
 
                         // This overwrites the resource type set for the row currency. The result
                         // reports where the opposite rate came from.
-                        currencyKeys.userCurrencyResourceType = md;
+                        currencyKeys.userCurrencyResourceType = oppositeCurrencyResourceType;
                     }
                 }
             }

@@ -223,8 +223,8 @@ namespace fenmeLia
                 {
                     using (MemoryStream stream = new MemoryStream(response.Response.ByteData[j]))
                     {
-                        PdfDocument pdfDocument1 = PdfReader.Open(stream, PdfDocumentOpenMode.Import);
-                        foreach (var item in pdfDocument1.Pages)
+                        PdfDocument pdfDocument = PdfReader.Open(stream, PdfDocumentOpenMode.Import);
+                        foreach (var item in pdfDocument.Pages)
                         {
                             outPdf.AddPage(item);
                         }

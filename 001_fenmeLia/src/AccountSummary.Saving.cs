@@ -54,10 +54,10 @@ namespace fenmeLia
                 // One slip is built per account, voucher type and calendar day, only for type 3
                 // rows and for type 6 rows whose DebitOrCredit is "B". Date.Date drops the time,
                 // so 09:15 and 16:40 on the same day share a group.
-                var grpct = selectedItems.Where(w => w.VoucherType == 3 || (w.VoucherType == 6 && w.DebitOrCredit == "B")).GroupBy(g => new { g.AccountId, g.VoucherType, Date = g.Date.Date })
+                var slipGroups = selectedItems.Where(w => w.VoucherType == 3 || (w.VoucherType == 6 && w.DebitOrCredit == "B")).GroupBy(g => new { g.AccountId, g.VoucherType, Date = g.Date.Date })
                     .Select(s => new { s.Key.VoucherType, Datas = s.ToList() }).ToList();
 
-                foreach (var items in grpct)
+                foreach (var items in slipGroups)
                 {
                     string errorMessage = null;
                     foreach (var item in items.Datas)
@@ -180,7 +180,7 @@ namespace fenmeLia
                             }
 
                             var bankSetting = ProcessHelper.GetBnkHesSabitDetailFromBankCode(accountSummaryItem.ErpBankCode);
-                            var dorlevelCompanyName = ProcessHelper.GetErpFromBnkDebt(accountSummaryItem.DebtorIban);
+                            var debtorBankCode = ProcessHelper.GetErpFromBnkDebt(accountSummaryItem.DebtorIban);
 
                             List<DorlevelCheckTransferModel> checkResult = new List<DorlevelCheckTransferModel>();
                             List<DorlevelTransferModel> transferSource = new List<DorlevelTransferModel>();
@@ -218,16 +218,16 @@ namespace fenmeLia
                             //Aynı bir fiş var ise.
                             if (checkResult != null && checkResult.Count > 0)
                             {
-                                var list = ProcessHelper.DorlevelCheckTransferList(date, amountTL, currency, bankSetting.DovizTipi, debtOrCredit, accountSummaryItem.ErpBankCode, dorlevelCompanyName);
+                                var transferCount = ProcessHelper.DorlevelCheckTransferList(date, amountTL, currency, bankSetting.DovizTipi, debtOrCredit, accountSummaryItem.ErpBankCode, debtorBankCode);
                                 // The user is asked only when more than one matching transfer is
                                 // reported.
-                                if (list > 1)
+                                if (transferCount > 1)
                                 {
-                                    var ss = "{0} tarihinde {1} {2}'lik fiş daha önce oluşturulmuştur. Tekrar Oluşturmak istediğinize emin misiniz ?";
+                                    var questionFormat = "{0} tarihinde {1} {2}'lik fiş daha önce oluşturulmuştur. Tekrar Oluşturmak istediğinize emin misiniz ?";
                                     // The amount uses "," for decimals and "." for groups, so
                                     // 12345.5 shows as "12.345,50".
-                                    var str = string.Format(ss, accountSummaryItem.Date.ToShortDateString(), accountSummaryItem.Amount.ToString("#,##0.00", new System.Globalization.NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = "." }), accountSummaryItem.Currency);
-                                    var res = InfoMessage.Show(str, MessageBoxButtons.YesNo);
+                                    var question = string.Format(questionFormat, accountSummaryItem.Date.ToShortDateString(), accountSummaryItem.Amount.ToString("#,##0.00", new System.Globalization.NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = "." }), accountSummaryItem.Currency);
+                                    var res = InfoMessage.Show(question, MessageBoxButtons.YesNo);
                                     if (res == DialogResult.Yes)
                                     {
                                         dialogVirmanNo = false;
@@ -407,32 +407,32 @@ namespace fenmeLia
             return string.Empty;
         }
 
-        private void SetCheckBillColumns(string uniqueuId, int selectedIndex, string debitOrCredit, int voucherType)
+        private void SetCheckBillColumns(string uniqueId, int selectedIndex, string debitOrCredit, int voucherType)
         {
             // Resulting codes: type 4 credit gives 1, type 4 otherwise gives 2, type 5 credit
             // gives 3, type 5 otherwise gives 4. "Credit", "Alacak" and "A" count as credit. Any
             // other value, including "B", counts as debit.
-            int debitOrCreditValue = 1;
+            int voucherTypeDetail = 1;
 
             if (voucherType == 4)
             {
-                debitOrCreditValue = (debitOrCredit == "Credit" || debitOrCredit == "Alacak" || debitOrCredit == "A") ? 1 : 2;
+                voucherTypeDetail = (debitOrCredit == "Credit" || debitOrCredit == "Alacak" || debitOrCredit == "A") ? 1 : 2;
             }
 
             if (voucherType == 5)
             {
-                debitOrCreditValue = (debitOrCredit == "Credit" || debitOrCredit == "Alacak" || debitOrCredit == "A") ? 3 : 4;
+                voucherTypeDetail = (debitOrCredit == "Credit" || debitOrCredit == "Alacak" || debitOrCredit == "A") ? 3 : 4;
             }
 
-            List<CheckBillModel> checkBillDatas = ProcessHelper.GetCheckBillDekontFromTable(uniqueuId, debitOrCreditValue);
+            List<CheckBillModel> checkBillDatas = ProcessHelper.GetCheckBillDekontFromTable(uniqueId, voucherTypeDetail);
             // Codes 1 and 3 show the transfer account and debtor customer. Codes 2 and 4 show the
             // bank code and ScVerilenK. Repeated values collapse, so "102.01", "102.01", "102.02"
             // becomes "102.01;102.02".
-            gridView.SetRowCellValue(selectedIndex, "ErpBankCode", debitOrCreditValue == 1 || debitOrCreditValue == 3
+            gridView.SetRowCellValue(selectedIndex, "ErpBankCode", voucherTypeDetail == 1 || voucherTypeDetail == 3
                 ? string.Join(";", checkBillDatas.Select(s => s.VirmanHesapKodu).Distinct().ToList())
                 : string.Join(";", checkBillDatas.Select(s => s.BankaKodu).Distinct().ToList()));
 
-            gridView.SetRowCellValue(selectedIndex, "ErpCustomerCode", debitOrCreditValue == 1 || debitOrCreditValue == 3
+            gridView.SetRowCellValue(selectedIndex, "ErpCustomerCode", voucherTypeDetail == 1 || voucherTypeDetail == 3
                 ? string.Join(";", checkBillDatas.Select(s => s.BorcCariKodu).Distinct().ToList())
                 : string.Join(";", checkBillDatas.Select(s => s.ScVerilenK).Distinct().ToList()));
 

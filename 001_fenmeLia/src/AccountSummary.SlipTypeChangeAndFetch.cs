@@ -327,8 +327,8 @@ namespace fenmeLia
 				double.TryParse(gridView.GetRowCellValue(e.RowHandle, "OppositeCurrAmount")?.ToString(), out double oppositeCurrAmount);
 				var missingField = "";
 
-				// Only voucher status 3 counts as registered.
-				bool hasBeenRegistered = ProcessHelper.VoucherTypeTable.GetVoucherStatus(((DorlevelAccountSummaryData)gridView.GetRow(e.RowHandle)).UniqueId) == 3;
+				// Only voucher status 3 counts as non-transferable.
+				bool isNonTransferable = ProcessHelper.VoucherTypeTable.GetVoucherStatus(((DorlevelAccountSummaryData)gridView.GetRow(e.RowHandle)).UniqueId) == (int)ProgressStatus.NonTransferable;
 
 				gridView.SetRowCellValue(e.RowHandle, "Status", GetSummaryStatusText(
 					voucherType,
@@ -342,7 +342,7 @@ namespace fenmeLia
 					PlasiyerCode,
 					MuhRefCode,
 					out missingField,
-					hasBeenRegistered,
+					isNonTransferable,
 					oppositeCurrType,
 					oppositeCurrAmount));
 				gridView.SetRowCellValue(e.RowHandle, "MissingField", missingField);

@@ -524,9 +524,9 @@ namespace fenmeLia.Process
             ApproximateData data = new ApproximateData();
             string dataJson = string.Empty;
             DateTime dateNow = DateTime.Now;
-            DateTime va = new DateTime(dateNow.Year, dateNow.Month, 1);
+            DateTime firstDayOfMonth = new DateTime(dateNow.Year, dateNow.Month, 1);
             // First day of the month plus one month, minus one day, is the month's last day.
-            DateTime lastDayMonth = va.AddMonths(1).AddDays(-1);
+            DateTime lastDayMonth = firstDayOfMonth.AddMonths(1).AddDays(-1);
             // Monday of the current week: for a Wednesday, DayOfWeek is 3, so 1 - 3 = -2 days.
             string firstDayOfWeek = dateNow.AddDays(1 - (int)(dateNow.DayOfWeek)).ToShortDateString();
             string lastDayOfWeek = dateNow.AddDays(6).ToShortDateString();
@@ -545,8 +545,8 @@ namespace fenmeLia.Process
                     approximateBankSummaryDateCondition = " AND (B.TARIH >= CONVERT(dateTime, '" + firstDayOfWeek + "', 103)) AND (B.TARIH <= CONVERT(dateTime, '" + lastDayOfWeek + "', 103))";
                     break;
                 case "toMonth":
-                    approximateCashSummaryDateCondition = " AND (TARIH >= CONVERT(dateTime, '" + va.ToString() + "', 103)) AND (TARIH <= CONVERT(dateTime, '" + lastDayMonth.ToString() + "', 103))";
-                    approximateBankSummaryDateCondition = " AND (B.TARIH >= CONVERT(dateTime, '" + va.ToString() + "', 103)) AND (B.TARIH <= CONVERT(dateTime, '" + lastDayMonth.ToString() + "', 103))";
+                    approximateCashSummaryDateCondition = " AND (TARIH >= CONVERT(dateTime, '" + firstDayOfMonth.ToString() + "', 103)) AND (TARIH <= CONVERT(dateTime, '" + lastDayMonth.ToString() + "', 103))";
+                    approximateBankSummaryDateCondition = " AND (B.TARIH >= CONVERT(dateTime, '" + firstDayOfMonth.ToString() + "', 103)) AND (B.TARIH <= CONVERT(dateTime, '" + lastDayMonth.ToString() + "', 103))";
                     break;
                 case "All":
                 default:
@@ -1598,7 +1598,7 @@ namespace fenmeLia.Process
             return checkBillModel;
         }
 
-        public static List<CheckBillModel> GetCheckBillDekontFromTable(string uniqueuId, int voucherTypeDetail)
+        public static List<CheckBillModel> GetCheckBillDekontFromTable(string uniqueId, int voucherTypeDetail)
         {
             // The same detail number (1 to 4) filters both the map's VoucherTypeDetail and
             // CEKSENTIP.
@@ -1610,7 +1610,7 @@ namespace fenmeLia.Process
                     conn.Open();
                 using (SqlCommand command = new(query, conn))
                 {
-                    command.Parameters.AddWithValue("uniqueId", uniqueuId ?? string.Empty);
+                    command.Parameters.AddWithValue("uniqueId", uniqueId ?? string.Empty);
                     SqlDataReader dr = command.ExecuteReader();
                     while (dr.Read())
                     {
@@ -2019,7 +2019,7 @@ namespace fenmeLia.Process
             Log.Write("Method çağrıldı.", welriDor.Common.Models.Enums.LogStatus.Info);
             // 0 is also returned when nothing matches or the query fails, the same value a
             // local-currency card gives.
-            int isCreditOrDebit = 0;
+            int dovizTipi = 0;
             try
             {
                 string query = @"	SELECT hes.DOVIZTIPI
@@ -2037,7 +2037,7 @@ namespace fenmeLia.Process
                         SqlDataReader dr = command.ExecuteReader();
                         while (dr.Read())
                         {
-                            isCreditOrDebit = Convert.ToInt32(dr["DOVIZTIPI"].ToString());
+                            dovizTipi = Convert.ToInt32(dr["DOVIZTIPI"].ToString());
                         }
                     }
                 }
@@ -2047,7 +2047,7 @@ namespace fenmeLia.Process
                 Log.Write($"Exception: {ex.Message} - {ex.StackTrace}", welriDor.Common.Models.Enums.LogStatus.Error);
             }
 
-            return isCreditOrDebit;
+            return dovizTipi;
         }
 
         internal static CariSabitDetail GetCariSabitDetailByCariCode(string erpCariCode)

@@ -79,86 +79,86 @@ namespace fenmeLia.Process
         public void OpenDorlevelWindow(string windowName)
         {
 
-            var dt = new DorlevelNetLookUp();
+            var lookUp = new DorlevelNetLookUp();
             var result = string.Empty;
 
             switch (windowName)
             {
                 case "ReceiptSerialNo":
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Seri Kodu", FieldName = "SERI_NO", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Aciklama", FieldName = "ACIKLAMA", FieldType = 1 });
-                    dt.LookUpCation = "Seri No Rehber";
-                    dt.ReturnIndex = 1;
-                    dt.ViewName = "DEKSERI";
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Seri Kodu", FieldName = "SERI_NO", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Aciklama", FieldName = "ACIKLAMA", FieldType = 1 });
+                    lookUp.LookUpCation = "Seri No Rehber";
+                    lookUp.ReturnIndex = 1;
+                    lookUp.ViewName = "DEKSERI";
                     break;
                 case "AccountingCode":
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Hesap Kodu", FieldName = "HESAP_KODU", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Hesap Adı", FieldName = "HS_ADI", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Tipi", FieldName = "AGM", FieldType = 1 });
-                    dt.LookUpCation = "Muhasebe Rehber";
-                    dt.WhereClause = "AGM='M'";
-                    dt.ReturnIndex = 1;
-                    dt.ViewName = "MUPLAN";
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Hesap Kodu", FieldName = "HESAP_KODU", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Hesap Adı", FieldName = "HS_ADI", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Tipi", FieldName = "AGM", FieldType = 1 });
+                    lookUp.LookUpCation = "Muhasebe Rehber";
+                    lookUp.WhereClause = "AGM='M'";
+                    lookUp.ReturnIndex = 1;
+                    lookUp.ViewName = "MUPLAN";
                     break;
                 case "AccountingReferenceCode":
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Muhasebe Ref. Kodu", FieldName = "GRUP_KOD", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Isim", FieldName = "GRUP_ISIM ", FieldType = 1 });
-                    dt.LookUpCation = "Muhasebe Referans Kodlari";
-                    dt.ReturnIndex = 1;
-                    dt.ViewName = "MUHAREF";
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Muhasebe Ref. Kodu", FieldName = "GRUP_KOD", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Isim", FieldName = "GRUP_ISIM ", FieldType = 1 });
+                    lookUp.LookUpCation = "Muhasebe Referans Kodlari";
+                    lookUp.ReturnIndex = 1;
+                    lookUp.ViewName = "MUHAREF";
                     break;
                 case "PlasiyerCode":
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Plasiyer Kodu", FieldName = "PLASIYER_KODU", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Aciklama", FieldName = "PLASIYER_ACIKLAMA", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Grup Kodu", FieldName = "GRUPKODU", FieldType = 1 });
-                    dt.LookUpCation = "Plasiyer Rehberi";
-                    dt.ReturnIndex = 1;
-                    dt.ViewName = "CARIPLASIYER";
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Plasiyer Kodu", FieldName = "PLASIYER_KODU", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Aciklama", FieldName = "PLASIYER_ACIKLAMA", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Grup Kodu", FieldName = "GRUPKODU", FieldType = 1 });
+                    lookUp.LookUpCation = "Plasiyer Rehberi";
+                    lookUp.ReturnIndex = 1;
+                    lookUp.ViewName = "CARIPLASIYER";
                     break;
                 case "ProjectCode":
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Proje Kodu", FieldName = "PROJE_KODU", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Aciklama", FieldName = "PROJE_ACIKLAMA", FieldType = 1 });
-                    dt.LookUpCation = "Proje Kodlari";
-                    dt.WhereClause = "TUR='M'";
-                    dt.ReturnIndex = 1;
-                    dt.ViewName = "PROJE";
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Proje Kodu", FieldName = "PROJE_KODU", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Aciklama", FieldName = "PROJE_ACIKLAMA", FieldType = 1 });
+                    lookUp.LookUpCation = "Proje Kodlari";
+                    lookUp.WhereClause = "TUR='M'";
+                    lookUp.ReturnIndex = 1;
+                    lookUp.ViewName = "PROJE";
                     break;
                 case "CreditCardNo":
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Kart Kodu", FieldName = "KRTKODU", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Aciklama", FieldName = "ACIKLAMA", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Banka Kodu", FieldName = "NETBANKAKODU", FieldType = 1 });
-                    dt.LookUpCation = "Kredi Karti Rehber";
-                    dt.ReturnIndex = 1;
-                    dt.ViewName = "KRTMAS";
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Kart Kodu", FieldName = "KRTKODU", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Aciklama", FieldName = "ACIKLAMA", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Banka Kodu", FieldName = "NETBANKAKODU", FieldType = 1 });
+                    lookUp.LookUpCation = "Kredi Karti Rehber";
+                    lookUp.ReturnIndex = 1;
+                    lookUp.ViewName = "KRTMAS";
                     break;
                 case "SafeDepositCard":
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Kasa Kodu", FieldName = "KSMAS_KOD", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Kasa Adı", FieldName = "KSMAS_NAME", FieldType = 1 });
-                    dt.LookUpCation = "Kasa Kodu Rehber";
-                    dt.ReturnIndex = 1;
-                    dt.ViewName = "KASAMAS";
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Kasa Kodu", FieldName = "KSMAS_KOD", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Kasa Adı", FieldName = "KSMAS_NAME", FieldType = 1 });
+                    lookUp.LookUpCation = "Kasa Kodu Rehber";
+                    lookUp.ReturnIndex = 1;
+                    lookUp.ViewName = "KASAMAS";
                     break;
                 case "ErpCustomerCode":
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Cari Kodu", FieldName = "CARI_KOD", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Cari Ismi", FieldName = "CARI_ISIM", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Cari Adres", FieldName = "CARI_ADRES", FieldType = 1 });
-                    dt.LookUpCation = "Cari Rehber";
-                    dt.ReturnIndex = 1;
-                    dt.ViewName = "CARIANA";
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Cari Kodu", FieldName = "CARI_KOD", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Cari Ismi", FieldName = "CARI_ISIM", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Cari Adres", FieldName = "CARI_ADRES", FieldType = 1 });
+                    lookUp.LookUpCation = "Cari Rehber";
+                    lookUp.ReturnIndex = 1;
+                    lookUp.ViewName = "CARIANA";
                     break;
                 case "ErpBankCode":
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Banka Hesap Kodu", FieldName = "NETHESKODU", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Aciklama", FieldName = "ACIKLAMA", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Banka Kodu", FieldName = "NETBANKAKODU", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Banka İsmi", FieldName = "NETBANKAISMI", FieldType = 1 });
-                    dt.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Iban No", FieldName = "IBANNO", FieldType = 1 });
-                    dt.LookUpCation = "Banka Hesaplari Rehber";
-                    dt.ReturnIndex = 1;
-                    dt.ViewName = "BNKHESSABITOTRALL";
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Banka Hesap Kodu", FieldName = "NETHESKODU", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Aciklama", FieldName = "ACIKLAMA", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Banka Kodu", FieldName = "NETBANKAKODU", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Banka İsmi", FieldName = "NETBANKAISMI", FieldType = 1 });
+                    lookUp.LookUpFields.Add(new DorlevelLookUpFields { FieldCaption = "Iban No", FieldName = "IBANNO", FieldType = 1 });
+                    lookUp.LookUpCation = "Banka Hesaplari Rehber";
+                    lookUp.ReturnIndex = 1;
+                    lookUp.ViewName = "BNKHESSABITOTRALL";
                     break;
             }
 
-            dynamic lookUpResult = JObject.Parse(AppHelper.Instance().OpenLookUp(dt));
+            dynamic lookUpResult = JObject.Parse(AppHelper.Instance().OpenLookUp(lookUp));
             result = (string)lookUpResult.result_Data;
             if (!string.IsNullOrEmpty(result))
                 ScriptRunner.ExecuteScriptFunctionAsync(_webView2, "SettingsResponse", windowName, result);

@@ -282,7 +282,7 @@ namespace welriDor.Common.ExternalTables
         /// </summary>
         public bool GetVoucherTypePaymentCheckEnabled(string uniqueId)
         {
-            bool voucherType = false;
+            bool isEnabled = false;
             try
             {
                 using (SqlConnection conn = new SqlConnection(_connectionString))
@@ -297,7 +297,7 @@ namespace welriDor.Common.ExternalTables
                         {
                             while (r.Read())
                             {
-                                voucherType = (bool)r["IsCreatePaymentCheckEnabled"];
+                                isEnabled = (bool)r["IsCreatePaymentCheckEnabled"];
                             }
                         }
                     }
@@ -307,7 +307,7 @@ namespace welriDor.Common.ExternalTables
             {
                 _log.Write($"Error while getting value from {_tableName}. Exception: {ex.Message}", LogStatus.Info, nameof(GetVoucherTypePaymentCheckEnabled));
             }
-            return voucherType;
+            return isEnabled;
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace welriDor.Common.ExternalTables
         /// </summary>
         public int? GetVoucherStatus(string uniqueId)
         {
-            int? voucherType = null;
+            int? status = null;
             try
             {
                 using (SqlConnection conn = new SqlConnection(_connectionString))
@@ -330,7 +330,7 @@ namespace welriDor.Common.ExternalTables
                         {
                             while (r.Read())
                             {
-                                voucherType = (int)r["Status"];
+                                status = (int)r["Status"];
                             }
                         }
                     }
@@ -340,7 +340,7 @@ namespace welriDor.Common.ExternalTables
             {
                 _log.Write($"Error while getting value from {_tableName}. Exception: {ex.Message}", LogStatus.Info, nameof(GetVoucherStatus));
             }
-            return voucherType;
+            return status;
         }
 
         /// <summary>
