@@ -40,8 +40,7 @@ namespace fenmeLia
             CurrencyKeys currencyKeys = new CurrencyKeys();
             if (!string.IsNullOrEmpty(dorlevelAccountSummaryData.ErpSafeDepositCode))
             {
-                var isOppositeCurrTl = ProcessHelper.GetSafeDepositCurrencyType(dorlevelAccountSummaryData.ErpSafeDepositCode);
-                currencyKeys.OppositeCurrencyType = isOppositeCurrTl;
+                currencyKeys.OppositeCurrencyType = ProcessHelper.GetSafeDepositCurrencyType(dorlevelAccountSummaryData.ErpSafeDepositCode);
             }
             else if (!string.IsNullOrEmpty(dorlevelAccountSummaryData.ErpBankCode))
             {
@@ -81,8 +80,7 @@ namespace fenmeLia
             }
             else if (!string.IsNullOrEmpty(dorlevelAccountSummaryData.ErpCreditCardNo))
             {
-                var dovTip = ProcessHelper.GetCreditCardDovizTipi(dorlevelAccountSummaryData.ErpCreditCardNo);
-                currencyKeys.OppositeCurrencyType = dovTip;
+                currencyKeys.OppositeCurrencyType = ProcessHelper.GetCreditCardDovizTipi(dorlevelAccountSummaryData.ErpCreditCardNo);
             }
 
             var _OppositeCurrSiraNo = ProcessHelper.GetCurrencyNumberFromDorlevelNumber(currencyKeys.OppositeCurrencyType);

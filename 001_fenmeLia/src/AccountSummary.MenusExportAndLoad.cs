@@ -450,8 +450,7 @@ namespace fenmeLia
                 // "ErpCustomerCode,ErpBankCode". A cell gets the red border only when its column
                 // FieldName equals one entry exactly; there is no trimming, so "A, B" would not
                 // match B.
-                string str = gridView.GetRowCellValue(e.RowHandle, "MissingField").ToString();
-                string[] expected = str.Split(',');
+                string[] expected = gridView.GetRowCellValue(e.RowHandle, "MissingField").ToString().Split(',');
                 if (expected.Contains(e.Column.FieldName.ToString()))
                 {
                     using (System.Drawing.Pen pen = new Pen(Brushes.Red))

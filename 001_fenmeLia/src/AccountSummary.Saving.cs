@@ -34,7 +34,7 @@ namespace fenmeLia
             {
                 var item = (DorlevelAccountSummaryData)gridView.GetRow(index);
                 // Status is compared by its description text, not by the enum value.
-                if (item.Status == EnumHelper.GetDescription((DataStatus)DataStatus.Registrable))
+                if (item.Status == EnumHelper.GetDescription(DataStatus.Registrable))
                 {
                     // Keeps the grid row handle so results can be written back after the rows are
                     // regrouped or filtered.
@@ -241,7 +241,7 @@ namespace fenmeLia
                                         // from being counted or completed.
                                         dialogVirmanNo = true;
                                         accountSummaryItem.IsNonTransferable = true;
-                                        accountSummaryItem.Status = EnumHelper.GetDescription((DataStatus)DataStatus.NonTransferable);
+                                        accountSummaryItem.Status = EnumHelper.GetDescription(DataStatus.NonTransferable);
 
                                         ProcessHelper.VoucherTypeTable.InsertTable(accountSummaryItem.UniqueId, accountSummaryItem.VoucherType,
                                             (int)DataStatus.NonTransferable, false);
@@ -321,7 +321,7 @@ namespace fenmeLia
 
             gridView.SetRowCellValue(accountSummaryItem.SelectedIndex, "ErpFicheNo", accountSummaryItem.ErpFicheNo);
             gridView.SetRowCellValue(accountSummaryItem.SelectedIndex, "TransactionResult", "Aktarım Yapıldı");
-            gridView.SetRowCellValue(accountSummaryItem.SelectedIndex, "Status", EnumHelper.GetDescription((DataStatus)DataStatus.Paired));
+            gridView.SetRowCellValue(accountSummaryItem.SelectedIndex, "Status", EnumHelper.GetDescription(DataStatus.Paired));
             // The row's own GeneralExplanation wins. Next comes the group text passed in, then the
             // row's Description.
             if (!string.IsNullOrEmpty(accountSummaryItem.GeneralExplanation))

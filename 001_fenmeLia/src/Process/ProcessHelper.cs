@@ -453,7 +453,7 @@ namespace fenmeLia.Process
         /// </summary>
         public static string GetFicheNoByUniqueId(string uniqueId, welriDor.Common.Models.Enums.TransactionVoucherType transactionVoucherType, welriDor.Common.Models.Enums.TransactionVoucherType transactionOldVoucherType, string debitOrCredit)
         {
-            int voucherType = (int)(VoucherTypeTable.GetVoucherType(uniqueId) ?? (int)transactionOldVoucherType);
+            int voucherType = VoucherTypeTable.GetVoucherType(uniqueId) ?? (int)transactionOldVoucherType;
             string result = string.Empty;
             // Cheque (4) and bill (5) lines keep their ERP number in the voucher number map. The
             // mode must equal the VoucherTypeDetail that CekSenetFisiOlustur stored: 1/2 for
@@ -2133,7 +2133,7 @@ namespace fenmeLia.Process
         /// </summary>
         public static string GetDescriptionByUniqueId(string uniqueId, welriDor.Common.Models.Enums.TransactionVoucherType transactionVoucherType, string debitOrCredit)
         {
-            int voucherType = (int)(VoucherTypeTable.GetVoucherType(uniqueId) ?? (int)transactionVoucherType);
+            int voucherType = VoucherTypeTable.GetVoucherType(uniqueId) ?? (int)transactionVoucherType;
             string desc = string.Empty;
             if (voucherType == 4 || voucherType == 5) // Check-Senet Dekont ise
             {
@@ -2658,8 +2658,7 @@ namespace fenmeLia.Process
                             command.Parameters.AddWithValue("currency", item.DOVIZTIPI);
                             command.Parameters.AddWithValue("ba", item.BA);
                             command.Parameters.AddWithValue("netHesCode", item.NETHESKODU);
-                            int i = (int)command.ExecuteScalar();
-                            result += i;
+                            result += (int)command.ExecuteScalar();
                         }
                     }
                 }

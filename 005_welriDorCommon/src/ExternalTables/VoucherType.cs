@@ -134,7 +134,7 @@ namespace welriDor.Common.ExternalTables
                     if (conn.State != ConnectionState.Open)
                         conn.Open();
 
-                    using (SqlCommand comm = new SqlCommand(query.ToString(), conn))
+                    using (SqlCommand comm = new SqlCommand(query, conn))
                     {
                         comm.Parameters.AddWithValue("uniqueId", uniqueId);
                         comm.Parameters.AddWithValue("voucherType", voucherType);
@@ -192,7 +192,7 @@ namespace welriDor.Common.ExternalTables
                     if (conn.State != ConnectionState.Open)
                         await conn.OpenAsync();
 
-                    using (SqlCommand comm = new SqlCommand(query.ToString(), conn))
+                    using (SqlCommand comm = new SqlCommand(query, conn))
                     {
                         comm.Parameters.AddWithValue("uniqueId", uniqueId);
                         comm.Parameters.AddWithValue("voucherType", voucherType);
