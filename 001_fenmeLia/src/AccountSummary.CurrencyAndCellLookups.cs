@@ -60,7 +60,7 @@ namespace fenmeLia
                 var checkBillNo = dorlevelAccountSummaryData.ErpCheckBillNo.Split(';');
                 // Voucher type 4 reads the cheque tables (CEK); all other types read the bill
                 // tables (SEN). "A" selects the M table, anything else the B table.
-                if (dorlevelAccountSummaryData.VoucherType == 4)
+                if (dorlevelAccountSummaryData.VoucherType == (int)TransactionVoucherType.Check)
                 {
                     if (dorlevelAccountSummaryData.DebitOrCredit == "A")
                         checkBill = ProcessHelper.GetCheckBillFromTable(TCekSenType.csMCEK, checkBillNo[0], null);
@@ -100,7 +100,7 @@ namespace fenmeLia
             {
                 // An opposite rate is fetched only for voucher types 1 and 2, and only when the
                 // two currencies differ. Otherwise OppositeCurrencyAmount keeps its default.
-                if (dorlevelAccountSummaryData.VoucherType == 2 || dorlevelAccountSummaryData.VoucherType == 1)
+                if (dorlevelAccountSummaryData.VoucherType == (int)TransactionVoucherType.Transfer || dorlevelAccountSummaryData.VoucherType == (int)TransactionVoucherType.HavaleEft)
                 {
                     if (currencyKeys.CurrencyType != currencyKeys.OppositeCurrencyType)
                     {
@@ -181,7 +181,7 @@ namespace fenmeLia
             var dorlevelAccountSummaryData = (DorlevelAccountSummaryData)gridView.GetRow(gridView.FocusedRowHandle);
 
             int voucherType = Convert.ToInt32(gridView.GetFocusedRowCellValue("VoucherType"));
-            if (voucherType != 1)
+            if (voucherType != (int)TransactionVoucherType.HavaleEft)
             {
                 return;
             }
@@ -474,13 +474,13 @@ namespace fenmeLia
                 else
                     allNonTransferable = false;
 
-                if (!dorlevelSummaryData.IsNonTransferable && dorlevelSummaryData.VoucherType == 1)
+                if (!dorlevelSummaryData.IsNonTransferable && dorlevelSummaryData.VoucherType == (int)TransactionVoucherType.HavaleEft)
                 {
                     setAllCustomerCodeMenuItem.Enabled = true;
                     setAllBankCodeMenuItem.Enabled = true;
                     setAllBankCodeForHavaleEftMenuItem.Enabled = true;
                 }
-                if (!dorlevelSummaryData.IsNonTransferable && dorlevelSummaryData.VoucherType == 2)
+                if (!dorlevelSummaryData.IsNonTransferable && dorlevelSummaryData.VoucherType == (int)TransactionVoucherType.Transfer)
                 {
                     setAllBankCodeMenuItem.Enabled = true;
                     setAllBankCodeForTransferMenuItem.Enabled = true;

@@ -94,14 +94,14 @@ namespace fenmeLia
             DorlevelAccountSummaryData selectedItem = (DorlevelAccountSummaryData)gridView.GetFocusedRow();
             // The lookup is opened for the focused row's NetHesCode. The chosen code is then
             // applied to every selected row of the matching voucher type.
-            string selectedBankCode = ProcessHelper.GetErpBankCodeFromLookUp(selectedItem.NetHesCode, 1);
+            string selectedBankCode = ProcessHelper.GetErpBankCodeFromLookUp(selectedItem.NetHesCode, (int)TransactionVoucherType.HavaleEft);
             if (!string.IsNullOrEmpty(selectedBankCode)) { SetAllBankCode(selectedBankCode, TransactionVoucherType.HavaleEft); }
         }
 
         private void setAllBankCodeForVirmanMenuItem_Click(object sender, EventArgs e)
         {
             DorlevelAccountSummaryData selectedItem = (DorlevelAccountSummaryData)gridView.GetFocusedRow();
-            string selectedBankCode = ProcessHelper.GetErpBankCodeFromLookUp(selectedItem.NetHesCode, 2);
+            string selectedBankCode = ProcessHelper.GetErpBankCodeFromLookUp(selectedItem.NetHesCode, (int)TransactionVoucherType.Transfer);
             if (!string.IsNullOrEmpty(selectedBankCode))
             {
                 SetAllBankCode(selectedBankCode, TransactionVoucherType.Transfer);

@@ -973,7 +973,7 @@ namespace fenmeLia.Process
                 int dorlevelCurrencyType = 0;
                 // Local currency (0) skips the lookup and stays 0, the DOVIZTIPI of local
                 // accounts.
-                if (currencyType != 0)
+                if (currencyType != (int)CurrencyType.TL)
                 {
                     dorlevelCurrencyType = GetDorlevelCurrencyNumber(currencyType);
                 }
