@@ -165,7 +165,7 @@ namespace ElveTor
                 LBOMMainUI.SingleInstance.Dock = DockStyle.Fill;
             }
             LBOMMainUI.SingleInstance.BringToFront();
-            LBOMMainUI.SingleInstance.DoAfterLoadLoginUI(this, pLoadUISource);
+            LBOMMainUI.SingleInstance.DoAfterLoadMainUI(this, pLoadUISource);
         }
         public void ChangeExtractorUI(TExtractorActiveUIType pActiveUI, TLoadUISource pLoadUISource = TLoadUISource.lusTaskpane)
         {

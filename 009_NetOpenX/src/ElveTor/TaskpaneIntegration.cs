@@ -159,13 +159,13 @@ namespace ElveTor
         {
             var assm = typeof(TaskpaneIntegration).Assembly;
             var dllDirectory = System.IO.Path.GetDirectoryName(new Uri(assm.CodeBase).LocalPath);
-            var result = System.IO.Path.Combine(dllDirectory, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + "Resources");
+            var resourceFolder = System.IO.Path.Combine(dllDirectory, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + "Resources");
 
-            var resultImgPath = result + "\\" + pName;
+            var resultImgPath = resourceFolder + "\\" + pName;
 
-            var folderExist = Directory.Exists(result);
+            var folderExist = Directory.Exists(resourceFolder);
 
-            if (!folderExist) Directory.CreateDirectory(result);
+            if (!folderExist) Directory.CreateDirectory(resourceFolder);
 
             // Overwrites any existing file of the same name.
             pImg.Save(resultImgPath);

@@ -114,7 +114,7 @@ namespace ElveTor.CustomExtractors
     /// <summary>
     /// Ana ekranda gösterilmek istenen ayarları belirler
     /// </summary>
-    public void DoAfterLoadLoginUI(ILBOMBaseExtractorUI pExtractorUI, TLoadUISource pLoadUISource)
+    public void DoAfterLoadMainUI(ILBOMBaseExtractorUI pExtractorUI, TLoadUISource pLoadUISource)
     {
       // Hidden while the panels are rebuilt and shown again once they are in place.
       Visible = false;
@@ -398,19 +398,19 @@ namespace ElveTor.CustomExtractors
       string fCustomPropertyValueSldWOlcBr, string fCustomPropertyValueDorlevelOlcBr, 
       string pCustomPropertyNameBilAciklama, string pCustomPropertyNameOpNo)
     {
-      string TepeMam1 = "";
+      string lStokKodu = "";
       string Aciklama = "";
       string lYapKod = "";
       twNodes.ImageList = MainUIImageList;
 
-      TepeMam1 = LBOMMainUIUtils.getCustomPropertiesValue(swModel, ConfigName, LBOMUtils.GetOptionValue(pCustomPropertyMatchSettingOptionList, pCustomPropertyNameStokKodu, ""));
+      lStokKodu = LBOMMainUIUtils.getCustomPropertiesValue(swModel, ConfigName, LBOMUtils.GetOptionValue(pCustomPropertyMatchSettingOptionList, pCustomPropertyNameStokKodu, ""));
       Aciklama = LBOMMainUIUtils.getCustomPropertiesValue(swModel, ConfigName, LBOMUtils.GetOptionValue(pCustomPropertyMatchSettingOptionList, pCustomPropertyNameStokAdi, ""));
       lYapKod = LBOMMainUIUtils.getCustomPropertiesValue(swModel, ConfigName, LBOMUtils.GetOptionValue(pCustomPropertyMatchSettingOptionList, pCustomPropertyNameYapKod, ""));
 
       // A non-empty stock-code custom property overrides the name passed in. An empty description
       // falls back to that code.
-      if (TepeMam1 != "")
-        TepeMam = TepeMam1;
+      if (lStokKodu != "")
+        TepeMam = lStokKodu;
 
       if (Aciklama == "")
         Aciklama = TepeMam;
@@ -1101,7 +1101,7 @@ namespace ElveTor.CustomExtractors
       try
       {
         LBOMEditedStokKoduValuesForm lEditedStokKoduValuesForm = new LBOMEditedStokKoduValuesForm(fEditedStokKoduValues);
-        lEditedStokKoduValuesForm.FormClosed += TmpForm_FormClosed;
+        lEditedStokKoduValuesForm.FormClosed += EditedStokKoduValuesForm_FormClosed;
 
         // user32 is there only on Windows; under Mono the CAD window (this process's form) owns the list.
         if (Type.GetType("Mono.Runtime") == null)
@@ -1123,7 +1123,7 @@ namespace ElveTor.CustomExtractors
       }
     }
 
-    private void TmpForm_FormClosed(object sender, FormClosedEventArgs e)
+    private void EditedStokKoduValuesForm_FormClosed(object sender, FormClosedEventArgs e)
     {
       // After the list is edited, the BOM is reloaded without the progress indicator, so the tree
       // picks up the changed mappings through GetYeniStokKodu.

@@ -675,16 +675,16 @@ namespace ElveTor.Utils
 
         public static List<String> ReadFromRegistry(String pKey)
         {
-            var values2 = new List<String>();
-            String values = "";
-            if (KeyValueDic.TryGetValue(pKey, out values))
+            var valueList = new List<String>();
+            String storedValue = "";
+            if (KeyValueDic.TryGetValue(pKey, out storedValue))
             {
                 // A stored value may hold a list joined by "#¨#". Empty items are dropped, and a
                 // missing key gives an empty list.
-                values2 = values.Split(new string[] { "#¨#" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                valueList = storedValue.Split(new string[] { "#¨#" }, StringSplitOptions.RemoveEmptyEntries).ToList();
             }
 
-            return values2;
+            return valueList;
         }
     }
 }

@@ -111,13 +111,13 @@ namespace ElveTor.Utils
         {
             string tmp = ToLongString(value);
             string result = "";
-            string[] parantez = tmp.Split(',');
+            string[] parts = tmp.Split(',');
 
             // Substring(0, 5) throws when the fraction has fewer than 5 digits, and the fallback
             // then keeps the full fraction. With no comma both attempts throw, and only the
             // integer part is kept.
-            try { result = parantez[0] + "," + parantez[1].Substring(0, 5); }
-            catch { try { result = parantez[0] + "," + parantez[1].Substring(0, parantez[1].Length); } catch { result = parantez[0]; } }
+            try { result = parts[0] + "," + parts[1].Substring(0, 5); }
+            catch { try { result = parts[0] + "," + parts[1].Substring(0, parts[1].Length); } catch { result = parts[0]; } }
             return result;
         }
 

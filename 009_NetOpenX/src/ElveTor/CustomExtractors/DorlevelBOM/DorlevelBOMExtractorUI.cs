@@ -66,11 +66,11 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
 
             fRestoAuth2 = pRestoAuth2;
             {
-                var withBlock = ExecuteQuery("select C_YEDEK5 ESNEKYAPVARMI, ISLETME_KODU FROM STOKPARAM");
-                if (withBlock is object)
+                var lResult = ExecuteQuery("select C_YEDEK5 ESNEKYAPVARMI, ISLETME_KODU FROM STOKPARAM");
+                if (lResult is object)
                 {
-                    fEsnekYapVar = (string.Compare(withBlock[0].GetValue("ESNEKYAPVARMI").ToString(), "E") == 0);
-                    fIsletmeKodu = withBlock[0].GetValue("ISLETME_KODU").ToString();
+                    fEsnekYapVar = (string.Compare(lResult[0].GetValue("ESNEKYAPVARMI").ToString(), "E") == 0);
+                    fIsletmeKodu = lResult[0].GetValue("ISLETME_KODU").ToString();
 
                     fDBType = LBOMUtils.GetOptionValue(ExtractorSettingUI.SettingOptionList, "NBOMDBType", "MSSQL") == "MSSQL" ? TDBType.dtMSSQL : TDBType.dtOracle;
                     fDBNull = fDBType == TDBType.dtMSSQL ? "ISNULL" : "NVL";
@@ -161,7 +161,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
             { 
                 LBOMLogHelper.WriteLog("Ürün ağacının Dorlevel Ürün Konfigüratorüne aktarımı başlıyor", false);
                 string insertCumle = "";
-                string ALTERNATIFGRUP_KODU = "";
+                string URUNGRUBU = "";
                 int URUNGRUBU_ID = 0;                
 
                 var NodeList = new List<TreeNode>();
@@ -213,8 +213,8 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
                              LBOMUtils.FloatToDBStr(1) + "," +
                              LBOMUtils.FloatToDBStr(1) + ",'H'," +
                              "'E',";
-                        if (UrunGrubuBul((pUstNode.Tag as LBOMSemiComponent).StokKodu, ref URUNGRUBU_ID, ref ALTERNATIFGRUP_KODU))
-                            insertCumle = insertCumle + URUNGRUBU_ID.ToString() + "," + LBOMUtils.Trnk(ALTERNATIFGRUP_KODU) + ",";
+                        if (UrunGrubuBul((pUstNode.Tag as LBOMSemiComponent).StokKodu, ref URUNGRUBU_ID, ref URUNGRUBU))
+                            insertCumle = insertCumle + URUNGRUBU_ID.ToString() + "," + LBOMUtils.Trnk(URUNGRUBU) + ",";
                         else
                             insertCumle += "NULL,NULL,";
                         insertCumle += "'H',";
@@ -275,7 +275,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
         {
             // Init DB variables
             string Tip = "H", kullaniciAdi = LBOMUtils.GetOptionValue(ExtractorLoginUI.SettingOptionList, "NBOMDorlevelUserName", "");
-            string DBCumle = "", RECETE_ID = "";
+            string DBCumle = "", ST_ACIKLAMA = "";
             int ALTERNATIFGRUP_ID = 0, INCKEYNO = 0;
             string ALTERNATIFGRUP_KODU = null, URUNGRUBU = null;
             int URUNGRUBU_ID = 0;
@@ -289,7 +289,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
                 bool configurable = checkConfigurable((CurrNode.Tag as LBOMSemiComponent).StokKodu, ref ALTERNATIFGRUP_ID, ref ALTERNATIFGRUP_KODU);
 
                 // Recete control
-                bool reteted = checkRecete((CurrNode.Tag as LBOMSemiComponent).StokKodu, (CurrNode.Parent.Tag as LBOMSemiComponent).StokKodu, ref foundRecete, ref INCKEYNO, ref DBCumle, ref RECETE_ID, (CurrNode.Tag as LBOMSemiComponent).YapKod, (CurrNode.Parent.Tag as LBOMSemiComponent).YapKod);
+                bool receteVar = checkRecete((CurrNode.Tag as LBOMSemiComponent).StokKodu, (CurrNode.Parent.Tag as LBOMSemiComponent).StokKodu, ref foundRecete, ref INCKEYNO, ref DBCumle, ref ST_ACIKLAMA, (CurrNode.Tag as LBOMSemiComponent).YapKod, (CurrNode.Parent.Tag as LBOMSemiComponent).YapKod);
 
 
                 string insertCumle = " INSERT INTO CONFIGTRA " +
@@ -382,7 +382,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
                         insertCumle += " 'E',";
                     }
                 }
-                else if (reteted)
+                else if (receteVar)
                 {
                     insertCumle += " 'H',";
                 }
@@ -439,7 +439,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOM
                 else
                     insertCumle += DBCumle;
 
-                if (reteted)
+                if (receteVar)
                 {
                     if (CurrNode.Nodes.Count > 0)
                         insertCumle += "'H',";

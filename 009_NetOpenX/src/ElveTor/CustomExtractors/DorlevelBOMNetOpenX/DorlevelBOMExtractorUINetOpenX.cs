@@ -128,7 +128,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
                             {
                                 lRow = new JObject();
 
-                                for (int lFieldIndex = lNetRS.FieldCount, i = 0; i < lFieldIndex; i++)
+                                for (int lFieldCount = lNetRS.FieldCount, i = 0; i < lFieldCount; i++)
                                 {
                                     lRow.Add(lNetRS.Fields(i).FieldName.ToUpperInvariant(), lNetRS.Fields(i).AsString);
                                 }
@@ -301,9 +301,9 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
 
         private Boolean InsertTaslak(TreeNode CurrNode, double masID)
         {
-            String found = "H", Tip = "", sqlCumle = "", lAlternatifGrupKodu = "", dbCumle = ""
+            String found = "H", Tip = "", OtoRec = "", lAlternatifGrupKodu = "", dbCumle = ""
                    , st_Aciklama = "", lUrunGrubu = "";
-            int say = 0, lAlternatifGrupId = 0, lUrunGrubuId = 0;
+            int inckeyNo = 0, lAlternatifGrupId = 0, lUrunGrubuId = 0;
             double Formul_top;
             Formul_top = 1;
 
@@ -315,74 +315,74 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
                 Boolean lFoundRecete = checkRecete((CurrNode.Tag as LBOMSemiComponent).StokKodu // stok kodu
                                         , (CurrNode.Parent.Tag as LBOMSemiComponent).StokKodu //Yarımamul Stok kodu
                                         , ref found // Kaydedilen reçetede dönüşüm alanı mevcutmu bilgisi
-                                        , ref say // kaydedilen reçetenin inckeyoo sunu bileriz
+                                        , ref inckeyNo // kaydedilen reçetenin inckeyoo sunu bileriz
                                         , ref dbCumle // gelen select içerisindeki değerleri tabloya set etmek için kullandığımız cümle
                                         , ref st_Aciklama // kaydedilen set ettiğimiz stok açıklamasını gösteriyoruz
                                         , (CurrNode.Tag as LBOMSemiComponent).YapKod//Stok Kodu Yapılandırma Kodu
                                         , (CurrNode.Parent.Tag as LBOMSemiComponent).YapKod);// Yarımambul Stok Kodu Yapılandırma Kodu
 
-                String lInsert1 = " INSERT INTO CONFIGTRA (ISLETME_KODU, SUBE_KODU, CONFIGMAS_ID, MAMUL_KODU, MAMYAPKOD, HAM_KODU, HAMYAPKOD, OPNO, ";
-                lInsert1 = lInsert1 + "MIKTAR, TIP, CONFIGURABLE ";
+                String lInsertSql = " INSERT INTO CONFIGTRA (ISLETME_KODU, SUBE_KODU, CONFIGMAS_ID, MAMUL_KODU, MAMYAPKOD, HAM_KODU, HAMYAPKOD, OPNO, ";
+                lInsertSql = lInsertSql + "MIKTAR, TIP, CONFIGURABLE ";
 
                 if (lConfigurable)
                 {
-                    lInsert1 = lInsert1 + ", ALTERNATIFGRUP_ID, ALTERNATIFGRUP_KODU ";
+                    lInsertSql = lInsertSql + ", ALTERNATIFGRUP_ID, ALTERNATIFGRUP_KODU ";
                 }
 
-                lInsert1 = lInsert1 +
+                lInsertSql = lInsertSql +
                 ", YENI_HAM_KODU, YENI_HAM_ADI, YENI_HAMYAPKOD, "; //4
 
-                lInsert1 = lInsert1 +
+                lInsertSql = lInsertSql +
                 " YENI_MIKTAR, YENI_INSERT_NODE, RECETE_ID, UST_RECETE_ID, ACIKLAMA, "; //5
 
-                lInsert1 = lInsert1 +
+                lInsertSql = lInsertSql +
                 " DEGISEBILIR, HAVE_INS_DEL_NODES, IS_NEW_NODE, ST_ACIKLAMA, KAYITYAPANKUL, KAYITTARIHI, "; //6
 
-                lInsert1 = lInsert1 +
+                lInsertSql = lInsertSql +
                 " UST_FORMUL_TOPLAMI, UST_OLCU_BR, UST_OTOREC, URM_MIKTARSABITLE, URM_STOK_MALIYET, URM_OPKODU, "; //6
 
-                lInsert1 = lInsert1 +
+                lInsertSql = lInsertSql +
                 " URM_F_YEDEK1, URM_F_YEDEK2, URM_C_YEDEK2, URM_ONCELIK, URM_PLANLAMA_ORANI, URM_C_YEDEK1, "; // 6
 
-                lInsert1 = lInsert1 +
+                lInsertSql = lInsertSql +
                 " URM_ALTERNATIF_POLITIKASI_DAT, URM_ALTERNATIF_POLITIKASI_ACF, URM_ALTERNATIF_POLITIKASI_USK, "; // 3
 
-                lInsert1 = lInsert1 +
+                lInsertSql = lInsertSql +
                 " URM_ALTERNATIF_POLITIKASI_MRP, URM_GECERLILIK_TARIHI, URM_SETNO, URM_GEC_SON_SETNO, URM_GEC_SON_BILESEN, "; //5
 
-                lInsert1 = lInsert1 +
+                lInsertSql = lInsertSql +
                 " URM_GEC_SON_DURUM,IS_INSERT_MODE,STOKURM_INCKEYNO,FOUND_RECETE,URUN_GRUBU_ID,URUN_GRUBU ";
 
  
-                lInsert1 = lInsert1 + ") VALUES ( " + fIsletmeKodu + ","; //1
-                lInsert1 = lInsert1 + LBOMUtils.GetOptionValue(ExtractorLoginUI.SettingOptionList, "NBOMXBrachCode", "") + ",";
-                lInsert1 = lInsert1 + LBOMUtils.FloatToDBStr(masID) + ",";
+                lInsertSql = lInsertSql + ") VALUES ( " + fIsletmeKodu + ","; //1
+                lInsertSql = lInsertSql + LBOMUtils.GetOptionValue(ExtractorLoginUI.SettingOptionList, "NBOMXBrachCode", "") + ",";
+                lInsertSql = lInsertSql + LBOMUtils.FloatToDBStr(masID) + ",";
 
                 //Yarı mamul stok kodu
                 if (!checkStok((CurrNode.Parent.Tag as LBOMSemiComponent).StokKodu, CurrNode.Parent.GetNodeCount(true)
-                    , ref Tip, ref Formul_top, ref sqlCumle, (CurrNode.Parent.Tag as LBOMSemiComponent).YapKod) || (CurrNode.Tag as LBOMSemiComponent).UstReceteID == 0)
+                    , ref Tip, ref Formul_top, ref OtoRec, (CurrNode.Parent.Tag as LBOMSemiComponent).YapKod) || (CurrNode.Tag as LBOMSemiComponent).UstReceteID == 0)
                 {
-                    lInsert1 = lInsert1 + " 'KONFIG', ";
-                    lInsert1 = lInsert1 + "NULL,";
+                    lInsertSql = lInsertSql + " 'KONFIG', ";
+                    lInsertSql = lInsertSql + "NULL,";
                 }
                 else
                 {
-                    lInsert1 = lInsert1 + " " + LBOMUtils.Trnk((CurrNode.Parent.Tag as LBOMSemiComponent).StokKodu) + ", " + LBOMUtils.Trnk((CurrNode.Parent.Tag as LBOMSemiComponent).YapKod) + ",";
+                    lInsertSql = lInsertSql + " " + LBOMUtils.Trnk((CurrNode.Parent.Tag as LBOMSemiComponent).StokKodu) + ", " + LBOMUtils.Trnk((CurrNode.Parent.Tag as LBOMSemiComponent).YapKod) + ",";
                 }
 
 
                 //Stok Kodu
                 Tip = "";
                 Boolean checkStokResult;
-                if (!checkStok((CurrNode.Tag as LBOMSemiComponent).StokKodu, CurrNode.GetNodeCount(true), ref Tip, ref Formul_top, ref sqlCumle, (CurrNode.Tag as LBOMSemiComponent).YapKod))
+                if (!checkStok((CurrNode.Tag as LBOMSemiComponent).StokKodu, CurrNode.GetNodeCount(true), ref Tip, ref Formul_top, ref OtoRec, (CurrNode.Tag as LBOMSemiComponent).YapKod))
                 {
-                    lInsert1 = lInsert1 + " 'KONFIG', ";
-                    lInsert1 += "NULL,";
+                    lInsertSql = lInsertSql + " 'KONFIG', ";
+                    lInsertSql += "NULL,";
                     checkStokResult = false;
                 }
                 else
                 {
-                    lInsert1 = lInsert1 + " " + LBOMUtils.Trnk((CurrNode.Tag as LBOMSemiComponent).StokKodu) + ", " + LBOMUtils.Trnk((CurrNode.Tag as LBOMSemiComponent).YapKod) + ","; //1
+                    lInsertSql = lInsertSql + " " + LBOMUtils.Trnk((CurrNode.Tag as LBOMSemiComponent).StokKodu) + ", " + LBOMUtils.Trnk((CurrNode.Tag as LBOMSemiComponent).YapKod) + ","; //1
                     checkStokResult = true;
                 }
 
@@ -391,146 +391,146 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
                 if (Tip == "HAM")
                     (CurrNode.Tag as LBOMSemiComponent).Tip = "H";
 
-                lInsert1 = lInsert1 + " " + LBOMUtils.Trnk(Convert.ToString((CurrNode.Tag as LBOMSemiComponent).OpNo)) + ","; //1
-                lInsert1 = lInsert1 + LBOMUtils.FloatToDBStr((CurrNode.Tag as LBOMSemiComponent).Miktar) + ",";// 1
+                lInsertSql = lInsertSql + " " + LBOMUtils.Trnk(Convert.ToString((CurrNode.Tag as LBOMSemiComponent).OpNo)) + ","; //1
+                lInsertSql = lInsertSql + LBOMUtils.FloatToDBStr((CurrNode.Tag as LBOMSemiComponent).Miktar) + ",";// 1
 
                 if(checkStokResult)
                 {
-                    lInsert1 = lInsert1 + " '" + Tip + "',";
+                    lInsertSql = lInsertSql + " '" + Tip + "',";
                 }
                 else
                 {
                     if ((CurrNode.Tag as LBOMSemiComponent).Tip == "M")
                     {
-                        lInsert1 = lInsert1 + " 'OTO',";
+                        lInsertSql = lInsertSql + " 'OTO',";
                     }
                     else if ((CurrNode.Tag as LBOMSemiComponent).Tip == "H")
                     {
-                        lInsert1 = lInsert1 + " 'HAM',";
+                        lInsertSql = lInsertSql + " 'HAM',";
                     }
                 }
                 if (lConfigurable)
                 {
-                    lInsert1 = lInsert1 + " 'E', " + lAlternatifGrupId.ToString() + ", " + LBOMUtils.Trnk(lAlternatifGrupKodu) + ", ";
+                    lInsertSql = lInsertSql + " 'E', " + lAlternatifGrupId.ToString() + ", " + LBOMUtils.Trnk(lAlternatifGrupKodu) + ", ";
                 }
                 else
                 {
-                    lInsert1 = lInsert1 + " 'H', ";
+                    lInsertSql = lInsertSql + " 'H', ";
                 }
 
-                lInsert1 = lInsert1 +
+                lInsertSql = lInsertSql +
                         " " + LBOMUtils.Trnk((CurrNode.Tag as LBOMSemiComponent).StokKodu) + "," +
                         LBOMUtils.Trnk((CurrNode.Tag as LBOMSemiComponent).StokAdi) + ",";//1
 
                 if (((CurrNode.Tag as LBOMSemiComponent).StokKodu.Length > 0) && (EsnekYapVarMi()) && (YapilandirilabilirStok((CurrNode.Tag as LBOMSemiComponent).StokKodu)))
                 {
-                    lInsert1 = lInsert1 + " " + LBOMUtils.Trnk((CurrNode.Tag as LBOMSemiComponent).YapKod) + ","; //1
+                    lInsertSql = lInsertSql + " " + LBOMUtils.Trnk((CurrNode.Tag as LBOMSemiComponent).YapKod) + ","; //1
                 }
                 else
                 {
-                    lInsert1 += " NULL,"; //1
+                    lInsertSql += " NULL,"; //1
                 }
 
-                lInsert1 = lInsert1 + " " + LBOMUtils.FloatToDBStr((CurrNode.Tag as LBOMSemiComponent).Miktar) + ",";// 1
+                lInsertSql = lInsertSql + " " + LBOMUtils.FloatToDBStr((CurrNode.Tag as LBOMSemiComponent).Miktar) + ",";// 1
                 if ((CurrNode.Tag as LBOMSemiComponent).Tip == "H")
                 {
                     if(checkStokResult)
                     {
-                        lInsert1 = lInsert1 + "'H',"; //1
+                        lInsertSql = lInsertSql + "'H',"; //1
                     }
                     else {
-                        lInsert1 = lInsert1 + " 'E',"; //1
+                        lInsertSql = lInsertSql + " 'E',"; //1
                     }
                 }
                 else if (lFoundRecete)
                 {
-                    lInsert1 = lInsert1 + " 'H',"; //1
+                    lInsertSql = lInsertSql + " 'H',"; //1
                 }
                 else
-                    lInsert1 = lInsert1 + " 'E',"; //1
+                    lInsertSql = lInsertSql + " 'E',"; //1
 
-                lInsert1 = lInsert1 + (CurrNode.Tag as LBOMSemiComponent).ReceteID.ToString() + "," + 
+                lInsertSql = lInsertSql + (CurrNode.Tag as LBOMSemiComponent).ReceteID.ToString() + "," + 
                     (CurrNode.Tag as LBOMSemiComponent).UstReceteID.ToString() + ",";//2
 
                 if (checkStokResult)
                 {
-                    lInsert1 = lInsert1 + "NULL,";//1
+                    lInsertSql = lInsertSql + "NULL,";//1
                 }
                 else {
-                    lInsert1 = lInsert1 + //1
+                    lInsertSql = lInsertSql + //1
                     " 'Yeni Alternatif',"; 
                 }
                 
 
-                lInsert1 = lInsert1 + " 'E',";//1
+                lInsertSql = lInsertSql + " 'E',";//1
                 if ((CurrNode.Tag as LBOMSemiComponent).Tip == "M")
                 {
-                    lInsert1 = lInsert1 + " 'E',"; //1
+                    lInsertSql = lInsertSql + " 'E',"; //1
                 }
                 else if ((CurrNode.Tag as LBOMSemiComponent).Tip == "H")
                 {
-                    lInsert1 = lInsert1 + " 'H',"; //1
+                    lInsertSql = lInsertSql + " 'H',"; //1
                 }
 
-                lInsert1 = lInsert1 +
+                lInsertSql = lInsertSql +
                     " 'E'," +
                     LBOMUtils.Trnk((CurrNode.Tag as LBOMSemiComponent).BilesenAciklamasi) + ", " +
                     LBOMUtils.Trnk(LBOMUtils.GetOptionValue(ExtractorLoginUI.SettingOptionList, "NBOMXDorlevelUserName", "")) + ", ";//3
 
-                lInsert1 = lInsert1 + LBOMUtils.Trnk(LBOMUtils.DateToDBStr(System.DateTime.Now)) + ",";//1
+                lInsertSql = lInsertSql + LBOMUtils.Trnk(LBOMUtils.DateToDBStr(System.DateTime.Now)) + ",";//1
 
                 if (checkStokResult)
                 {
                     if ((CurrNode.Tag as LBOMSemiComponent).Tip == "M")
                     {
-                        lInsert1 = lInsert1 + LBOMUtils.FloatToDBStr(Formul_top) + "," + LBOMUtils.FloatToDBStr(1) + ", " + LBOMUtils.Trnk(sqlCumle) + ",";//3
+                        lInsertSql = lInsertSql + LBOMUtils.FloatToDBStr(Formul_top) + "," + LBOMUtils.FloatToDBStr(1) + ", " + LBOMUtils.Trnk(OtoRec) + ",";//3
                     }
                     else if ((CurrNode.Tag as LBOMSemiComponent).Tip == "H")
                     {
-                        lInsert1 = lInsert1 + LBOMUtils.FloatToDBStr(0) + "," + LBOMUtils.FloatToDBStr(0) + ", 'H',";//3
+                        lInsertSql = lInsertSql + LBOMUtils.FloatToDBStr(0) + "," + LBOMUtils.FloatToDBStr(0) + ", 'H',";//3
                     }
                 }
                 else {
                     if ((CurrNode.Tag as LBOMSemiComponent).Tip == "M")
                     {
-                        lInsert1 = lInsert1 + LBOMUtils.FloatToDBStr(1) + "," + LBOMUtils.FloatToDBStr(1) + ", 'E',";//3
+                        lInsertSql = lInsertSql + LBOMUtils.FloatToDBStr(1) + "," + LBOMUtils.FloatToDBStr(1) + ", 'E',";//3
                     }
                     else if ((CurrNode.Tag as LBOMSemiComponent).Tip == "H")
                     {
-                        lInsert1 = lInsert1 + LBOMUtils.FloatToDBStr(0) + "," + LBOMUtils.FloatToDBStr(0) + ", 'H',";//3
+                        lInsertSql = lInsertSql + LBOMUtils.FloatToDBStr(0) + "," + LBOMUtils.FloatToDBStr(0) + ", 'H',";//3
                     }
                 }
 
                 if (dbCumle == "")
-                    lInsert1 = lInsert1 + " 'H','S',NULL,0,0,'H',0,0,'H','H','H','H','H',NULL,NULL,NULL,NULL,'E',";
+                    lInsertSql = lInsertSql + " 'H','S',NULL,0,0,'H',0,0,'H','H','H','H','H',NULL,NULL,NULL,NULL,'E',";
                 else
-                    lInsert1 = lInsert1 + dbCumle;
+                    lInsertSql = lInsertSql + dbCumle;
 
                 if (lFoundRecete)
                 {
                     if (CurrNode.Nodes.Count > 0)
-                        lInsert1 = lInsert1 + "'H',";
+                        lInsertSql = lInsertSql + "'H',";
                     else
-                        lInsert1 = lInsert1 + "'E',";
+                        lInsertSql = lInsertSql + "'E',";
                 }
                 else
                 {
-                    lInsert1 = lInsert1 + "'E',";
+                    lInsertSql = lInsertSql + "'E',";
                 }
-                lInsert1 = lInsert1 + say.ToString() + ", " + LBOMUtils.Trnk(found) + ",";
+                lInsertSql = lInsertSql + inckeyNo.ToString() + ", " + LBOMUtils.Trnk(found) + ",";
 
                 if (UrunGrubuBul((CurrNode.Tag as LBOMSemiComponent).StokKodu, ref lUrunGrubuId, ref lUrunGrubu))
                 {
-                    lInsert1 = lInsert1 + lUrunGrubuId.ToString() + "," + LBOMUtils.Trnk(lUrunGrubu);
+                    lInsertSql = lInsertSql + lUrunGrubuId.ToString() + "," + LBOMUtils.Trnk(lUrunGrubu);
                 }
                 else
                 {
-                    lInsert1 = lInsert1 + "NULL,NULL";
+                    lInsertSql = lInsertSql + "NULL,NULL";
                 }
 
-                lInsert1 = lInsert1 + ")";
+                lInsertSql = lInsertSql + ")";
 
-                ExecuteQuery(lInsert1, false);
+                ExecuteQuery(lInsertSql, false);
 
                 return true;
             }

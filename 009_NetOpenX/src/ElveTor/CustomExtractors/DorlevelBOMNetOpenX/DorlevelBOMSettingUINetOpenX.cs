@@ -537,22 +537,22 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
                 LBOMLogHelper.WriteLog(Stok_Kodu + " stok kodunun ölçü birimleri bulunuyor", false);
                 LBOMUnitOfMeas res = new LBOMUnitOfMeas();
 
-                List<JObject> xDT = fDorlevelBOMExtractorUI.ExecuteQuery("SELECT STOK_KODU, OLCU_BR1,OLCU_BR2,OLCU_BR3,pay_1,payda_1,pay2,payda2 FROM STSABIT WHERE STOK_KODU = " + LBOMUtils.Trnk(Stok_Kodu), false);
+                List<JObject> lQueryResult = fDorlevelBOMExtractorUI.ExecuteQuery("SELECT STOK_KODU, OLCU_BR1,OLCU_BR2,OLCU_BR3,pay_1,payda_1,pay2,payda2 FROM STSABIT WHERE STOK_KODU = " + LBOMUtils.Trnk(Stok_Kodu), false);
 
                 // Only the first returned row is used. When the query returns null, names are
                 // empty and every factor is 1, so unit conversions become identity. The empty
                 // Stok_Kodu later makes the ERP unit option read-only.
-                if (xDT != null)
+                if (lQueryResult != null)
                 {
-                    res.Stok_Kodu = LBOMUtils.GetStringValue(xDT[0].GetValue("STOK_KODU"));
-                    res.OlcuBr1 = LBOMUtils.GetStringValue(xDT[0].GetValue("OLCU_BR1"));
-                    res.OlcuBr2 = LBOMUtils.GetStringValue(xDT[0].GetValue("OLCU_BR2"));
-                    res.OlcuBr3 = LBOMUtils.GetStringValue(xDT[0].GetValue("OLCU_BR3"));
+                    res.Stok_Kodu = LBOMUtils.GetStringValue(lQueryResult[0].GetValue("STOK_KODU"));
+                    res.OlcuBr1 = LBOMUtils.GetStringValue(lQueryResult[0].GetValue("OLCU_BR1"));
+                    res.OlcuBr2 = LBOMUtils.GetStringValue(lQueryResult[0].GetValue("OLCU_BR2"));
+                    res.OlcuBr3 = LBOMUtils.GetStringValue(lQueryResult[0].GetValue("OLCU_BR3"));
                     // A factor that is missing or cannot be parsed becomes 0, not 1.
-                    res.pay_1 = LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(xDT[0].GetValue("PAY_1")), 0);
-                    res.payda_1 = LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(xDT[0].GetValue("PAYDA_1")), 0);
-                    res.pay2 = LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(xDT[0].GetValue("PAY2")), 0);
-                    res.payda2 = LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(xDT[0].GetValue("PAYDA2")), 0);
+                    res.pay_1 = LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(lQueryResult[0].GetValue("PAY_1")), 0);
+                    res.payda_1 = LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(lQueryResult[0].GetValue("PAYDA_1")), 0);
+                    res.pay2 = LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(lQueryResult[0].GetValue("PAY2")), 0);
+                    res.payda2 = LBOMUtils.StrToDoubleOrDefault(LBOMUtils.GetStringValue(lQueryResult[0].GetValue("PAYDA2")), 0);
                 }
                 else
                 {
