@@ -513,8 +513,7 @@ namespace ElveTor
                 {
                     if (fSettingOptionListGroups[tmpGroupCode].ExpanderType == TExpanderType.etForGeneralSetting)
                     {
-                        bool tmpValueChanged = fSettingOptionList.Any(x => x.GroupCode == tmpGroupCode && x.ValueChanged);
-                        if (tmpValueChanged)
+                        if (fSettingOptionList.Any(x => x.GroupCode == tmpGroupCode && x.ValueChanged))
                             return true;
                     }
                 }

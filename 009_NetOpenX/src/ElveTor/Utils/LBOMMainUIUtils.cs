@@ -186,7 +186,7 @@ namespace ElveTor.Utils
                 if (modDoc != null)
                 {
                     string db;
-                    materialname = (String)modDoc.GetMaterialPropertyName2(configName, out db);
+                    materialname = modDoc.GetMaterialPropertyName2(configName, out db);
                 }
 
                 return materialname;
@@ -251,7 +251,7 @@ namespace ElveTor.Utils
                                             String pCustomPropertyNameStokKodu, String pCustomPropertyNameStokAdi, String pCustomPropertyNameYapKod, String pCustomPropertyNameSldWOlcBr,
                                             String pCustomPropertyNameERPOlcBr, String pCustomPropertyNameBilAciklama, String pCustomPropertyNameOpNo)
         {
-            LBOMSemiComponent bilesen = new ElveTor.Models.LBOMSemiComponent(pMainSettingOptionList, pCustomPropertyNameStokKodu, pCustomPropertyNameStokAdi, pCustomPropertyNameYapKod, 
+            return new ElveTor.Models.LBOMSemiComponent(pMainSettingOptionList, pCustomPropertyNameStokKodu, pCustomPropertyNameStokAdi, pCustomPropertyNameYapKod, 
                 pCustomPropertyNameSldWOlcBr,pCustomPropertyNameERPOlcBr, pCustomPropertyNameBilAciklama, pCustomPropertyNameOpNo, pStokKodu) {
                 StokKodu = pStokKodu,
                 StokAdi = pStokAdi,
@@ -268,8 +268,6 @@ namespace ElveTor.Utils
                 Adet = pAdet,
                 BilesenAciklamasi = pBilesenAciklamasi,
                 YapKod = pYapKod};
-
-            return bilesen;
         }
 
         /// <summary>
@@ -480,8 +478,7 @@ namespace ElveTor.Utils
                                                 Assembly.GetExecutingAssembly().GetName().Name + "Resources");
             // The ".data2" extension keeps edited stock codes apart from the ".data" settings file
             // of LBOMRegistryHelper.
-            string FileName = Path.Combine(sLocalPath, Assembly.GetExecutingAssembly().GetName().Name + ".data2");
-            return FileName;
+            return Path.Combine(sLocalPath, Assembly.GetExecutingAssembly().GetName().Name + ".data2");
         }
         /// <summary>
         /// Değiştirilmiş stokkoduna sahip malzemelerin eski ve yeni malzeme bilgileri ..
@@ -542,8 +539,7 @@ namespace ElveTor.Utils
                         // separator are skipped.
                         while (!LBOMUtils.EOF(readBinay))
                         {
-                            string temp = readBinay.ReadString();
-                            var tempdata = temp.Split(new string[] { "#~#" }, StringSplitOptions.None).ToList();
+                            var tempdata = readBinay.ReadString().Split(new string[] { "#~#" }, StringSplitOptions.None).ToList();
                             if (tempdata.Count > 1)
                             {
                                 pEditedStokKoduValueList.Add(new LBOMEditedStokKoduValue(tempdata[0], tempdata[1]));
@@ -649,8 +645,7 @@ namespace ElveTor.Utils
                     {
                         while (!LBOMUtils.EOF(readBinay))
                         {
-                            string temp = readBinay.ReadString();
-                            var tempdata = temp.Split(new string[] { "#~#" }, StringSplitOptions.None).ToList();
+                            var tempdata = readBinay.ReadString().Split(new string[] { "#~#" }, StringSplitOptions.None).ToList();
                             if (tempdata.Count > 1)
                             {
                                 // Add throws on a duplicate key. The writer takes its keys from

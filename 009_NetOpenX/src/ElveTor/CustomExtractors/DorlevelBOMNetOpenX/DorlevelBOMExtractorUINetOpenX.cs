@@ -92,7 +92,7 @@ namespace ElveTor.CustomExtractors.DorlevelBOMNetOpenX
                 fEsnekYapVar = (string.Compare(LBOMUtils.GetStringValue(lResult[0].GetValue("ESNEKYAPVARMI")), "E") == 0);
                 fIsletmeKodu = LBOMUtils.GetStringValue(lResult[0].GetValue("ISLETME_KODU"));
 
-                fDBType = (TDBType)((LBOMUtils.GetOptionValue(ExtractorSettingUI.SettingOptionList, "NBOMXDBType", "MSSQL") == "MSSQL") ? (int)TDBType.dtMSSQL : (int)TDBType.dtOracle);
+                fDBType = (LBOMUtils.GetOptionValue(ExtractorSettingUI.SettingOptionList, "NBOMXDBType", "MSSQL") == "MSSQL") ? TDBType.dtMSSQL : TDBType.dtOracle;
                 fDBNull = (fDBType == TDBType.dtMSSQL) ? "ISNULL" : "NVL";
                 fDBNullVal = (fDBType == TDBType.dtMSSQL) ? "''" : "chr(0)";
                 fDBSchema = (fDBType == TDBType.dtMSSQL) ? "DBO." : "";
