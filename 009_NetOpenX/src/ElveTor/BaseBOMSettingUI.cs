@@ -148,7 +148,7 @@ namespace ElveTor
                         tmpPanel.Size = new System.Drawing.Size(305, 10);
                         tmpPanel.Dock = DockStyle.Top;
                         tmpPanel.AutoSize = true;
-                        tmpPanel.Padding = new Padding(0, 5, 0, 5);
+                        tmpPanel.Padding = new Padding(LBOMConsts.SettingUIExpanderInnerPanelPaddingLeft, LBOMConsts.SettingUIExpanderInnerPanelPaddingTop, LBOMConsts.SettingUIExpanderInnerPanelPaddingRight, LBOMConsts.SettingUIExpanderInnerPanelPaddingBottom);
                         LBOMSettingOptionPanel tmpSettingPanel = new LBOMSettingOptionPanel(tmpOpt);
                         tmpSettingPanel.Dock = DockStyle.Top;
                         tmpSettingPanel.AddSettiongOption(tmpOpt);
@@ -672,7 +672,7 @@ namespace ElveTor
                 tmpPanel.Size = new System.Drawing.Size(305, 35);
                 tmpPanel.Dock = DockStyle.Top;
                 tmpPanel.AutoSize = true;
-                tmpPanel.Padding = new Padding(0, 5, 0, 5);
+                tmpPanel.Padding = new Padding(LBOMConsts.SettingUIExpanderInnerPanelPaddingLeft, LBOMConsts.SettingUIExpanderInnerPanelPaddingTop, LBOMConsts.SettingUIExpanderInnerPanelPaddingRight, LBOMConsts.SettingUIExpanderInnerPanelPaddingBottom);
                 LBOMCustomPropertySettingOptionPanel tmpSettingPanel = new LBOMCustomPropertySettingOptionPanel(tmpSo);
                 tmpSettingPanel.Dock = DockStyle.Top;
                 tmpSettingPanel.AddSettiongOption(tmpSo);

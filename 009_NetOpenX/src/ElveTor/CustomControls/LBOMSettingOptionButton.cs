@@ -1,5 +1,6 @@
 using LogoBOMExtractor.Interfaces;
 using ElveTor.Models;
+using ElveTor.Utils;
 using System;
 using System.Windows.Forms;
 
@@ -28,9 +29,9 @@ namespace ElveTor.CustomControls
             this.Name = fSo.Name;
             // At x=279 and 22 wide, its right edge is 301. It is anchored right, so it stays at
             // the panel edge.
-            this.Location = new System.Drawing.Point(279, 0);
-            this.Width = 22;
-            this.Height = 22;
+            this.Location = new System.Drawing.Point(LBOMConsts.SettingUIButtoLocationX, LBOMConsts.SettingUIButtoLocationY);
+            this.Width = LBOMConsts.SettingUIButtonWidth;
+            this.Height = LBOMConsts.SettingUIButtonHeight;
             this.Text = "...";
             this.Click += new System.EventHandler(this.OnButtonClick);
             this.OnCustomClick += new SettingOptionButtonClick(fSo.ButtonClickImp);

@@ -1,5 +1,6 @@
 using LogoBOMExtractor.Interfaces;
 using ElveTor.Models;
+using ElveTor.Utils;
 using System;
 using System.Windows.Forms;
 
@@ -28,8 +29,8 @@ namespace ElveTor.CustomControls
             fSo = pSo;
             this.Name = fSo.Name;
             this.Text = fSo.Title;
-            this.Location = new System.Drawing.Point(0, 2);
-            this.Width = 301;
+            this.Location = new System.Drawing.Point(LBOMConsts.SettingUICheckBoxLocationX, LBOMConsts.SettingUICheckBoxLocationY);
+            this.Width = LBOMConsts.SettingUICheckBoxWidth;
             // Loaded before CheckedChanged is hooked, so the initial value does not mark the
             // setting as changed.
             this.SetValue(fSo.Value);

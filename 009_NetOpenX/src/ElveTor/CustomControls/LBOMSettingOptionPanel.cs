@@ -1,5 +1,6 @@
 using LogoBOMExtractor.Interfaces;
 using ElveTor.Models;
+using ElveTor.Utils;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,8 +19,8 @@ namespace ElveTor.CustomControls
         {
             this.fSo = pSo;
             this.Name = "pnl" + pSo.Name;
-            this.Width = 305;
-            this.Height = 23;
+            this.Width = LBOMConsts.SettingUIOptionPanelWidth;
+            this.Height = LBOMConsts.SettingUIOptionPanelHeight;
         }
 
         /// <summary>
@@ -108,7 +109,7 @@ namespace ElveTor.CustomControls
                     };
                     // Group height is 15 plus 28 per option, so three options give 99 and a panel
                     // 104 high.
-                    this.Height = rdb.Height + 5;
+                    this.Height = rdb.Height + LBOMConsts.SettingUIOptionPanelAdditionalHeight;
                     break;
                 case TValueType.vtComboBox:
                     this.AddLabel(so);

@@ -1,5 +1,6 @@
 using LogoBOMExtractor.Interfaces;
 using ElveTor.Models;
+using ElveTor.Utils;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -28,9 +29,9 @@ namespace ElveTor.CustomControls
             fSo = pSo;
             this.Name = fSo.Name;
             this.Text = fSo.Title;
-            this.Location = new System.Drawing.Point(2, 3);
-            this.Width = 298;
-            this.Height = 15;
+            this.Location = new System.Drawing.Point(LBOMConsts.SettingUIRadioGroupLocationX, LBOMConsts.SettingUIRadioGroupLocationY);
+            this.Width = LBOMConsts.SettingUIRadioGroupWidth;
+            this.Height = LBOMConsts.SettingUIRadioGroupDefaultHeight;
             this.Leave += new System.EventHandler(this.OnGroupBoxLeave);
             this.OnCustomLeave += new SettingOptionCustomLeave(fSo.LeaveImp);
             fSo.OnValueChanged += new SettingOptionValueChanged(this.OnValueChanged);
@@ -54,7 +55,7 @@ namespace ElveTor.CustomControls
             lRdb.Name = pName;
             lRdb.Text = pTitle;
             // The nth button added (counting from 0) sits at y = 15 + 28n: 15, 43, 71.
-            lRdb.Location = new System.Drawing.Point(5, 15 + 28 * this.Controls.Count);
+            lRdb.Location = new System.Drawing.Point(LBOMConsts.SettingUIRadioGroupRadioButtonLocationX, LBOMConsts.SettingUIRadioGroupDefaultHeight + LBOMConsts.SettingUIRadioGroupHeightPerRadioButton * this.Controls.Count);
             this.Controls.Add(lRdb);
             if (pValue == pDefaultValue)
             {
@@ -62,7 +63,7 @@ namespace ElveTor.CustomControls
                 // setting as changed.
                 lRdb.Checked = true;
             }
-            this.Height += 28;
+            this.Height += LBOMConsts.SettingUIRadioGroupHeightPerRadioButton;
             lRdb.CheckedChanged += new System.EventHandler(UpdateSettingOptionValue);
         }
 

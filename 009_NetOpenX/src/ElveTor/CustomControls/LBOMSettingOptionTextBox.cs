@@ -1,5 +1,6 @@
 using LogoBOMExtractor.Interfaces;
 using ElveTor.Models;
+using ElveTor.Utils;
 using System;
 using System.Threading;
 using System.Windows.Forms;
@@ -24,9 +25,9 @@ namespace ElveTor.CustomControls
             // Loaded before TextChanged is hooked, so the initial text does not mark the setting
             // as changed.
             this.Text = fSo.Value;
-            this.Location = new System.Drawing.Point(2, 22);
-            this.Width = 298;
-            this.Height = 50;
+            this.Location = new System.Drawing.Point(LBOMConsts.SettingUIRichTextBoxLocationX, LBOMConsts.SettingUIRichTextBoxLocationY);
+            this.Width = LBOMConsts.SettingUIRichTextBoxWidth;
+            this.Height = LBOMConsts.SettingUIRichTextBoxHeight;
             this.TextChanged += new System.EventHandler(UpdateSettingOptionValue);
             this.KeyDown += HandleTabOnKeyDown;
             this.KeyPress += HandleTabOnKeyPress;
@@ -154,8 +155,8 @@ namespace ElveTor.CustomControls
         {
             fSo = pSo;
             this.Name = fSo.Name;
-            this.Location = new System.Drawing.Point(127, 0);
-            this.Width = 173;
+            this.Location = new System.Drawing.Point(LBOMConsts.SettingUITextBoxLocationX, LBOMConsts.SettingUITextBoxLocationY);
+            this.Width = LBOMConsts.SettingUITextBoxWidth;
             // Loaded before TextChanged is hooked, so the initial text does not mark the setting
             // as changed.
             this.Text = fSo.Value;

@@ -1,5 +1,6 @@
 using LogoBOMExtractor.Interfaces;
 using ElveTor.Models;
+using ElveTor.Utils;
 using System.Windows.Forms;
 
 namespace ElveTor.CustomControls
@@ -12,8 +13,8 @@ namespace ElveTor.CustomControls
             fSo = pSo;
             this.Name = "lbl" + fSo.Name;
             // Fixed size and position leave room for the input control beside it.
-            Location = new System.Drawing.Point(0, 3);
-            this.Width = 125;
+            Location = new System.Drawing.Point(LBOMConsts.SettingUILabelLocationX, LBOMConsts.SettingUILabelLocationY);
+            this.Width = LBOMConsts.SettingUILabelWidth;
             this.Text = fSo.Title;
             this.Enabled = pSo.Editable;
             // A standalone label shows the option's current value and no longer its title.
