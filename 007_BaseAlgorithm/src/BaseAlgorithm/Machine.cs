@@ -138,7 +138,7 @@ namespace BaseAlgorithm
         /// This uses the same filter as FindNextAvailbleTimeForBoiler, but measured from the
         /// operation's StartTime, and it returns every matching block instead of the first.
         /// </summary>
-        internal List<BoilerStartEndDate> GetIt(OperationProdResourceMachineInfo pOprmi)
+        internal List<BoilerStartEndDate> GetMatchingBoilerStartEndDates(OperationProdResourceMachineInfo pOprmi)
         {
             return this.BoilerStartEndDateList.Where(x => x.StartDate >= pOprmi.StartTime && (this.SampleMachine.WorkDifferentProductOnBoiler && CheckGroupingOptionOnBoiler(x.BaseOprmi, pOprmi) || x.BaseOprmi.Job.Product.Code == pOprmi.Job.Product.Code && x.BaseOprmi.Job.Product.ConfigCode == pOprmi.Job.Product.ConfigCode)).ToList<BoilerStartEndDate>();
         }
@@ -184,8 +184,8 @@ namespace BaseAlgorithm
                 Utility.ProfilerStart("AddToOperationProdResourceMachineInfosWithProdResources");
                 if (eprsl.ProdResourceSetCount > 0)
                 {
-                    bool tmpnewStart = true;
-                    bool tmpProdResourceError = false;
+                    bool tmpAllPairsHaveResources = true;
+                    bool tmpCandidateFound = false;
 
                     List<BaseAlgorithmException> tmpErrorList = new List<BaseAlgorithmException>();
 
@@ -238,7 +238,7 @@ namespace BaseAlgorithm
                                                 }
                                             }
                                             else
-                                                tmpnewStart = false;
+                                                tmpAllPairsHaveResources = false;
                                             if (JobCanNotAssignedBecauseOfProductionResources)
                                                 break;
 
@@ -263,7 +263,7 @@ namespace BaseAlgorithm
                                         // This flag is set once any set has produced at least one
                                         // candidate. Collected errors are thrown only when none
                                         // has.
-                                        tmpProdResourceError = true;
+                                        tmpCandidateFound = true;
                                         OperationProdResourceMachineInfos.Add(item);
                                     }
                                 }
@@ -272,11 +272,11 @@ namespace BaseAlgorithm
                     }//Kaynak Listesi
                     // Any pair with an empty resource list in any set makes the whole call throw,
                     // even if other sets produced candidates.
-                    if (!tmpnewStart)
+                    if (!tmpAllPairsHaveResources)
                     {
                         throw new BaseAlgorithmException("Eşleştirilen kaynak silinmiş veya durumu pasif yapılmış", "AddToOperationProdResourceMachineInfosWithProdResources");
                     }
-                    if (!tmpProdResourceError && tmpErrorList.Count > 0)
+                    if (!tmpCandidateFound && tmpErrorList.Count > 0)
                     {
                         // Only the first collected error is thrown. The remaining ones are
                         // discarded.
@@ -335,23 +335,23 @@ namespace BaseAlgorithm
             return tmp;
         }
 
-        public void PrepareCombinations(List<ProdResourceCombination> Listx, List<ProdResourceCombinations> tmpCombinations, int pPreReqQuantity)
+        public void PrepareCombinations(List<ProdResourceCombination> ListOfProdResources, List<ProdResourceCombinations> tmpCombinations, int pRequiredProdResourceCount)
         {
             try
             {
                 Utility.ProfilerStart("PrepareCombinations2");
 
-                if (Listx.Count > 0)
+                if (ListOfProdResources.Count > 0)
                 {
                     // An empty entry list produces no combinations, so the pair contributes an
                     // empty list.
-                    foreach (var item in Combinations.CombinationsRosettaWoRecursion<ProdResourceCombination>(Listx, pPreReqQuantity))
+                    foreach (var item in Combinations.CombinationsRosettaWoRecursion<ProdResourceCombination>(ListOfProdResources, pRequiredProdResourceCount))
                     {
-                        ProdResourceCombinations tmp1 = new ProdResourceCombinations();
-                        tmpCombinations.Add(tmp1);
+                        ProdResourceCombinations tmpCombination = new ProdResourceCombinations();
+                        tmpCombinations.Add(tmpCombination);
                         foreach (ProdResourceCombination item2 in item)
                         {
-                            tmp1.Add(item2);
+                            tmpCombination.Add(item2);
                         }
                     }
                 }
@@ -362,21 +362,21 @@ namespace BaseAlgorithm
             }
         }
 
-        private void DistinctOfCombination(List<ProdResourceCombinations> OpmiList)
+        private void DistinctOfCombination(List<ProdResourceCombinations> CombinationList)
         {
             try
             {
                 Utility.ProfilerStart("DistinctOfCombination");
-                IEnumerable<ProdResourceCombinations> distinctValues = OpmiList.Distinct(new ProdResourceCombinationComparer());
-                // Distinct is evaluated lazily over OpmiList, so the results are collected into a
-                // separate list before OpmiList is cleared. Clearing first would leave nothing to
+                IEnumerable<ProdResourceCombinations> distinctValues = CombinationList.Distinct(new ProdResourceCombinationComparer());
+                // Distinct is evaluated lazily over CombinationList, so the results are collected into a
+                // separate list before CombinationList is cleared. Clearing first would leave nothing to
                 // enumerate and the list would end up empty.
-                List<ProdResourceCombinations> tmpOprmiList = new List<ProdResourceCombinations>();
+                List<ProdResourceCombinations> tmpCombinationList = new List<ProdResourceCombinations>();
                 foreach (ProdResourceCombinations item in distinctValues)
-                    tmpOprmiList.Add(item);
-                OpmiList.Clear();
-                foreach (ProdResourceCombinations item in tmpOprmiList)
-                    OpmiList.Add(item);
+                    tmpCombinationList.Add(item);
+                CombinationList.Clear();
+                foreach (ProdResourceCombinations item in tmpCombinationList)
+                    CombinationList.Add(item);
 
             }
             finally
@@ -400,7 +400,7 @@ namespace BaseAlgorithm
             try
             {
                 List<OperationProdResourceMachineInfo> CartesianList = new List<OperationProdResourceMachineInfo>();
-                List<OperationProdResourceMachineInfo> tmpList2 = new List<OperationProdResourceMachineInfo>();
+                List<OperationProdResourceMachineInfo> tmpPrevCartesianList = new List<OperationProdResourceMachineInfo>();
                 Dictionary<OperationProdResourceMachineInfo, List<ProdResourceCombination>> tmpChosen = new Dictionary<OperationProdResourceMachineInfo, List<ProdResourceCombination>>();
 
                 try
@@ -412,22 +412,22 @@ namespace BaseAlgorithm
                         // candidates, fewer when the count check rejects some.
                         if (CartesianList.Count == 0)
                         {
-                            foreach (ProdResourceCombinations item2 in item)
+                            foreach (ProdResourceCombinations combination in item)
                             {
                                 OperationProdResourceMachineInfo newOpr = YeniOprmiOlustur(pJobItem, pOperationItem, new MachineClass(Machine, this.getMachinePriorty()), ScheduleData, StartTime, this);
                                 List<ProdResourceCombination> tmpUsed = new List<ProdResourceCombination>();
-                                foreach (ProdResourceCombination tmp2 in item2.List)
+                                foreach (ProdResourceCombination prc in combination.List)
                                 {
-                                    tmpUsed.Add(tmp2);
+                                    tmpUsed.Add(prc);
                                     // The same resource code appearing twice in one combination
                                     // raises that item's required count instead of adding a second
                                     // item. A combination RR becomes one item with count 2.
-                                    ProdResourceClass pri = newOpr.ProdResourceItems.FirstOrDefault(x => x.ProdResourceCode == tmp2.ProdResourceCode);
+                                    ProdResourceClass pri = newOpr.ProdResourceItems.FirstOrDefault(x => x.ProdResourceCode == prc.ProdResourceCode);
                                     if (pri != null)
                                         pri.SetRequiredProdResourceCount(pri.RequiredProdResourceCount + 1, true);
                                     else
                                     {
-                                        pri = new ProdResourceClass(tmp2.ProdResourceItem, 1, tmp2.LifetimeConsumption, tmp2.SetPriority, tmp2.SetNo, tmp2.JustForSetupTime, pJobItem.ProductionOrder.Number);
+                                        pri = new ProdResourceClass(prc.ProdResourceItem, 1, prc.LifetimeConsumption, prc.SetPriority, prc.SetNo, prc.JustForSetupTime, pJobItem.ProductionOrder.Number);
                                         newOpr.AddToProdResourceItems(pri);
                                     }
                                     // The machine item's priority ends up as the priority of the
@@ -444,26 +444,26 @@ namespace BaseAlgorithm
                         }
                         else
                         {
-                            tmpList2.Clear();
-                            foreach (OperationProdResourceMachineInfo tmp2 in CartesianList)
-                                tmpList2.Add(tmp2);
+                            tmpPrevCartesianList.Clear();
+                            foreach (OperationProdResourceMachineInfo opr in CartesianList)
+                                tmpPrevCartesianList.Add(opr);
 
                             CartesianList.Clear();
 
-                            foreach (OperationProdResourceMachineInfo newOpr2 in tmpList2)
+                            foreach (OperationProdResourceMachineInfo prevOpr in tmpPrevCartesianList)
                             {
-                                foreach (ProdResourceCombinations item3 in item)
+                                foreach (ProdResourceCombinations combination in item)
                                 {
                                     OperationProdResourceMachineInfo newOpr = YeniOprmiOlustur(pJobItem, pOperationItem, new MachineClass(Machine, this.getMachinePriorty()), ScheduleData, StartTime, this);
                                     // The combinations chosen for the partial candidate from the
                                     // earlier pairs are applied again, with new resource items,
                                     // before this pair's combination is applied.
-                                    List<ProdResourceCombination> tmpUsed = new List<ProdResourceCombination>(tmpChosen[newOpr2]);
-                                    foreach (ProdResourceCombination tmp33 in item3.List)
-                                        tmpUsed.Add(tmp33);
-                                    foreach (ProdResourceCombination tmp3 in tmpUsed)
+                                    List<ProdResourceCombination> tmpUsed = new List<ProdResourceCombination>(tmpChosen[prevOpr]);
+                                    foreach (ProdResourceCombination prc in combination.List)
+                                        tmpUsed.Add(prc);
+                                    foreach (ProdResourceCombination prc in tmpUsed)
                                     {
-                                        ProdResourceClass pri = newOpr.ProdResourceItems.FirstOrDefault(x => x.ProdResourceCode == tmp3.ProdResourceCode);
+                                        ProdResourceClass pri = newOpr.ProdResourceItems.FirstOrDefault(x => x.ProdResourceCode == prc.ProdResourceCode);
                                         if (pri != null)
                                         {
                                             pri.SetRequiredProdResourceCount(pri.RequiredProdResourceCount + 1, true);
@@ -471,7 +471,7 @@ namespace BaseAlgorithm
                                         }
                                         else
                                         {
-                                            pri = new ProdResourceClass(tmp3.ProdResourceItem, 1, tmp3.LifetimeConsumption, tmp3.SetPriority, tmp3.SetNo, tmp3.JustForSetupTime, pJobItem.ProductionOrder.Number);
+                                            pri = new ProdResourceClass(prc.ProdResourceItem, 1, prc.LifetimeConsumption, prc.SetPriority, prc.SetNo, prc.JustForSetupTime, pJobItem.ProductionOrder.Number);
                                             newOpr.AddToProdResourceItems(pri);
                                         }
                                         newOpr.MachineItem.Priority = pri.Priority;
@@ -498,7 +498,7 @@ namespace BaseAlgorithm
 
         private bool CheckAvailableProductionResourceCount(OperationProdResourceMachineInfo newOpr, List<BaseAlgorithmException> pTmpErrorList)
         {
-            bool tmptmpTotalAvailable = true;
+            bool tmpTotalAvailable = true;
             foreach (ProdResourceClass item in newOpr.ProdResourceItems)
             {
                 ScheduleDataModel.IProdResource prr = item.ProdResource;
@@ -506,12 +506,12 @@ namespace BaseAlgorithm
                 // rejected candidate.
                 if (prr.ProductionResourceInfo.AvailableProductionResourceCount < item.RequiredProdResourceCount)
                 {
-                    tmptmpTotalAvailable = false;
+                    tmpTotalAvailable = false;
                     pTmpErrorList.Add(new BaseAlgorithmException(prr.ProductionResourceInfo.Name + " kaynağının miktarı ihtiyaç miktarından azdır. Kaynak miktarı: " + prr.ProductionResourceInfo.AvailableProductionResourceCount + ", İhtiyaç miktarı: " + item.RequiredProdResourceCount, "findAllProdResourceCartesians"));
                     break;
                 }
             }
-            return tmptmpTotalAvailable;
+            return tmpTotalAvailable;
         }
 
         public OperationProdResourceMachineInfo GetScheduledOperationProdResourceMachineInfoAt(DateTime dateTime)

@@ -197,8 +197,8 @@ namespace BaseAlgorithm
         {
             try
             {
-                int jobCount = jsiList.JobScheduleInfoCount;
-                for (int i = 0; i < jobCount; i++)
+                int jsiCount = jsiList.JobScheduleInfoCount;
+                for (int i = 0; i < jsiCount; i++)
                 {
                     IJobScheduleInfo jobScheduleInfo = jsiList.GetScheduleInfo(i);
                     if (jobScheduleInfo != null)

@@ -241,8 +241,8 @@ namespace BaseAlgorithm
                     // Machine codes must be numeric strings. int.Parse throws otherwise, and the
                     // exception is wrapped below.
                     int machineCode = int.Parse(this.MachineItem.Machine.Code);
-                    int opCode2 = int.Parse(tmpOprmi.MachineItem.Machine.Code);
-                    result = Operation.CanProducedTogether(machineCode, tmpOprmi.Operation.Code, opCode2, tmpOprmi.Job.Product.Code, tmpOprmi.Job.Product.ConfigCode);
+                    int askedMachineCode = int.Parse(tmpOprmi.MachineItem.Machine.Code);
+                    result = Operation.CanProducedTogether(machineCode, tmpOprmi.Operation.Code, askedMachineCode, tmpOprmi.Job.Product.Code, tmpOprmi.Job.Product.ConfigCode);
                     // The key is interned so equal keys share one string instance.
                     CanProducedTogetherDic.Add(String.Intern(key), result);
                     return result;
@@ -348,24 +348,24 @@ namespace BaseAlgorithm
         {
 
             // iş emirlerine bakılırken hangisi önce olsun diye tiplerden geliyor.
-            IMachine p = this.MachineItem.Machine;
+            IMachine machine = this.MachineItem.Machine;
             if (grp.Select(s => s.MachineItem.Machine.WorkCenter.MachineSelectionPriority).Distinct().Count() > 1)
             {
-                return p.PriorityNumber;
+                return machine.PriorityNumber;
             }
             else
-                switch (p.WorkCenter.MachineSelectionPriority)
+                switch (machine.WorkCenter.MachineSelectionPriority)
                 {
                     case TMachineSelectionPriority.mspPriorityDefOnMachine:
-                        return p.PriorityNumber;
+                        return machine.PriorityNumber;
                     case TMachineSelectionPriority.mspOldNew:
-                        return (DateTime.Today - p.MachineInfo.PurchasingDate).Days;
+                        return (DateTime.Today - machine.MachineInfo.PurchasingDate).Days;
                     case TMachineSelectionPriority.mspShortLong:
                         return GetUnitRunTimeAsMilliSeconds();
                     case TMachineSelectionPriority.mspCost:
-                        return p.MachineInfo.UnitCost;
+                        return machine.MachineInfo.UnitCost;
                     default:
-                        return p.PriorityNumber;
+                        return machine.PriorityNumber;
                 }
         }
         private double GetUnitRunTimeAsMilliSeconds()

@@ -625,10 +625,10 @@ namespace BaseAlgorithm
             var totalWorkTimeNeeded = this.SetupTimeAsMilliSecond + this.RunTimeAsMilliSecond
                 - Utils.ConvertTimeToMilliSecond(this.MachineItem.Machine.RunTime, this.MachineItem.Machine.RunTimeUnit);
             var totalWorkTime = 0.0;
-            bool comparedBelonged = false;
+            bool workTimeReached = false;
             foreach (var item in pGlobalAvailableTimeItems)
             {
-                if (comparedBelonged)
+                if (workTimeReached)
                 {
                     item.UseForAvailability = false;
                     continue;
@@ -638,7 +638,7 @@ namespace BaseAlgorithm
                 // later ones are excluded.
                 if (Utils.CompareValue((totalWorkTime + item.TotalMilliSeconds), totalWorkTimeNeeded) == 0)
                 {
-                    comparedBelonged = true;
+                    workTimeReached = true;
                     continue;
                 }
 
@@ -648,7 +648,7 @@ namespace BaseAlgorithm
                     // covered, so the third ends for availability 1 h after its start. If the
                     // slots never reach the need, nothing is changed.
                     item.EndDateForAvailability = item.StartTime.AddMilliseconds(totalWorkTimeNeeded - totalWorkTime);
-                    comparedBelonged = true;
+                    workTimeReached = true;
                 }
 
                 totalWorkTime += item.TotalMilliSeconds;
@@ -673,25 +673,25 @@ namespace BaseAlgorithm
                 //makine taşınacaktır Makinan müsaitlik zamanlarında bir değişiklik olmayacaktır.
                 if (ret.Count > 0)
                 {
-                    AvailableTimeClass audPropItemFirst = ret.First();
-                    AvailableTimeClass audPropItemLast = ret.Last();
+                    AvailableTimeClass avtItemFirst = ret.First();
+                    AvailableTimeClass avtItemLast = ret.Last();
 
                     //Makineye operasyon gönderilirken irsaliye saati önemli olduğu için operasyonun makineye giriş saati
                     //burada belirlenir ve ona göre makine taşınır
-                    ISubcontractorLogistic currLogisticItem = Utility.PrevDepartureSubContractorLogisticBeforeTime(this.AvailableMachine.SampleMachine, audPropItemFirst.StartTime);
+                    ISubcontractorLogistic currLogisticItem = Utility.PrevDepartureSubContractorLogisticBeforeTime(this.AvailableMachine.SampleMachine, avtItemFirst.StartTime);
 
 
                     // The operation leaves on the previous departure before the first slot starts.
                     // Its return is the first entry of that departure's reverse list after the
                     // send date.
-                    DateTime operationSendDate = Utility.GetDateFromSubContractorLogisticBeforeTime(currLogisticItem, audPropItemFirst.StartTime);
+                    DateTime operationSendDate = Utility.GetDateFromSubContractorLogisticBeforeTime(currLogisticItem, avtItemFirst.StartTime);
                     DateTime operationArriveDate = Utility.GetDateFromSubContractorLogisticAfterTime(currLogisticItem.ReverseSubcontractorLogisticList.GetSubcontractorLogistic(0), operationSendDate);
-                    DateTime machineOutTime = audPropItemLast.EndTime;
+                    DateTime machineOutTime = avtItemLast.EndTime;
                     // If production runs past that return, the machine is released with the next
                     // arrival after the last slot. Otherwise it is held until the planned return.
-                    if (DateTime.Compare(audPropItemLast.EndTime, operationArriveDate) == 1)
+                    if (DateTime.Compare(avtItemLast.EndTime, operationArriveDate) == 1)
                     {
-                        machineOutTime = Utility.GetDateFromSubContractorLogisticAfterTime(Utility.NextArrivalSubContractorLogisticAfterTime(this.AvailableMachine.SampleMachine, audPropItemLast.EndTime), audPropItemLast.EndTime);
+                        machineOutTime = Utility.GetDateFromSubContractorLogisticAfterTime(Utility.NextArrivalSubContractorLogisticAfterTime(this.AvailableMachine.SampleMachine, avtItemLast.EndTime), avtItemLast.EndTime);
                     }
                     else
                     {
@@ -700,14 +700,14 @@ namespace BaseAlgorithm
 
 
                     //Operasyon başlangıç tarihine göre irsaliye varsa irsaliye tarihine kadar müsait zamanlar tekrar bulunuyor
-                    if (DateTime.Compare(operationSendDate, audPropItemFirst.StartTime) == -1)
+                    if (DateTime.Compare(operationSendDate, avtItemFirst.StartTime) == -1)
                     {
                         // Free machine slots between the send date and the first planned slot are
                         // inserted at the front in time order. The last one is cut at the first
                         // slot's start.
                         IAvailableTime tmpAvailTime = this.AvailableMachine.AvailableTimeList.GetNextAvailableTimeAfterTimeOnClean(operationSendDate);
                         int i = 0;
-                        while (tmpAvailTime.EndTime < audPropItemFirst.StartTime)
+                        while (tmpAvailTime.EndTime < avtItemFirst.StartTime)
                         {
                             AvailableTimeClass a = new AvailableTimeClass(tmpAvailTime.StartTime, tmpAvailTime.EndTime, TScheduleInfoType.sitSchedule, 0);
                             a.UseForAvailability = false;
@@ -715,9 +715,9 @@ namespace BaseAlgorithm
                             i++;
                             tmpAvailTime = this.AvailableMachine.AvailableTimeList.GetNextAvailableTimeAfterTimeOnClean(tmpAvailTime.EndTime);
                         }
-                        if (tmpAvailTime.StartTime < audPropItemFirst.StartTime)
+                        if (tmpAvailTime.StartTime < avtItemFirst.StartTime)
                         {
-                            AvailableTimeClass a = new AvailableTimeClass(tmpAvailTime.StartTime, audPropItemFirst.StartTime, TScheduleInfoType.sitSchedule, 0);
+                            AvailableTimeClass a = new AvailableTimeClass(tmpAvailTime.StartTime, avtItemFirst.StartTime, TScheduleInfoType.sitSchedule, 0);
                             a.UseForAvailability = false;
                             ret.Insert(i, a);
                         }
@@ -726,11 +726,11 @@ namespace BaseAlgorithm
 
 
                     //Operasyon üretim zamanı sonuna göre irsaliye varsa  irsaliye tarihine kadar müsait zamanlar tekrar bulunuyor
-                    if (DateTime.Compare(audPropItemLast.EndTime, machineOutTime) == -1)
+                    if (DateTime.Compare(avtItemLast.EndTime, machineOutTime) == -1)
                     {
                         // In the same way, free slots from the last planned end up to
                         // machineOutTime are appended, and the last one is cut at machineOutTime.
-                        IAvailableTime tmpAvailTime = this.AvailableMachine.AvailableTimeList.GetNextAvailableTimeAfterTimeOnClean(audPropItemLast.EndTime);
+                        IAvailableTime tmpAvailTime = this.AvailableMachine.AvailableTimeList.GetNextAvailableTimeAfterTimeOnClean(avtItemLast.EndTime);
                         int i = 0;
                         while (tmpAvailTime.EndTime < machineOutTime)
                         {
@@ -834,11 +834,11 @@ namespace BaseAlgorithm
                             if (MachineItem.Machine.InfinityCapacity && MachineItem.Machine.RunTime == 0)
                             {
 
-                                ISubcontractorLogisticList prevDepArrivalLogisticList;
-                                prevDepArrivalLogisticList = Utility.NextDepartureSubContractorLogisticAfterTime(MachineItem.Machine, machineStartTime).ReverseSubcontractorLogisticList;
-                                if (prevDepArrivalLogisticList.SubcontractorLogisticCount > 0)
+                                ISubcontractorLogisticList nextDepArrivalLogisticList;
+                                nextDepArrivalLogisticList = Utility.NextDepartureSubContractorLogisticAfterTime(MachineItem.Machine, machineStartTime).ReverseSubcontractorLogisticList;
+                                if (nextDepArrivalLogisticList.SubcontractorLogisticCount > 0)
                                 {
-                                    DateTime machineEndTime = Utility.GetDateFromSubContractorLogisticAfterTime(prevDepArrivalLogisticList.GetSubcontractorLogistic(0), machineStartTime);
+                                    DateTime machineEndTime = Utility.GetDateFromSubContractorLogisticAfterTime(nextDepArrivalLogisticList.GetSubcontractorLogistic(0), machineStartTime);
                                     List<AvailableTimeClass> tmpAvailableTimeItems = IntersectAvailableTimeOfMachineAndProdResourcesForSubContractorWithEndTime(ref machineStartTime, machineEndTime, producibleQuantity, TScheduleInfoType.sitSchedule);
                                     if (tmpAvailableTimeItems != null)
                                     {

@@ -445,7 +445,7 @@ namespace BaseAlgorithm
         /// and 50 against 100 give false. An empty list passes only when the required amount is
         /// zero or less.
         /// </summary>
-        private bool ValidationOfavailableQuantityOfCandidateJob(double availableQuantityOfCandidateJob, List<CandidateUsageClass> tmpLotValueList)
+        private bool ValidationOfavailableQuantityOfCandidateJob(double requiredQuantity, List<CandidateUsageClass> tmpLotValueList)
         {
             double lotQuantityTotal = 0;
             if (tmpLotValueList.Count > 0)
@@ -453,7 +453,7 @@ namespace BaseAlgorithm
                 lotQuantityTotal = tmpLotValueList.Sum(x => x.Quantity);
             }
 
-            return Utils.CompareValue(lotQuantityTotal, availableQuantityOfCandidateJob) >= 0 ? true : false;
+            return Utils.CompareValue(lotQuantityTotal, requiredQuantity) >= 0 ? true : false;
         }
         public void PrepareProperties(bool useScheduledAvailableTimes = false)
         {

@@ -194,16 +194,16 @@ namespace BaseAlgorithm
                     // removed and saved again with the trimmed end.
                     AvailableTimeClass _AvailableTimeItem = new AvailableTimeClass(availableTimeItem.StartTime, availableTimeItem.EndTime, availableTimeItem.ScheduleInfoType, availableTimeItem.UsingProcessorCount);
                     RemoveLastAddedScheduleInfo(Operation.ScheduleInfoList, _AvailableTimeItem);
-                    AvailableTimeClass firstAvailableTimeItem = AvailableTimeItems.Last();
+                    AvailableTimeClass lastAvailableTimeItem = AvailableTimeItems.Last();
                     // The overshoot is trimmed only when it exceeds the milliseconds epsilon and
                     // the last window did not land inside an existing boiler period. A window
                     // inside such a period keeps the period's end. For example, a run of 5000 ms
                     // over windows of 3000 and 4000 ms moves the last end back by 2000 ms.
                     if (Utils.CompareValue(RunTimeCounter, RunTimeAsMilliSecond, Utils.cnsCompareMillisecondsEpsilonValue) == 1 && bsei == null)
-                        firstAvailableTimeItem.EndTime = firstAvailableTimeItem.EndTime.AddMilliseconds(-1 * (RunTimeCounter - RunTimeAsMilliSecond));
-                    AddNewScheduleInfo(Operation, MachineItem.Machine.Code, new List<ProdResourceClass>(), firstAvailableTimeItem.StartTime, firstAvailableTimeItem.EndTime, QuantityOnSchedule, TScheduleInfoType.sitSchedule, new List<IOperation>());
+                        lastAvailableTimeItem.EndTime = lastAvailableTimeItem.EndTime.AddMilliseconds(-1 * (RunTimeCounter - RunTimeAsMilliSecond));
+                    AddNewScheduleInfo(Operation, MachineItem.Machine.Code, new List<ProdResourceClass>(), lastAvailableTimeItem.StartTime, lastAvailableTimeItem.EndTime, QuantityOnSchedule, TScheduleInfoType.sitSchedule, new List<IOperation>());
                     RestQuantity = RestQuantity - QuantityOnSchedule;
-                    boilerItem.EndDate = firstAvailableTimeItem.EndTime;
+                    boilerItem.EndDate = lastAvailableTimeItem.EndTime;
 
                     // A period with the same start and end is added only once.
                     if (!MyBoilerStartEndDateList.Any(x => x.StartDate == boilerItem.StartDate && x.EndDate == boilerItem.EndDate))
@@ -265,7 +265,7 @@ namespace BaseAlgorithm
                 var endTime = BaseTime.AddDays(Utility.EndlessLoopDayRange);
 
                 IAvailableTimeList AvailableTimeList = null;
-                IAvailableTime firstAvailableTimeForProdRes, firstAvailableTimeForProdResList;
+                IAvailableTime firstAvailableTimeForMachine, firstAvailableTimeForProdResList;
                 IAvailableTimeList AvailableTimeListForProdRes = null;
 
                 // The window starts as a zero-length window at BaseTime and is filled from the
@@ -283,19 +283,19 @@ namespace BaseAlgorithm
                     {
                         try
                         {
-                            firstAvailableTimeForProdRes = GetNextAvailableTimeAfterTimeFM(AvailableTimeList, BaseTime);
+                            firstAvailableTimeForMachine = GetNextAvailableTimeAfterTimeFM(AvailableTimeList, BaseTime);
                         }
                         catch (Exception ex)
                         {
                             throw new NRS.BaseAlgorithmException(MachineItem.Machine.MachineInfo.Code + " makinesi için " + BaseTime.ToString() + " zamanından sonraki uygun zamanın bulunması işleminde hata", "IntersectAvailableTimeOfMachineAndProdResources", ex);
                         }
-                        if (firstAvailableTimeForProdRes != null)
+                        if (firstAvailableTimeForMachine != null)
                         {
-                            _availableTimeItem.StartTime = firstAvailableTimeForProdRes.StartTime;
-                            _availableTimeItem.EndTime = firstAvailableTimeForProdRes.EndTime; 
+                            _availableTimeItem.StartTime = firstAvailableTimeForMachine.StartTime;
+                            _availableTimeItem.EndTime = firstAvailableTimeForMachine.EndTime; 
                             // Percentage comes from the machine window's Count, and the boiler
                             // loop sums it.
-                            _availableTimeItem.Percentage = firstAvailableTimeForProdRes.Count;
+                            _availableTimeItem.Percentage = firstAvailableTimeForMachine.Count;
 
                             foreach (ProdResourceClass prItem in ProdResourceItems)
                             {

@@ -46,16 +46,16 @@ namespace BaseAlgorithm
                                 {
                                     // Zero setup plus run time needs no room, so the end time is
                                     // returned unchanged.
-                                    double tmpActiveQuantity = this.SetupTimeAsMilliSecond + this.RunTimeAsMilliSecond;
-                                    if (Utils.CompareValue(tmpActiveQuantity, 0, Utils.cnsCompareMillisecondsEpsilonValue) == 1)
+                                    double tmpRemainingTime = this.SetupTimeAsMilliSecond + this.RunTimeAsMilliSecond;
+                                    if (Utils.CompareValue(tmpRemainingTime, 0, Utils.cnsCompareMillisecondsEpsilonValue) == 1)
                                     {
-                                        while (Utils.CompareValue(tmpActiveQuantity, 0, Utils.cnsCompareMillisecondsEpsilonValue) == 1)
+                                        while (Utils.CompareValue(tmpRemainingTime, 0, Utils.cnsCompareMillisecondsEpsilonValue) == 1)
                                         {
                                             ts = mainAt.EndTime - mainAt.StartTime;
                                             double tsValue = ts.TotalMilliseconds;
-                                            if (Utils.CompareValue(tmpActiveQuantity, tsValue, Utils.cnsCompareMillisecondsEpsilonValue) == 1)
+                                            if (Utils.CompareValue(tmpRemainingTime, tsValue, Utils.cnsCompareMillisecondsEpsilonValue) == 1)
                                             {
-                                                tmpActiveQuantity -= tsValue;
+                                                tmpRemainingTime -= tsValue;
                                                 DateTime tmpDate = mainAt.StartTime;
                                                 mainAt = this.MachineItem.AvailableTimeList.GetPrevAvailableTimeBeforeTime(tmpDate);
                                                 if (mainAt == null)
@@ -65,13 +65,13 @@ namespace BaseAlgorithm
                                             }
                                             else
                                             {
-                                                if (Utils.CompareValue(tmpActiveQuantity, tsValue, Utils.cnsCompareMillisecondsEpsilonValue) == 0)
+                                                if (Utils.CompareValue(tmpRemainingTime, tsValue, Utils.cnsCompareMillisecondsEpsilonValue) == 0)
                                                 {
                                                     return mainAt.StartTime;
                                                 }
                                                 else
                                                 {
-                                                    return mainAt.EndTime.AddMilliseconds(-1 * tmpActiveQuantity);
+                                                    return mainAt.EndTime.AddMilliseconds(-1 * tmpRemainingTime);
                                                 }
                                             }
                                         }
@@ -674,14 +674,14 @@ namespace BaseAlgorithm
 
             DateTime tmpBaseTime = first;
             IAvailableTime tmpAt = atlForNext.GetNextAvailableTimeAfterTime(tmpBaseTime);
-            double tmpDkQuantity = 0;
+            double tmpGapMilliSeconds = 0;
             if (tmpAt.StartTime > tmpBaseTime && tmpAt.StartTime < last)
             {
                 {
                     DateTime tmpDate1 = tmpBaseTime;
                     TimeSpan ts = tmpAt.StartTime - tmpDate1;
                     // The gap is truncated to whole milliseconds.
-                    tmpDkQuantity += (int)ts.TotalMilliseconds;
+                    tmpGapMilliSeconds += (int)ts.TotalMilliseconds;
 
 
                     tmpBaseTime = atlForPrev.GetPrevAvailableTimeBeforeTime(tmpAt.StartTime).EndTime;
@@ -689,7 +689,7 @@ namespace BaseAlgorithm
 
             }
 
-            if (tmpAt.EndTime >= last && tmpDkQuantity == 0)
+            if (tmpAt.EndTime >= last && tmpGapMilliSeconds == 0)
             {
                 return tmpAt.StartTime;
             }
@@ -702,11 +702,11 @@ namespace BaseAlgorithm
                     tmpAt = atlForNext.GetNextAvailableTime();
                     TimeSpan ts = tmpAt.StartTime - tmpDate1;
 
-                    tmpDkQuantity += (int)ts.TotalMilliseconds;
+                    tmpGapMilliSeconds += (int)ts.TotalMilliseconds;
                 }
             }
 
-            DateTime tmpDate = tmpBaseTime.AddMilliseconds(-1 * tmpDkQuantity);
+            DateTime tmpDate = tmpBaseTime.AddMilliseconds(-1 * tmpGapMilliSeconds);
             if (tmpDate > MinStartTime)
             {
                 DateTime tmpDate2 = tmpBaseTime;

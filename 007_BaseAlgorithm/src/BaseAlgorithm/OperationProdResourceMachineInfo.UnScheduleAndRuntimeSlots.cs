@@ -161,9 +161,9 @@ namespace BaseAlgorithm
                 if (pRemoveCandidate && lAvUsedCandidatesAfterUnschedule.Count > 0)
                 {
                     //Sanal operasyon yazilmadigindan dolayi is acisindan ilk operasyon silinmemis olabiliyor.
-                    Dictionary<string, List<CandidateUsageClass>> temp1 = lAvUsedCandidatesAfterUnschedule.Where(x => (x.CandidateType == TCandidateType.ctJob)).GroupBy(x => x.CandidateJob.ProductionOrder.Number).ToDictionary(g => g.Key, g => g.ToList());
+                    Dictionary<string, List<CandidateUsageClass>> lUsedCandidateJobsByProdOrder = lAvUsedCandidatesAfterUnschedule.Where(x => (x.CandidateType == TCandidateType.ctJob)).GroupBy(x => x.CandidateJob.ProductionOrder.Number).ToDictionary(g => g.Key, g => g.ToList());
 
-                    foreach (KeyValuePair<string, List<CandidateUsageClass>> groupedKesKalemler in temp1)
+                    foreach (KeyValuePair<string, List<CandidateUsageClass>> groupedKesKalemler in lUsedCandidateJobsByProdOrder)
                     {
                         if (groupedKesKalemler.Value.Count > 0)
                         {
@@ -591,21 +591,21 @@ namespace BaseAlgorithm
                 item.EndTime = item.EndTime.AddMilliseconds(-1.0 * (TotalMilliSeconds - RunTimeAsMilliSecond));
 
                 //Surekli frin paketi ise makine cakismalari ve kaynaklardaki cakismalari vs gormezden gelinir.
-                    double setQuantities = 0;
-                    setQuantities = Utils.GetJobOperationRunTimeOfSecondpartofCountinouosMachineForQuantityAsMilliSeconds(Job.JobItem, Operation, MachineItem.Machine, Quantity, GetSetProductionQuantityOfContinuousOven(), forFirstPartOfContinuousFlag);
+                    double secondPartRunTime = 0;
+                    secondPartRunTime = Utils.GetJobOperationRunTimeOfSecondpartofCountinouosMachineForQuantityAsMilliSeconds(Job.JobItem, Operation, MachineItem.Machine, Quantity, GetSetProductionQuantityOfContinuousOven(), forFirstPartOfContinuousFlag);
                     // Remaining time is the run time minus the second part. For example, 10000
                     // minus 4000 gives 6000. It shrinks by each scheduled slot's length and never
                     // drops below 0.
-                    double lAvKalanSure = RunTimeAsMilliSecond - setQuantities;
-                    double lAvKalanSure1 = lAvKalanSure;
+                    double lAvKalanSure = RunTimeAsMilliSecond - secondPartRunTime;
+                    double lAvGuncelKalanSure = lAvKalanSure;
 
                     foreach (AvailableTimeClass lAvtItem in lAvAvailableTimeList)
                     {
                         if (lAvtItem.ScheduleInfoType == ScheduleDataModel.TScheduleInfoType.sitSchedule)
                         {
                             double qu = Utils.GetQuantityAsMachineProductionQuantityUnit(Job.Product, this.MachineItem.Machine, GetSetProductionQuantityOfContinuousOven());
-                            lAvtItem.SetQuantity2(setQuantities, lAvKalanSure, Quantity, forFirstPartOfContinuousFlag, lAvKalanSure1, qu);
-                            lAvKalanSure1 = Math.Max(0, lAvKalanSure1 - lAvtItem.TotalMilliSeconds);
+                            lAvtItem.SetQuantity2(secondPartRunTime, lAvKalanSure, Quantity, forFirstPartOfContinuousFlag, lAvGuncelKalanSure, qu);
+                            lAvGuncelKalanSure = Math.Max(0, lAvGuncelKalanSure - lAvtItem.TotalMilliSeconds);
                         }
                         else
                         {

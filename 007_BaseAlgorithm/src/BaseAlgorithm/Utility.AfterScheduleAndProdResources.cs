@@ -46,11 +46,11 @@ namespace BaseAlgorithm
                                     // If several passive keys share the code, only the first one
                                     // is restored and removed. The others stay passive.
                                     KeyValuePair<Machine, DateTime> tmpM = tmpMachines.First();
-                                    Machine tmpM1 = tmpM.Key;
+                                    Machine tmpPassiveMachine = tmpM.Key;
                                     DateTime tmpAvailableTime = tmpM.Value;
 
-                                    UpdateMachineAvailableTime(tmpM1, tmpAvailableTime, prevOprmi);
-                                    PassiveMachineAndNewAvailabledatetimeDic.Remove(tmpM1);
+                                    UpdateMachineAvailableTime(tmpPassiveMachine, tmpAvailableTime, prevOprmi);
+                                    PassiveMachineAndNewAvailabledatetimeDic.Remove(tmpPassiveMachine);
                                 }
                             }
                             else
@@ -193,15 +193,15 @@ namespace BaseAlgorithm
                         DoProdResourceReservation(oprmi);
 
                         //Aynı makine makine havuzuna sahipse diğerlerini çıkar
-                        foreach (OperationProdResourceMachineInfo oprmi2 in oprmi.OperationItem.siblingOprmiList)
+                        foreach (OperationProdResourceMachineInfo siblingOprmi in oprmi.OperationItem.siblingOprmiList)
                         {
                             // Every sibling entry of this operation item is taken off its
                             // machine's normal and fixed lists. It is then moved to the scheduled
                             // side of each resource it uses, so it cannot be placed a second time.
-                            oprmi2.AvailableMachine.OperationProdResourceMachineInfos.Remove(oprmi2);
-                            oprmi2.AvailableMachine.FixOperationProdResourceMachineInfos.Remove(oprmi2);
+                            siblingOprmi.AvailableMachine.OperationProdResourceMachineInfos.Remove(siblingOprmi);
+                            siblingOprmi.AvailableMachine.FixOperationProdResourceMachineInfos.Remove(siblingOprmi);
 
-                            UpdateProdResourceScheduledLists(oprmi2);
+                            UpdateProdResourceScheduledLists(siblingOprmi);
                         }
 
                         // ToList takes a snapshot of the keys, because removing from a dictionary
@@ -486,10 +486,10 @@ namespace BaseAlgorithm
             {
                 if (oprmi.MachineItem.Machine.Type == TMachineType.mtRobot)
                 {
-                    foreach (OperationProdResourceMachineInfo prodOrder2 in oprmi.OperationItem.siblingOprmiList)
+                    foreach (OperationProdResourceMachineInfo siblingOprmi in oprmi.OperationItem.siblingOprmiList)
                     {
-                        prodOrder2.AvailableMachine.RobotProductGroupList.RemoveAll(x => x.DetailList.Any(y => y.Oprmi == prodOrder2));
-                        prodOrder2.RobotProductGroupList.RemoveAll(x => x.DetailList.Any(y => y.Oprmi == prodOrder2));
+                        siblingOprmi.AvailableMachine.RobotProductGroupList.RemoveAll(x => x.DetailList.Any(y => y.Oprmi == siblingOprmi));
+                        siblingOprmi.RobotProductGroupList.RemoveAll(x => x.DetailList.Any(y => y.Oprmi == siblingOprmi));
                     }
                 }
             }

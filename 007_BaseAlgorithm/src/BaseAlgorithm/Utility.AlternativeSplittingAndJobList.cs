@@ -29,9 +29,9 @@ namespace BaseAlgorithm
                 if (pMachineAndOprmiListDic.Count > 0)
                 {
 
-                    double totalQuantityPerSecond = 0;
+                    double totalQuantityPerMilliSecond = 0;
                     double totalScheduledQuantity = 0;
-                    double originalRemainingQuantity = remainingQuantity;
+                    double currentRemainingQuantity = remainingQuantity;
                     double remainderQuantity = 0;
                     List<OperationProdResourceMachineInfo> simmultaneouslyproductedOprmis;
                     // The latest first-availability among all alternatives is the point up to
@@ -45,14 +45,14 @@ namespace BaseAlgorithm
                     {
                         KeyValuePair<string, List<OperationProdResourceMachineInfo>> oprmis = pMachineAndOprmiListDic.ElementAt(i);
                         OperationProdResourceMachineInfo oprmi = oprmis.Value.First();
-                        double prunidenperQuantiy = Utils.ConvertTimeToMilliSecond(oprmi.MachineItem.Machine.RunTime, oprmi.MachineItem.Machine.RunTimeUnit);
-                        double quantityPerSecond = 0;
+                        double runTimeAsMilliSecond = Utils.ConvertTimeToMilliSecond(oprmi.MachineItem.Machine.RunTime, oprmi.MachineItem.Machine.RunTimeUnit);
+                        double quantityPerMilliSecond = 0;
                         // A zero run time would make the rate infinite, so it is rejected with an
                         // exception.
-                        if (prunidenperQuantiy > 0)
+                        if (runTimeAsMilliSecond > 0)
                         {
-                            quantityPerSecond = Utils.ConvertQuUnitToQuUnit1(oprmi.Job.Product, oprmi.MachineItem.Machine.ProductionQuantity,
-                                oprmi.MachineItem.Machine.ProductionQuantityUnit) / prunidenperQuantiy;
+                            quantityPerMilliSecond = Utils.ConvertQuUnitToQuUnit1(oprmi.Job.Product, oprmi.MachineItem.Machine.ProductionQuantity,
+                                oprmi.MachineItem.Machine.ProductionQuantityUnit) / runTimeAsMilliSecond;
                         }
                         else
                         {
@@ -77,7 +77,7 @@ namespace BaseAlgorithm
                             // rate. Machines are visited from the earliest available, and the loop
                             // stops once these amounts cover the remaining quantity. Later
                             // machines get no share in this pass.
-                            double quantity = recursiveFunc(maxStartDateofAlternativeMachines, oprmi.MachineItem.AvailableTimeList, avt) * quantityPerSecond;
+                            double quantity = GetAvailableTimeUntil(maxStartDateofAlternativeMachines, oprmi.MachineItem.AvailableTimeList, avt) * quantityPerMilliSecond;
                             totalScheduledQuantity += quantity;
                             pMachineListAndQuatityDic.Add(oprmis.Value, quantity);
                             if (Utils.CompareValue(totalScheduledQuantity, remainingQuantity) > -1)
@@ -89,14 +89,14 @@ namespace BaseAlgorithm
                     foreach (KeyValuePair<List<OperationProdResourceMachineInfo>, double> machineListAndQuatity in pMachineListAndQuatityDic)
                     {
                         OperationProdResourceMachineInfo oprmi = machineListAndQuatity.Key.First();
-                        totalQuantityPerSecond += Utils.ConvertQuUnitToQuUnit1(oprmi.Job.Product, oprmi.MachineItem.Machine.ProductionQuantity,
+                        totalQuantityPerMilliSecond += Utils.ConvertQuUnitToQuUnit1(oprmi.Job.Product, oprmi.MachineItem.Machine.ProductionQuantity,
                                oprmi.MachineItem.Machine.ProductionQuantityUnit) / Utils.ConvertTimeToMilliSecond(oprmi.MachineItem.Machine.RunTime, oprmi.MachineItem.Machine.RunTimeUnit);
                     }
 
-                    double quantityPerSec = 0;
+                    double extraTimeAsMilliSecond = 0;
                     // If no machine produced a catch-up entry, the combined rate is zero and the
                     // extra span stays 0 instead of dividing by zero.
-                    if (totalQuantityPerSecond > 0)
+                    if (totalQuantityPerMilliSecond > 0)
                     {
                         // This is a time span, not a rate: the quantity still left after the
                         // catch-up shares, divided by the combined rate of the chosen machines.
@@ -104,7 +104,7 @@ namespace BaseAlgorithm
                         // / 0.04 = 2000 ms, so each machine adds its own rate times 2000 ms. The
                         // span goes negative when the catch-up shares already exceed the remaining
                         // quantity, which shrinks every share.
-                        quantityPerSec = (remainingQuantity - totalScheduledQuantity) / totalQuantityPerSecond;
+                        extraTimeAsMilliSecond = (remainingQuantity - totalScheduledQuantity) / totalQuantityPerMilliSecond;
                     }
 
                     // Machines that already have a used run (key 0) come first and new machines
@@ -128,18 +128,18 @@ namespace BaseAlgorithm
                         // Lot splitting applies only when a lot policy is active and the remaining
                         // quantity exceeds one transfer lot. Otherwise this machine is given the
                         // whole remaining quantity.
-                        if (LotValuePolicy != ELotValuePolicy.SchedulingTimeWithOutLot && Utils.CompareValue(originalRemainingQuantity, oprmi.QuantityToNextOperation) == 1)
+                        if (LotValuePolicy != ELotValuePolicy.SchedulingTimeWithOutLot && Utils.CompareValue(currentRemainingQuantity, oprmi.QuantityToNextOperation) == 1)
                         {
                             oprmi.ProductionOperationQuantity = machineListAndQuatity.Value +
-                                            (quantityPerSec * Utils.ConvertQuUnitToQuUnit1(oprmi.Job.Product, oprmi.MachineItem.Machine.ProductionQuantity,
+                                            (extraTimeAsMilliSecond * Utils.ConvertQuUnitToQuUnit1(oprmi.Job.Product, oprmi.MachineItem.Machine.ProductionQuantity,
                                             oprmi.MachineItem.Machine.ProductionQuantityUnit) / Utils.ConvertTimeToMilliSecond(oprmi.MachineItem.Machine.RunTime, oprmi.MachineItem.Machine.RunTimeUnit));
                             oprmi.ProductionOperationQuantity += remainderQuantity;
                             remainderQuantity = 0;
                             // A share larger than what is left is capped, and the last machine
                             // always takes everything still remaining.
-                            if (Utils.CompareValue(oprmi.ProductionOperationQuantity, originalRemainingQuantity) == 1 || j == pMachineListAndQuatityDic.Count - 1)
+                            if (Utils.CompareValue(oprmi.ProductionOperationQuantity, currentRemainingQuantity) == 1 || j == pMachineListAndQuatityDic.Count - 1)
                             {
-                                oprmi.ProductionOperationQuantity = originalRemainingQuantity;
+                                oprmi.ProductionOperationQuantity = currentRemainingQuantity;
                             }
                             else
                             {
@@ -152,16 +152,16 @@ namespace BaseAlgorithm
                                 {
                                     if (Utils.CompareValue(quantityLeft, oprmi.QuantityToNextOperation / 2) == 1)
                                     {
-                                        double lotOptimizedQuantity = Math.Min(originalRemainingQuantity, oprmi.QuantityToNextOperation - quantityLeft);
+                                        double lotOptimizedQuantity = Math.Min(currentRemainingQuantity, oprmi.QuantityToNextOperation - quantityLeft);
                                         oprmi.ProductionOperationQuantity += lotOptimizedQuantity;
-                                        if (Utils.CompareValue(oprmi.ProductionOperationQuantity, originalRemainingQuantity) == 1 || j == pMachineListAndQuatityDic.Count - 1)
+                                        if (Utils.CompareValue(oprmi.ProductionOperationQuantity, currentRemainingQuantity) == 1 || j == pMachineListAndQuatityDic.Count - 1)
                                         {
-                                            oprmi.ProductionOperationQuantity = originalRemainingQuantity;
+                                            oprmi.ProductionOperationQuantity = currentRemainingQuantity;
                                         }
                                     }
                                     else
                                     {
-                                        double lotOptimizedQuantity = Math.Min(originalRemainingQuantity, oprmi.ProductionOperationQuantity - quantityLeft);
+                                        double lotOptimizedQuantity = Math.Min(currentRemainingQuantity, oprmi.ProductionOperationQuantity - quantityLeft);
                                         // The part cut off by rounding down is added to the next
                                         // machine's share at the step below. On the last machine
                                         // the share is forced to the whole remaining quantity, so
@@ -170,7 +170,7 @@ namespace BaseAlgorithm
                                         oprmi.ProductionOperationQuantity = lotOptimizedQuantity;
                                         if (j == pMachineListAndQuatityDic.Count - 1)
                                         {
-                                            oprmi.ProductionOperationQuantity = originalRemainingQuantity;
+                                            oprmi.ProductionOperationQuantity = currentRemainingQuantity;
                                         }
                                     }
                                 }
@@ -178,7 +178,7 @@ namespace BaseAlgorithm
                         }
                         else
                         {
-                            oprmi.ProductionOperationQuantity = originalRemainingQuantity;
+                            oprmi.ProductionOperationQuantity = currentRemainingQuantity;
                         }
 
                         // Rounding down can leave a share of zero. That machine is then skipped
@@ -213,7 +213,7 @@ namespace BaseAlgorithm
                                     // The unscheduled run's quantity goes back into the remaining
                                     // total, because the merged run subtracts its full quantity
                                     // again after scheduling.
-                                    originalRemainingQuantity += currentProductionQuantity;
+                                    currentRemainingQuantity += currentProductionQuantity;
                                     lastOprmi.ProductionOperationQuantity = currentProductionQuantity + oprmi.ProductionOperationQuantity;
                                     oprmi.PrepareProperties(true);
                                     oprmi = lastOprmi;
@@ -240,7 +240,7 @@ namespace BaseAlgorithm
                                         double currentProductionQuantity = lastOprmi.ScheduledQuantity;
                                         lastOprmi.UnSchedule(true);
                                         lastOprmi.AfterUnSchedule(MachineList);
-                                        originalRemainingQuantity += currentProductionQuantity;
+                                        currentRemainingQuantity += currentProductionQuantity;
                                         lastOprmi.ProductionOperationQuantity = currentProductionQuantity + oprmi.ProductionOperationQuantity;
                                         oprmi.PrepareProperties(true);
                                         oprmi = lastOprmi;
@@ -273,24 +273,24 @@ namespace BaseAlgorithm
                             // Once scheduled, a fixed run is taken off the machine's fixed list.
                             if (isFixedJobScheduling)
                                 oprmi.AvailableMachine.FixOperationProdResourceMachineInfos.Remove(oprmi);
-                            originalRemainingQuantity -= oprmi.ProductionOperationQuantity;
+                            currentRemainingQuantity -= oprmi.ProductionOperationQuantity;
                             if (!(usedOprmiList.Contains(oprmi)))
                                 usedOprmiList.Add(oprmi);
                             // Stops as soon as the whole remaining quantity has been placed.
-                            if (Utils.CompareValue(originalRemainingQuantity, 0) == 0)
+                            if (Utils.CompareValue(currentRemainingQuantity, 0) == 0)
                                 break;
                         }
                     }
                     // The scheduled quantity is what was taken off the remaining total, including
                     // quantities moved in by merges.
-                    opScheduledQuantity = remainingQuantity - originalRemainingQuantity;
+                    opScheduledQuantity = remainingQuantity - currentRemainingQuantity;
 
                     // A quantity can remain because of carried rounding, machines left out by the
                     // early break, or machines with no free slot. It is spread again over this
                     // pass's chosen machines.
-                    if (Utils.CompareValue(originalRemainingQuantity, 0) == 1)
+                    if (Utils.CompareValue(currentRemainingQuantity, 0) == 1)
                     {
-                        opScheduledQuantity += SplittingToAllAlternativeScheduling(JobList, pMachineItemListDic, usedOprmiList, originalRemainingQuantity, isFixedJobScheduling, MachineList, PassiveMachineAndNewAvailabledatetimeDic, forScheduledandNotFinished);
+                        opScheduledQuantity += SplittingToAllAlternativeScheduling(JobList, pMachineItemListDic, usedOprmiList, currentRemainingQuantity, isFixedJobScheduling, MachineList, PassiveMachineAndNewAvailabledatetimeDic, forScheduledandNotFinished);
                     }
                 }
                 return opScheduledQuantity;
@@ -335,7 +335,7 @@ namespace BaseAlgorithm
         /// after the limit. Example with limit 10:00: slot 09:00–09:30 counts 30 min, then slot
         /// 09:45–11:00 adds 15 min.
         /// </summary>
-        private static double recursiveFunc(DateTime pMaxStartDateofAlternativeMachines, IAvailableTimeList pAvailableTimeList, IAvailableTime pAvt)
+        private static double GetAvailableTimeUntil(DateTime pMaxStartDateofAlternativeMachines, IAvailableTimeList pAvailableTimeList, IAvailableTime pAvt)
         {
             double totalAvailableTime = 0;
             if (pAvt.EndTime >= pMaxStartDateofAlternativeMachines)
@@ -360,7 +360,7 @@ namespace BaseAlgorithm
                 }
                 if (pAvt != null)
                 {
-                    totalAvailableTime += recursiveFunc(pMaxStartDateofAlternativeMachines, pAvailableTimeList, pAvt);
+                    totalAvailableTime += GetAvailableTimeUntil(pMaxStartDateofAlternativeMachines, pAvailableTimeList, pAvt);
                 }
             }
             return totalAvailableTime;
@@ -451,9 +451,9 @@ namespace BaseAlgorithm
                 }
             }
 
-            foreach (Job unifiedJob in wrongJobList)
+            foreach (Job wrongJob in wrongJobList)
             {
-                JobList.Remove(unifiedJob.GetListKey());
+                JobList.Remove(wrongJob.GetListKey());
             }
         }
 
@@ -476,9 +476,9 @@ namespace BaseAlgorithm
                 }
             }
 
-            foreach (Job unifiedJob in wrongJobList)
+            foreach (Job wrongJob in wrongJobList)
             {
-                JobList.Remove(unifiedJob.GetListKey());
+                JobList.Remove(wrongJob.GetListKey());
             }
         }
 

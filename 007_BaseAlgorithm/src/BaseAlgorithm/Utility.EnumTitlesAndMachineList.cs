@@ -46,126 +46,126 @@ namespace BaseAlgorithm
         /// </summary>
         private static string prepareAlgorithmSortTypeEnumTitle(TAlgorithmSortType enumVal, ScheduleDataModel.IProduct pSampleProduct)
         {
-            // enumTitle marks ascending order, enumTitle2 descending.
-            string enumTitle = " (Küçükten büyüğe)";
-            string enumTitle2 = " (Büyükten küçüğe)";
+            // enumTitleAsc marks ascending order, enumTitleDesc descending.
+            string enumTitleAsc = " (Küçükten büyüğe)";
+            string enumTitleDesc = " (Büyükten küçüğe)";
 
             switch (enumVal)
             {
                 case TAlgorithmSortType.alEDD:
-                    return "Teslim tarihi" + enumTitle;
+                    return "Teslim tarihi" + enumTitleAsc;
                 case TAlgorithmSortType.alLDD:
-                    return "Teslim tarihi" + enumTitle2;
+                    return "Teslim tarihi" + enumTitleDesc;
                 case TAlgorithmSortType.alMINSETUP:
-                    return "Hazırlık süresi" + enumTitle;
+                    return "Hazırlık süresi" + enumTitleAsc;
                 case TAlgorithmSortType.alMAXSETUP:
-                    return "Hazırlık süresi" + enumTitle2;
+                    return "Hazırlık süresi" + enumTitleDesc;
                 case TAlgorithmSortType.alSPT:
-                    return "İşlem süresi" + enumTitle;
+                    return "İşlem süresi" + enumTitleAsc;
                 case TAlgorithmSortType.alLPT:
-                    return "İşlem süresi" + enumTitle2;
+                    return "İşlem süresi" + enumTitleDesc;
                 case TAlgorithmSortType.alPRODORPRIASC:
-                    return "İşemri önceliği" + enumTitle;
+                    return "İşemri önceliği" + enumTitleAsc;
                 case TAlgorithmSortType.alPRODORPRIDESC:
-                    return "İşemri önceliği" + enumTitle2;
+                    return "İşemri önceliği" + enumTitleDesc;
                 case TAlgorithmSortType.alScript:
                     return "Script";
                 case TAlgorithmSortType.alREMOPASC:
-                    return "Kalan operasyon sayısı" + enumTitle;
+                    return "Kalan operasyon sayısı" + enumTitleAsc;
                 case TAlgorithmSortType.alREMOPDESC:
-                    return "Kalan operasyon sayısı" + enumTitle2;
+                    return "Kalan operasyon sayısı" + enumTitleDesc;
                 case TAlgorithmSortType.alItemCode1ASC:
-                    return "Stok Kartı Kod 1" + enumTitle;
+                    return "Stok Kartı Kod 1" + enumTitleAsc;
                 case TAlgorithmSortType.alItemCode1DESC:
-                    return "Stok Kartı Kod 1" + enumTitle2;
+                    return "Stok Kartı Kod 1" + enumTitleDesc;
                 case TAlgorithmSortType.alItemCode2ASC:
-                    return "Stok Kartı Kod 2" + enumTitle;
+                    return "Stok Kartı Kod 2" + enumTitleAsc;
                 case TAlgorithmSortType.alItemCode2DESC:
-                    return "Stok Kartı Kod 2" + enumTitle2;
+                    return "Stok Kartı Kod 2" + enumTitleDesc;
                 case TAlgorithmSortType.alItemCode3ASC:
-                    return "Stok Kartı Kod 3" + enumTitle;
+                    return "Stok Kartı Kod 3" + enumTitleAsc;
                 case TAlgorithmSortType.alItemCode3DESC:
-                    return "Stok Kartı Kod 3" + enumTitle2;
+                    return "Stok Kartı Kod 3" + enumTitleDesc;
                 case TAlgorithmSortType.alItemCode4ASC:
-                    return "Stok Kartı Kod 4" + enumTitle;
+                    return "Stok Kartı Kod 4" + enumTitleAsc;
                 case TAlgorithmSortType.alItemCode4DESC:
-                    return "Stok Kartı Kod 4" + enumTitle2;
+                    return "Stok Kartı Kod 4" + enumTitleDesc;
                 case TAlgorithmSortType.alItemCode5ASC:
-                    return "Stok Kartı Kod 5" + enumTitle;
+                    return "Stok Kartı Kod 5" + enumTitleAsc;
                 case TAlgorithmSortType.alItemCode5DESC:
-                    return "Stok Kartı Kod 5" + enumTitle2;
+                    return "Stok Kartı Kod 5" + enumTitleDesc;
                 case TAlgorithmSortType.alItemGroupCodeASC:
-                    return "Stok Kartı Grup Kodu" + enumTitle;
+                    return "Stok Kartı Grup Kodu" + enumTitleAsc;
                 case TAlgorithmSortType.alItemGroupCodeDESC:
-                    return "Stok Kartı Grup Kodu" + enumTitle2;
+                    return "Stok Kartı Grup Kodu" + enumTitleDesc;
                 case TAlgorithmSortType.alItemProductGroupASC:
-                    return "Ürün Grubu" + enumTitle;
+                    return "Ürün Grubu" + enumTitleAsc;
                 case TAlgorithmSortType.alItemProductGroupDESC:
-                    return "Ürün Grubu" + enumTitle2;
+                    return "Ürün Grubu" + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField1ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(0).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(0).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField1DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(0).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(0).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField2ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(1).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(1).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField2DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(1).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(1).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField3ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(2).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(2).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField3DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(2).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(2).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField4ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(3).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(3).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField4DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(3).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(3).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField5ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(4).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(4).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField5DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(4).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(4).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField6ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(5).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(5).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField6DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(5).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(5).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField7ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(6).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(6).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField7DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(6).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(6).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField8ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(7).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(7).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField8DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(7).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(7).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField9ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(8).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(8).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField9DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(8).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(8).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField10ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(9).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(9).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField10DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(9).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(9).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField11ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(10).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(10).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField11DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(10).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(10).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField12ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(11).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(11).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField12DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(11).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(11).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField13ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(12).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(12).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField13DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(12).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(12).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField14ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(13).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(13).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField14DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(13).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(13).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField15ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(14).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(14).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField15DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(14).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(14).Name + enumTitleDesc;
                 case TAlgorithmSortType.alItemUserDefField16ASC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(15).Name + enumTitle;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(15).Name + enumTitleAsc;
                 case TAlgorithmSortType.alItemUserDefField16DESC:
-                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(15).Name + enumTitle2;
+                    return pSampleProduct.UserDefinedFields.GetUserDefinedField(15).Name + enumTitleDesc;
                 default:
                     return "";
             }
@@ -429,18 +429,18 @@ namespace BaseAlgorithm
                                                                             CreateOrFindMachineAndPrepareOprmiList(ScheduleData, MachineList, machine, tmpJob, tmpOperation);
                                                                             if (InlineMachineDic.ContainsKey("I##" + machineWorkCenter.Code))
                                                                             {
-                                                                                var tmpList1 = MachineList.Where(x => x.code == machine.Code).ToList();
+                                                                                var tmpSameCodeMachines = MachineList.Where(x => x.code == machine.Code).ToList();
                                                                                 // Any earlier Machine with this code is dropped
                                                                                 // before the current one is appended, so each code
                                                                                 // appears once in the "I##" list.
-                                                                                var tmpList2 = InlineMachineDic["I##" + machineWorkCenter.Code].Where(x=>x.code != machine.Code).ToList();
-                                                                                tmpList2.AddRange(tmpList1);
-                                                                                InlineMachineDic["I##" + machineWorkCenter.Code] = tmpList2;
+                                                                                var tmpInlineMachines = InlineMachineDic["I##" + machineWorkCenter.Code].Where(x=>x.code != machine.Code).ToList();
+                                                                                tmpInlineMachines.AddRange(tmpSameCodeMachines);
+                                                                                InlineMachineDic["I##" + machineWorkCenter.Code] = tmpInlineMachines;
                                                                             }
                                                                             else
                                                                             {
-                                                                                var tmpList1 = MachineList.Where(x => x.code == machine.Code).ToList();
-                                                                                InlineMachineDic.Add("I##" + machineWorkCenter.Code, tmpList1);
+                                                                                var tmpSameCodeMachines = MachineList.Where(x => x.code == machine.Code).ToList();
+                                                                                InlineMachineDic.Add("I##" + machineWorkCenter.Code, tmpSameCodeMachines);
                                                                             }
                                                                         }
                                                                         else

@@ -20,7 +20,7 @@ namespace BaseAlgorithm
             {
                 ProfilerStart("FindFirstAvailableMachine");
                 List<Machine> firstAvailableMachineList = null;
-                bool notFoundForSelection = false;
+                bool foundForSelection = false;
 
                 foreach (Machine itmMachine in MachineList)
                 {
@@ -153,7 +153,7 @@ namespace BaseAlgorithm
                                 {
                                     // Setting this flag ends the loop after the current pass.
                                     // Every candidate machine in that pass still adds its jobs.
-                                    notFoundForSelection = true;
+                                    foundForSelection = true;
                                     OperationProdResourceMachineInfoList.AddRange(filterOPRMIList);
                                 }
                             }
@@ -181,7 +181,7 @@ namespace BaseAlgorithm
                         }
                     }
                 }
-                while (!notFoundForSelection);
+                while (!foundForSelection);
 
                 Machine retMac = null;
                 if (OperationProdResourceMachineInfoList.Count > 0)

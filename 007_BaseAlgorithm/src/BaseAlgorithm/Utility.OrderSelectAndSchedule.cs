@@ -211,7 +211,7 @@ namespace BaseAlgorithm
 
             if (tmpFirst != null)
             {
-                return pOperationProdResourceMachineInfoList.Where(x => Dooo(x, tmpFirst)).ToList();
+                return pOperationProdResourceMachineInfoList.Where(x => HasSameSortValues(x, tmpFirst)).ToList();
             }
 
             return pOperationProdResourceMachineInfoList;
@@ -224,7 +224,7 @@ namespace BaseAlgorithm
         /// IComparable or the cast throws. Sort direction does not matter here, since only equality
         /// is tested.
         /// </summary>
-        private static bool Dooo(OperationProdResourceMachineInfo x, OperationProdResourceMachineInfo tmpFirst)
+        private static bool HasSameSortValues(OperationProdResourceMachineInfo x, OperationProdResourceMachineInfo tmpFirst)
         {
             bool result = true;
 
@@ -235,12 +235,12 @@ namespace BaseAlgorithm
                 if (itemAlgorithmSortType != TAlgorithmSortType.alScript)
                 {
                     int ii = 0;
-                    List<object> firstAlgorithmSortValueList = x.GetAlgorithmSortValueList(itemAlgorithmSortType);
+                    List<object> xAlgorithmSortValueList = x.GetAlgorithmSortValueList(itemAlgorithmSortType);
                     List<object> tmpFirstAlgorithmSortValueList = tmpFirst.GetAlgorithmSortValueList(itemAlgorithmSortType);
 
-                    while (returnValue == 0 && firstAlgorithmSortValueList.Count > ii && tmpFirstAlgorithmSortValueList.Count > ii)
+                    while (returnValue == 0 && xAlgorithmSortValueList.Count > ii && tmpFirstAlgorithmSortValueList.Count > ii)
                     {
-                        returnValue = ((IComparable)firstAlgorithmSortValueList[ii]).CompareTo((IComparable)tmpFirstAlgorithmSortValueList[ii]);
+                        returnValue = ((IComparable)xAlgorithmSortValueList[ii]).CompareTo((IComparable)tmpFirstAlgorithmSortValueList[ii]);
                         ii++;
                     }
                 }
@@ -477,7 +477,7 @@ namespace BaseAlgorithm
         {
             if (firstAvailableMachine.SampleMachine.Type == ScheduleDataModel.TMachineType.mtBoiler)
             {
-                List<BoilerStartEndDate> tmpBoilerStartEndDateList = firstAvailableMachine.GetIt(OperationProdResourceMachineInfoItem);
+                List<BoilerStartEndDate> tmpBoilerStartEndDateList = firstAvailableMachine.GetMatchingBoilerStartEndDates(OperationProdResourceMachineInfoItem);
                 // Collected in full before any unscheduling, so the loops below never walk slot
                 // lists while UnSchedule and Schedule act on them. An operation found in several
                 // slots is collected once per slot.
@@ -500,12 +500,12 @@ namespace BaseAlgorithm
                     // compare correctly. For example, 2 hours is 7,200,000 ms and 90 minutes is
                     // 5,400,000 ms, so the 90-minute operation is moved.
                     double duration = Utils.ConvertTimeToMilliSecond(OperationProdResourceMachineInfoItem.MachineItem.Machine.RunTime, OperationProdResourceMachineInfoItem.MachineItem.Machine.RunTimeUnit);
-                    double duration2 = Utils.ConvertTimeToMilliSecond(item.MachineItem.Machine.RunTime, item.MachineItem.Machine.RunTimeUnit);
+                    double otherDuration = Utils.ConvertTimeToMilliSecond(item.MachineItem.Machine.RunTime, item.MachineItem.Machine.RunTimeUnit);
 
                     // A result of 1 means the new operation's run time exceeds the other's by more
                     // than the millisecond epsilon. Times equal within the epsilon leave the other
                     // operation in place.
-                    if (Utils.CompareValue(duration, duration2, Utils.cnsCompareMillisecondsEpsilonValue) == 1)
+                    if (Utils.CompareValue(duration, otherDuration, Utils.cnsCompareMillisecondsEpsilonValue) == 1)
                     {
                         item.UnSchedule(true);
                         item.AfterUnSchedule(MachineList);

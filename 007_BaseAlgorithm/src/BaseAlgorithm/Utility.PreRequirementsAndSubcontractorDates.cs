@@ -288,16 +288,16 @@ namespace BaseAlgorithm
             {
                 ProfilerStart("FindParentsOverParentsPreReq", false);
 
-                int plasjob = pprl.ParentsPreRequirementCount;
-                for (int p = 0; p < plasjob; p++)
+                int parentPreReqCount = pprl.ParentsPreRequirementCount;
+                for (int p = 0; p < parentPreReqCount; p++)
                 {
                     IPreRequirement pr = pprl.GetParentsPreRequirement(p);
                     // Null prerequisite entries and owner jobs not present in JobList are skipped.
                     if (pr != null)
                     {
-                        IJob pJob1 = pr.PreRequirementList.Job;
+                        IJob ownerJob = pr.PreRequirementList.Job;
                         Job findedjob = null;
-                        JobList.TryGetValue(Utils.GetListKey(pJob1), out findedjob);
+                        JobList.TryGetValue(Utils.GetListKey(ownerJob), out findedjob);
 
                         if (findedjob != null)
                             FindFirstOperationAndCheckIsPreReqDoneControl(findedjob);
@@ -340,16 +340,16 @@ namespace BaseAlgorithm
                 ProfilerStart("FindParentsAndCheckPreRequriments", false);
 
                 IParentsPreRequirementList pprl = oprmi.Job.JobItem.ParentsPreRequirementList;
-                int plasjob = pprl.ParentsPreRequirementCount;
-                for (int p = 0; p < plasjob; p++)
+                int parentPreReqCount = pprl.ParentsPreRequirementCount;
+                for (int p = 0; p < parentPreReqCount; p++)
                 {
                     IPreRequirement pr = pprl.GetParentsPreRequirement(p);
                     if (pr != null)
                     {
 
-                        IJob pJob1 = pr.PreRequirementList.Job;
+                        IJob ownerJob = pr.PreRequirementList.Job;
                         Job findedjob = null;
-                        JobList.TryGetValue(Utils.GetListKey(pJob1), out findedjob);
+                        JobList.TryGetValue(Utils.GetListKey(ownerJob), out findedjob);
                         if (findedjob != null)
                         {
                             if (findedjob.OperationList.Count > 0)
@@ -492,14 +492,14 @@ namespace BaseAlgorithm
                         // Sorting by SortByTime fixes which oprmis make up the first batch. A
                         // different order would close the batch at a different oprmi.
                         List<OperationProdResourceMachineInfo> machineOprmiList = machine.OperationProdResourceMachineInfos.OrderBy(x => x.SortByTime).ToList();
-                        double totalusedpoOperation = 0;
+                        double totalCapacityUsage = 0;
 
                         for (int i = 0; i < machineOprmiList.Count; i++)
                         {
                             OperationProdResourceMachineInfo oprmi = machineOprmiList.ElementAt(i);
                             if (oprmi.isPreRequirementDone)
                             {
-                                totalusedpoOperation += GetCapacityUsageOnOvenOrBoiler(oprmi.ProductionOperationQuantity, machine.SampleMachine , oprmi.Job.Product );
+                                totalCapacityUsage += GetCapacityUsageOnOvenOrBoiler(oprmi.ProductionOperationQuantity, machine.SampleMachine , oprmi.Job.Product );
                                 // The running load counts only oprmis whose prerequisites are
                                 // done, taken in SortByTime order. It stops at the first oprmi
                                 // that lifts the total to MinOccupancyRate, or at the last oprmi
@@ -507,7 +507,7 @@ namespace BaseAlgorithm
                                 // and quantities 30, 20, 15 give 0.3, 0.5, 0.65, so the third
                                 // oprmi closes the batch. If the last oprmi's prerequisites are
                                 // not done, the loop ends without updating anything.
-                                if (i == machineOprmiList.Count - 1 || totalusedpoOperation >= machine.SampleMachine.MinOccupancyRate) //son oprmise veya kapasite aşıldıysa  
+                                if (i == machineOprmiList.Count - 1 || totalCapacityUsage >= machine.SampleMachine.MinOccupancyRate) //son oprmise veya kapasite aşıldıysa  
                                 {
                                     // Every oprmi that could start no later than the closing oprmi
                                     // is held back to the closing oprmi's MinStartTime, so the
@@ -602,15 +602,15 @@ namespace BaseAlgorithm
 
                 bool result = false;
                 IOperation oper = null;
-                IOperation oper2 = null;
+                IOperation operAfter = null;
 
                 //önce en sonuncu olanlara balka  
-                oper2 = Machine.OperationAfterTime(startDate);
+                operAfter = Machine.OperationAfterTime(startDate);
                 // First the operation that starts after startDate is checked. If its first piece
                 // on this machine starts by endDate, the window overlaps it.
-                if (oper2 != null)
+                if (operAfter != null)
                 {
-                    IJobScheduleInfoList joblist = oper2.GetMachineBasedScheduleInfoList(Machine.Code);
+                    IJobScheduleInfoList joblist = operAfter.GetMachineBasedScheduleInfoList(Machine.Code);
                     if (joblist != null)
                     {
                         IJobScheduleInfo job = Utils.GetFirstScheduleInfoOnMachine(joblist, Machine.Code, true);
@@ -621,11 +621,11 @@ namespace BaseAlgorithm
                             // BaseTime moves to the end of that operation's last piece on the
                             // machine. When no such piece is found, the operation's CompletionTime
                             // is used instead.
-                            job = Utils.GetLastScheduleInfoOnMachine(oper2.ScheduleInfoList, Machine.Code, true);
+                            job = Utils.GetLastScheduleInfoOnMachine(operAfter.ScheduleInfoList, Machine.Code, true);
                             if (job != null)
                                 BaseTime = job.EndDateForAvailability;
                             else
-                                BaseTime = oper2.CompletionTime;
+                                BaseTime = operAfter.CompletionTime;
 
                             return result;
                         }
@@ -824,18 +824,18 @@ namespace BaseAlgorithm
             DateTime result = pDate;
             // This works from the forward search. If that search lands exactly on pDate, pDate
             // itself is the answer. Otherwise the previous occurrence lies one week earlier.
-            DateTime pastDate = GetDateFromSubContractorLogisticAfterTime(prevDepartureSubContractorLogistic, pDate);
+            DateTime forwardDate = GetDateFromSubContractorLogisticAfterTime(prevDepartureSubContractorLogistic, pDate);
 
-            if (DateTime.Compare(pastDate, pDate) == 0)
+            if (DateTime.Compare(forwardDate, pDate) == 0)
             {
-                result = pastDate;
+                result = forwardDate;
             }
             else
             {
                 // Example with WeekIndex 0: a Wednesday 14:00 slot and pDate Thursday 10:00. The
                 // forward date is the next Wednesday 14:00, and minus 7 days gives yesterday at
                 // 14:00.
-                result = pastDate.AddDays(-7);
+                result = forwardDate.AddDays(-7);
             }
 
             if (prevDepartureSubContractorLogistic == null)

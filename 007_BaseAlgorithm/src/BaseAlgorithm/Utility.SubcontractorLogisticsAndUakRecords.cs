@@ -208,30 +208,30 @@ namespace BaseAlgorithm
                         // ToList takes a copy, because the warning handler and the removal loop
                         // below delete from machine.OperationProdResourceMachineInfos during the
                         // pass.
-                        var lstDevamEdenUaklar1 = machine.OperationProdResourceMachineInfos.Where(xr => xr.OperationItem.UakInfoList.Count > 0 && xr.OperationItem.UakInfoList.FirstOrDefault().isTerminatorUak == false).ToList();
-                        foreach (OperationProdResourceMachineInfo oprmi in lstDevamEdenUaklar1)
+                        var lstMacDevamEdenUaklar = machine.OperationProdResourceMachineInfos.Where(xr => xr.OperationItem.UakInfoList.Count > 0 && xr.OperationItem.UakInfoList.FirstOrDefault().isTerminatorUak == false).ToList();
+                        foreach (OperationProdResourceMachineInfo oprmi in lstMacDevamEdenUaklar)
                         {
                             try
                             {
                                 oprmi.CheckPreRequrimentsFindCandidateJobUsageAndAvailableTimes(true, false);
 
                             }
-                            catch (BaseAlgorithmWarnings bæ)
+                            catch (BaseAlgorithmWarnings warning)
                             {
                                 //Uygun zaman bulunamadı hatası
                                 oprmi.AvailableMachine.FixOperationProdResourceMachineInfos.Remove(oprmi);
                                 // A record with no usable time is dropped from both lists and
                                 // logged, so later passes do not retry it.
                                 oprmi.AvailableMachine.OperationProdResourceMachineInfos.Remove(oprmi);
-                                ErrorList.Add(bæ);
+                                ErrorList.Add(warning);
                                 continue;
                             }
                         }
                         // Only one record per operation is scheduled from this machine.
-                        lstDevamEdenUaklar1 = lstDevamEdenUaklar1.
+                        lstMacDevamEdenUaklar = lstMacDevamEdenUaklar.
                             GroupBy(x => x.OperationItem).
                             Select(t => t.FirstOrDefault()).ToList();
-                        foreach (OperationProdResourceMachineInfo oprmi in lstDevamEdenUaklar1)
+                        foreach (OperationProdResourceMachineInfo oprmi in lstMacDevamEdenUaklar)
                         {
                             if (oprmi.isPreRequirementDone)
                             {

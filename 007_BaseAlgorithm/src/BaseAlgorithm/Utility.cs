@@ -444,12 +444,12 @@ namespace BaseAlgorithm
                     // A machine without a set list is left as it is, neither grouped nor removed.
                     if (tmpRobotProductSetList == null) continue;
 
-                    int j = tmpRobotProductSetList.RobotProductSetCount;
+                    int setCount = tmpRobotProductSetList.RobotProductSetCount;
                     // A set list holding zero sets makes the machine unschedulable; it is removed
                     // below together with its oprmis and their jobs.
-                    if (j > 0) //true ise eş zamanlı iş seti tanımlı
+                    if (setCount > 0) //true ise eş zamanlı iş seti tanımlı
                     {
-                        for (int k = 0; k < j; k++)
+                        for (int k = 0; k < setCount; k++)
                         {
                             ScheduleDataModel.IRobotProductSet tmpRs = tmpRobotProductSetList.GetRobotProductSet(k);
                             if (tmpRs == null) continue;
@@ -457,11 +457,11 @@ namespace BaseAlgorithm
                             ScheduleDataModel.IRobotProductSetDetailList tmpRsdList = tmpRs.RobotProductSetDetailList;
                             if (tmpRsdList == null) continue;
 
-                            int y = tmpRsdList.RobotProductSetCount;
+                            int detailCount = tmpRsdList.RobotProductSetCount;
 
                             #region j1, j2,... j8
                             List<List<RobotProductGroupDetail>> rootList = new List<List<RobotProductGroupDetail>>();
-                            for (int i = 0; i < y; i++)
+                            for (int i = 0; i < detailCount; i++)
                             {
                                 ScheduleDataModel.IRobotProductSetDetail tmpRsd = tmpRsdList.GetRobotProductSetDetail(i);
                                 if (tmpRsd == null) continue;

@@ -364,7 +364,7 @@ namespace BaseAlgorithm
             {
                 if (product != null)
                 {
-                    double miktar, ProductionQuantityUnit1;
+                    double birimSure, ProductionQuantityUnit1;
                     switch (machine.Type)
                     {
                         case TMachineType.mtSubcontractor:
@@ -410,8 +410,8 @@ namespace BaseAlgorithm
                                 // For a finite subcontractor, ProductionQuantity is the output of
                                 // one 24-hour day. Example: 1,200 per day gives 72 s per unit, so
                                 // 50 units take 3,600,000 ms.
-                                miktar = 1 * TimeSpan.FromHours(24).TotalSeconds / ProductionQuantityUnit1;
-                                return Math.Round(Utils.ConvertTimeToMilliSecond(miktar, TTimeUnit.tuSecond) * quantity);
+                                birimSure = 1 * TimeSpan.FromHours(24).TotalSeconds / ProductionQuantityUnit1;
+                                return Math.Round(Utils.ConvertTimeToMilliSecond(birimSure, TTimeUnit.tuSecond) * quantity);
                             }
                             else
                             {
@@ -432,8 +432,8 @@ namespace BaseAlgorithm
                             {
                                 // Ovens run whole batches. Example: capacity 50 and quantity 120
                                 // need ceil(2.4) = 3 runs, each taking the full run time.
-                                double birimSureForWholeBatch = Math.Ceiling(quantity / ProductionQuantityUnit1);
-                                return Utils.ConvertTimeToMilliSecond(machine.RunTime, machine.RunTimeUnit) * birimSureForWholeBatch;
+                                double batchCount = Math.Ceiling(quantity / ProductionQuantityUnit1);
+                                return Utils.ConvertTimeToMilliSecond(machine.RunTime, machine.RunTimeUnit) * batchCount;
                             }
                             else
                             {
@@ -446,10 +446,10 @@ namespace BaseAlgorithm
                                 // Run time per unit is split over the processors. Example: RunTime
                                 // 6 minutes for ProductionQuantity 3 gives 120,000 ms per unit,
                                 // and 10 units on 4 processors take 300,000 ms.
-                                miktar = machine.RunTime / ProductionQuantityUnit1;
+                                birimSure = machine.RunTime / ProductionQuantityUnit1;
                                 if (machine.ProcessorCount > 0)
                                 {
-                                    return Math.Round(Utils.ConvertTimeToMilliSecond(miktar, machine.RunTimeUnit) * quantity / machine.ProcessorCount);
+                                    return Math.Round(Utils.ConvertTimeToMilliSecond(birimSure, machine.RunTimeUnit) * quantity / machine.ProcessorCount);
                                 }
                                 else
                                 {
@@ -466,10 +466,10 @@ namespace BaseAlgorithm
                             ProductionQuantityUnit1 = Utils.ConvertQuUnitToQuUnit1(product, machine.ProductionQuantity, machine.ProductionQuantityUnit);
                             if (ProductionQuantityUnit1 > 0)
                             {
-                                miktar = machine.RunTime / ProductionQuantityUnit1;
+                                birimSure = machine.RunTime / ProductionQuantityUnit1;
                                 if (machine.ProcessorCount > 0)
                                 {
-                                    return Math.Round(Utils.ConvertTimeToMilliSecond(miktar, machine.RunTimeUnit) * quantity / machine.ProcessorCount);
+                                    return Math.Round(Utils.ConvertTimeToMilliSecond(birimSure, machine.RunTimeUnit) * quantity / machine.ProcessorCount);
                                 }
                                 else
                                 {
@@ -486,8 +486,8 @@ namespace BaseAlgorithm
                             {
                                 // Same batch rule as mtOven, with the run time read through
                                 // RunTimeAsMilliSeconds.
-                                double birimSureForWholeBatch = Math.Ceiling(quantity / ProductionQuantityUnit1);
-                                return RunTimeAsMilliSeconds(machine) * birimSureForWholeBatch;
+                                double batchCount = Math.Ceiling(quantity / ProductionQuantityUnit1);
+                                return RunTimeAsMilliSeconds(machine) * batchCount;
                             }
                             else
                             {
@@ -499,8 +499,8 @@ namespace BaseAlgorithm
                             {
                                 // Default rule: time grows linearly with quantity, at RunTime per
                                 // ProductionQuantity.
-                                miktar = machine.RunTime / ProductionQuantityUnit1;
-                                return Math.Round(Utils.ConvertTimeToMilliSecond(miktar, machine.RunTimeUnit) * quantity);
+                                birimSure = machine.RunTime / ProductionQuantityUnit1;
+                                return Math.Round(Utils.ConvertTimeToMilliSecond(birimSure, machine.RunTimeUnit) * quantity);
                             }
                             else
                             {
@@ -1635,20 +1635,20 @@ namespace BaseAlgorithm
                 try
                 {
                     ScheduleOptionList.AddScheduleOption(name, title, defaultValue, TValueType.vtComboBox);
-                    IScheduleOption ActionType = ScheduleOptionList.GetScheduleOptionByName(name);
-                    if (ActionType != null)
+                    IScheduleOption Option = ScheduleOptionList.GetScheduleOptionByName(name);
+                    if (Option != null)
                     {
                         if (AddEmpty)
                         {
                             // The empty choice goes in before the given values, so it appears
                             // first.
-                            ActionType.ScheduleOptionValueList.AddScheduleOptionValue("NONE", "", "NONE");
+                            Option.ScheduleOptionValueList.AddScheduleOptionValue("NONE", "", "NONE");
                         }
 
                         foreach (KeyValuePair<string, string> key in ValueAndTitles)
                         {
                             // The key is stored both as the value's name and as its stored value.
-                            ActionType.ScheduleOptionValueList.AddScheduleOptionValue(key.Key, key.Value, key.Key);
+                            Option.ScheduleOptionValueList.AddScheduleOptionValue(key.Key, key.Value, key.Key);
                         }
                     }
                 }
@@ -1697,12 +1697,12 @@ namespace BaseAlgorithm
             {
                 ScheduleOptionList.AddScheduleOption(name, title, defaultSelected, TValueType.vtRadioButton);
 
-                IScheduleOption ActionType = ScheduleOptionList.GetScheduleOptionByName(name);
-                if (ActionType != null)
+                IScheduleOption Option = ScheduleOptionList.GetScheduleOptionByName(name);
+                if (Option != null)
                 {
                     foreach (KeyValuePair<string, string> key in ValueAndTitles)
                     {
-                        ActionType.ScheduleOptionValueList.AddScheduleOptionValue(key.Key, key.Value, key.Key);
+                        Option.ScheduleOptionValueList.AddScheduleOptionValue(key.Key, key.Value, key.Key);
                     }
                 }
             }
@@ -1731,19 +1731,19 @@ namespace BaseAlgorithm
         }
         public static string GetOptionValue(this IScheduleOptionList ScheduleOptionList, string OptionName, string Default)
         {
-            IScheduleOption ActionType = ScheduleOptionList.GetScheduleOptionByName(OptionName);
-            if (ActionType != null)
+            IScheduleOption Option = ScheduleOptionList.GetScheduleOptionByName(OptionName);
+            if (Option != null)
             {
-                IScheduleOptionValueList list = ActionType.ScheduleOptionValueList;
+                IScheduleOptionValueList list = Option.ScheduleOptionValueList;
                 if (list != null && list.ScheduleOptionValueCount > 0)
                 {
                     // Only the first stored value is read.
-                    IScheduleOptionValue val = ActionType.ScheduleOptionValueList.GetScheduleOptionValue(0);
+                    IScheduleOptionValue val = Option.ScheduleOptionValueList.GetScheduleOptionValue(0);
                     if (val != null)
                     {
                         // Radio and combo options return the chosen entry's Name; all other types
                         // return its Value.
-                        if (ActionType.ValueType != TValueType.vtRadioButton && ActionType.ValueType != TValueType.vtComboBox)
+                        if (Option.ValueType != TValueType.vtRadioButton && Option.ValueType != TValueType.vtComboBox)
                             return val.Value;
                         else return val.Name;
                     }
@@ -2240,11 +2240,11 @@ namespace BaseAlgorithm
                 List<int> usedIndexList = new List<int>();
                 double sumQuantity = 0;
                 int index = 0;
-                // Despite its name, this holds the total non-UAK quantity of the whole list across
+                // This holds the total non-UAK quantity of the whole list across
                 // all machines. The walk stops once that much has been summed on this machine or
                 // the list ends.
-                double totalJSIRunTimeOnMachines = activeJsiList.GetScheduledQuantity();
-                while (sumQuantity < totalJSIRunTimeOnMachines && index < activeJsiList.JobScheduleInfoCount)
+                double totalJSIQuantity = activeJsiList.GetScheduledQuantity();
+                while (sumQuantity < totalJSIQuantity && index < activeJsiList.JobScheduleInfoCount)
                 {
                     IJobScheduleInfo currentJSI = activeJsiList.GetScheduleInfo(index);
                     if (currentJSI != null && currentJSI.MachineCode == activeJobOperationMachine.Code && currentJSI.ScheduleInfoType == TScheduleInfoType.sitSchedule)
@@ -2258,17 +2258,17 @@ namespace BaseAlgorithm
                         // one group of a leader and two followers.
                         if (unitRunTimeofCurrentJSI <= unitRunTimeAsMilliseconds)
                         {
-                            DateTime bf = currentJSI.EndDate;
+                            DateTime groupEndDate = currentJSI.EndDate;
                             for (int smallerPartIndex = index + 1; smallerPartIndex < activeJsiList.JobScheduleInfoCount; smallerPartIndex++)
                             {
                                 IJobScheduleInfo smallerPartJSI = activeJsiList.GetScheduleInfo(smallerPartIndex);
                                 if (smallerPartJSI != null)
                                 {
                                     double unitRunTimeofCurrentSmallerPartJSI = (smallerPartJSI.EndDate - smallerPartJSI.StartDate).TotalMilliseconds;
-                                    if (smallerPartJSI.MachineCode == activeJobOperationMachine.Code && CompareValue(currentJSI.OperationQuantity, smallerPartJSI.OperationQuantity) == 0 && smallerPartJSI.StartDate >= bf && unitRunTimeofCurrentJSI + unitRunTimeofCurrentSmallerPartJSI <= unitRunTimeAsMilliseconds)
+                                    if (smallerPartJSI.MachineCode == activeJobOperationMachine.Code && CompareValue(currentJSI.OperationQuantity, smallerPartJSI.OperationQuantity) == 0 && smallerPartJSI.StartDate >= groupEndDate && unitRunTimeofCurrentJSI + unitRunTimeofCurrentSmallerPartJSI <= unitRunTimeAsMilliseconds)
                                     {
                                         unitRunTimeofCurrentJSI += unitRunTimeofCurrentSmallerPartJSI;
-                                        bf = smallerPartJSI.EndDate;
+                                        groupEndDate = smallerPartJSI.EndDate;
                                         usedIndexList.Add(smallerPartIndex);
                                         if (relationalJsiIndexes.ContainsKey(index))
                                         {
@@ -2744,7 +2744,7 @@ namespace BaseAlgorithm
             try
             {
                 List<CandidateUsageClass> cjuListResult = new List<CandidateUsageClass>();
-                bool isNotFirstCandidate;
+                bool isFirstCandidate;
                 double remindNumericPart;
                 double quantity = 0;
                 CandidateUsageClass cju;
@@ -2764,7 +2764,7 @@ namespace BaseAlgorithm
                                 DateTime currentStartDate = jsi.StartDate;
                                 for (int index = 0; index < jobBasedList.JobScheduleInfoCount; index++)
                                 {
-                                    isNotFirstCandidate = true;
+                                    isFirstCandidate = true;
                                     IJobScheduleInfo jsiCurrent = jobBasedList.GetScheduleInfo(index);
                                     if (jsiCurrent != null && jsiCurrent.MachineCode == activeJobOperationMachine.Code && jsiCurrent.ScheduleInfoType == TScheduleInfoType.sitSchedule && !jsiCurrent.IsUAKRecord)
                                     {
@@ -2801,7 +2801,7 @@ namespace BaseAlgorithm
                                             // from the piece start. Further lots from the same
                                             // piece each add a full lot of run time from the
                                             // previous lot end, 600,000 ms in the example below.
-                                            if (isNotFirstCandidate)
+                                            if (isFirstCandidate)
                                             {
                                                 // The first lot closed by a piece ends after the
                                                 // time this piece needs for the part of the lot it
@@ -2809,7 +2809,7 @@ namespace BaseAlgorithm
                                                 // from earlier pieces and 6,000 ms per unit end the
                                                 // lot 420,000 ms after this piece starts.
                                                 cju.EndDate = jsiCurrent.StartDate.AddMilliseconds(unitRunTimeCurremt * (QuantityToNextOperationAsQuUnit1 - remindNumericPart));
-                                                isNotFirstCandidate = false;
+                                                isFirstCandidate = false;
                                             }
                                             else
                                                 cju.EndDate = cju.StartDate.AddMilliseconds(unitRunTimeCurremt * QuantityToNextOperationAsQuUnit1);
