@@ -219,7 +219,7 @@ namespace BaseAlgorithm
                                                     // identical-resource entries. Because the loop bound
                                                     // is a double, a count of 2.5 also yields three
                                                     // entries (l = 0, 1, 2).
-                                                    double rc = (double)r.ProductionResourceInfo.AvailableProductionResourceCount;
+                                                    double rc = r.ProductionResourceInfo.AvailableProductionResourceCount;
                                                     for (int l = 0; l < rc; l++)
                                                     {
                                                         ProdResourceCombination prc = new ProdResourceCombination(r, pr.LifetimeConsumption, prs.SetPriorityNumber, prs.SetNo, pr.JustForSetupTime);
@@ -331,8 +331,7 @@ namespace BaseAlgorithm
 
         public OperationProdResourceMachineInfo YeniOprmiOlustur(Job pJobItem, Operation pOperationItem, MachineClass pMachineClass, ScheduleDataModel.IScheduleData ScheduleData, DateTime StartTime, Machine pAvailableMachine)
         {
-            OperationProdResourceMachineInfo tmp = new OperationProdResourceMachineInfo(pJobItem, pOperationItem, pMachineClass, ScheduleData, StartTime, pAvailableMachine);
-            return tmp;
+            return new OperationProdResourceMachineInfo(pJobItem, pOperationItem, pMachineClass, ScheduleData, StartTime, pAvailableMachine);
         }
 
         public void PrepareCombinations(List<ProdResourceCombination> ListOfProdResources, List<ProdResourceCombinations> tmpCombinations, int pRequiredProdResourceCount)

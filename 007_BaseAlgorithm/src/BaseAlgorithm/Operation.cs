@@ -251,7 +251,7 @@ namespace BaseAlgorithm
         private void AddUsedDic(string key, Dictionary<string, int> UsedDic)
         {
             if (UsedDic.ContainsKey(key))
-                UsedDic[key] = (int)UsedDic[key] + 1;
+                UsedDic[key] = UsedDic[key] + 1;
             else
                 UsedDic.Add(key, 1);
         }
@@ -289,9 +289,9 @@ namespace BaseAlgorithm
         {
             if (UsedDic.ContainsKey(key))
             {
-                UsedDic[key] = (int)UsedDic[key] - 1;
+                UsedDic[key] = UsedDic[key] - 1;
 
-                if ((int)UsedDic[key] == 0)
+                if (UsedDic[key] == 0)
                     UsedDic.Remove(key);
             }
         }

@@ -816,8 +816,7 @@ namespace BaseAlgorithm
         {
             try
             {
-                var preReqType = preReq.PreReqType;
-                if (preReqType == TPreReqType.trUnitPreReq)
+                if (preReq.PreReqType == TPreReqType.trUnitPreReq)
                 {
                     //Her biri için lazım
                     return Quantity * preReq.PreReq.UnitPreRequirementQuantity;

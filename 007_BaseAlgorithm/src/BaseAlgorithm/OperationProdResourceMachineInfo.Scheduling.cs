@@ -73,7 +73,7 @@ namespace BaseAlgorithm
             // Each pass books one batch and adds that window's Percentage. For example, with MMU
             // 100 and Quantity 250 the total is 250, and windows at 100 give batches of 100, 100
             // and 50. A Quantity of 0 never enters the loop. MMU must be non-zero.
-            while ((int)Utils.CompareValue(SumOfCompletedPercentage, TotalCompletedPercentage) < 0) //Boiler
+            while (Utils.CompareValue(SumOfCompletedPercentage, TotalCompletedPercentage) < 0) //Boiler
             {
                 if (ScheduleInfoType == TScheduleInfoType.sitSchedule && SetupTimeAsMilliSecond > 0)
                 {
@@ -470,8 +470,7 @@ namespace BaseAlgorithm
                                         {
                                             CandidateUsageClass item = availableTimeItem.usedCandidates.ElementAt(i);
 
-                                            TCandidateType candidateType = item.CandidateType;
-                                            switch (candidateType)
+                                            switch (item.CandidateType)
                                             {
                                                 case TCandidateType.ctJob:
                                                     {

@@ -547,8 +547,7 @@ namespace BaseAlgorithm
                 preReqCandidaJobUsageDic.Add(pair.Key, lt);
                 foreach (var item in pair.Value)
                 {                    
-                    CandidateUsageClass cc = item.Clone();
-                    lt.Add(cc);
+                    lt.Add(item.Clone());
                 }
             }
         }
@@ -643,9 +642,7 @@ namespace BaseAlgorithm
                     // detached setup gives 09:30:00.
                     DateTime last = BaseTime.AddMilliseconds(-1 * Math.Truncate(SetupTimeForDetachAsMilliSecond));
 
-                    DateTime MinStartTimeInternal = BaseTime;
-
-                    return InternalFindNewStarTimeByDetachedSetup(first, last, MinStartTimeInternal, atlForNext, atlForPrev);
+                    return InternalFindNewStarTimeByDetachedSetup(first, last, BaseTime, atlForNext, atlForPrev);
                 }
                 else
                 {
@@ -678,8 +675,7 @@ namespace BaseAlgorithm
             if (tmpAt.StartTime > tmpBaseTime && tmpAt.StartTime < last)
             {
                 {
-                    DateTime tmpDate1 = tmpBaseTime;
-                    TimeSpan ts = tmpAt.StartTime - tmpDate1;
+                    TimeSpan ts = tmpAt.StartTime - tmpBaseTime;
                     // The gap is truncated to whole milliseconds.
                     tmpGapMilliSeconds += (int)ts.TotalMilliseconds;
 
@@ -709,8 +705,7 @@ namespace BaseAlgorithm
             DateTime tmpDate = tmpBaseTime.AddMilliseconds(-1 * tmpGapMilliSeconds);
             if (tmpDate > MinStartTime)
             {
-                DateTime tmpDate2 = tmpBaseTime;
-                return InternalFindNewStarTimeByDetachedSetup(MinStartTime, tmpDate, tmpDate2, atlForNext, atlForPrev);
+                return InternalFindNewStarTimeByDetachedSetup(MinStartTime, tmpDate, tmpBaseTime, atlForNext, atlForPrev);
             }
             else
             {

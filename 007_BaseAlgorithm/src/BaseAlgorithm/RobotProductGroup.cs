@@ -19,8 +19,7 @@ namespace BaseAlgorithm
         /// </summary>
         public RobotProductGroupDetail GetRobotProductGroupDetail(OperationProdResourceMachineInfo pOprmi)
         {
-            var rpgd = DetailList.Where(x => x.Oprmi == pOprmi).FirstOrDefault();
-            return rpgd;
+            return DetailList.Where(x => x.Oprmi == pOprmi).FirstOrDefault();
         }
     }
 }

@@ -63,9 +63,7 @@ namespace BaseAlgorithm
                                                    select m).FirstOrDefault();
                                 if (machine != null)
                                 {
-                                    DateTime tmpAvailableTime = machine.availableTime;
-
-                                    UpdateMachineAvailableTime(machine, tmpAvailableTime, prevOprmi);
+                                    UpdateMachineAvailableTime(machine, machine.availableTime, prevOprmi);
                                 }
 
                             }
