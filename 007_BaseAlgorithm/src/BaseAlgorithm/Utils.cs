@@ -274,7 +274,7 @@ namespace BaseAlgorithm
         {
             // Rounds to whole milliseconds. Example: 1.5 minutes give 90,000. Math.Round uses
             // banker's rounding by default, so 2.5 ms becomes 2.
-            return Math.Round(ConvertTimeToSecond(Time, TimeUnit) * 1000);
+            return Math.Round(ConvertTimeToSecond(Time, TimeUnit) * Utility.MSecsPerSec);
         }
 
         /// <summary>
@@ -340,7 +340,7 @@ namespace BaseAlgorithm
             }
             // Rounding to 8 decimals drops floating noise before callers apply Math.Ceiling, so
             // 3.0000000000004 sets do not become 4.
-            miktar = Math.Round(miktar, 8, MidpointRounding.AwayFromZero);
+            miktar = Math.Round(miktar, Utility.floatingPointDecimal, MidpointRounding.AwayFromZero);
             return miktar;
         }
 
