@@ -97,7 +97,7 @@ namespace BaseAlgorithm
 
                     #region hazırlık operasyonları dışı rassourceları ayarla
                     // Required counts of non-setup resources are reset first when the count below
-                    // is applied, so the multiplication at 104 does not start from a count already
+                    // is applied, so the multiplication below does not start from a count already
                     // scaled in an earlier pass.
                     foreach (var prResource in ProdResourceItems)
                     {
@@ -134,14 +134,14 @@ namespace BaseAlgorithm
                         CalculateRunTimeAsMilliSecond();
 
                         // Only a real increase forces a new placement. An equal count falls
-                        // through and reuses the previous list at 126.
+                        // through and reuses the previous list below.
                         if (availableProcessorCount > pOldMachineProcessorCount)
                             lOccupiedGreaterThanAvailable = true;
 
                         #endregion
                     }
                     // The fixed flag stops a re-entry from recomputing the count. It is cleared
-                    // again only before a retry at 144.
+                    // again only before the retry below.
                     ManuelAssemblyProcessorCountFixed = true;
                     #endregion
                 }
@@ -179,7 +179,7 @@ namespace BaseAlgorithm
                             // A later start moves the earliest start for prerequisites and clears
                             // the fixed flag, so the count is recomputed from that start. The
                             // current count is passed as the floor. The retries end either when
-                            // the count stops growing (the list returned at 126) or when the
+                            // the count stops growing (the previous list returned above) or when the
                             // compressed start is not later than MinStartTime.
                             this.MinStartTimeForPreRequirements.UpdateValue(lNormalizedTime, false);
                             this.ManuelAssemblyProcessorCountFixed = false;
@@ -210,8 +210,8 @@ namespace BaseAlgorithm
         {
             try
             {
-                // These Temp values are set only to 0, here and at 407. So both setup-time fields
-                // assigned at 411 end up 0 after this method.
+                // These Temp values are set only to 0, here and after each pass. So both setup-time
+                // fields assigned after the loop end up 0 after this method.
                 double Temp_SetupTimeForNextOperationAsMilliSecond = 0;
                 double Temp_oldSetupTimeForNextOperationAsMilliSecond = 0;
                 IOperation pOperation = Operation;
