@@ -190,7 +190,7 @@ namespace Program.Tests
             AccountSummary form = Open();
             string folder = Path.Combine(Path.GetTempPath(), "fenmelia-export-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            foreach (var (button, name) in new[] { ("saveAsPdfButton", "hesap.pdf"), ("saveAsExcelButton", "hesap.xlsx") })
+            void Export(string button, string name) =>
                 _app.Run(() =>
                 {
                     _app.Dialog = dialog =>
@@ -202,8 +202,11 @@ namespace Program.Tests
                     };
                     ((Button)FenmeLiaFixture.Field(form, button)).PerformClick();
                 });
+            string Dates() => _app.Run(() => ((Control)FenmeLiaFixture.Field(form, "dtStart")).Text + " - " + ((Control)FenmeLiaFixture.Field(form, "dtEnd")).Text);
+            Export("saveAsPdfButton", "hesap.pdf");
+            Export("saveAsExcelButton", "hesap.xlsx");
 
-            string dates = _app.Run(() => ((Control)FenmeLiaFixture.Field(form, "dtStart")).Text + " - " + ((Control)FenmeLiaFixture.Field(form, "dtEnd")).Text);
+            string dates = Dates();
             var pdf = PdfReader.Open(Path.Combine(folder, "hesap.pdf"), PdfDocumentOpenMode.Import);
             Assert.True(pdf.Pages.Count >= 1);
             using (var workbook = new XLWorkbook(Path.Combine(folder, "hesap.xlsx")))
@@ -213,6 +216,12 @@ namespace Program.Tests
                 Assert.Contains("YILDIZ GIDA FATURA ODEMESI", cells);
                 Assert.Contains("CEK TAHSILATI AB123456", cells);
             }
+
+            // The next export, after the user moves the start date, is headed by the new dates.
+            _app.Run(() => ((DateTimePicker)FenmeLiaFixture.Field(form, "dtStart")).Value = new DateTime(2026, 1, 1));
+            Export("saveAsExcelButton", "hesap-2.xlsx");
+            using (var workbook = new XLWorkbook(Path.Combine(folder, "hesap-2.xlsx")))
+                Assert.Contains(Dates(), workbook.Worksheet(1).CellsUsed().Select(c => c.GetString()));
             Directory.Delete(folder, true);
         }
 

@@ -308,8 +308,10 @@ namespace fenmeLia
 
                 gridView.OptionsSelection.ShowCheckBoxSelectorInPrintExport = DefaultBoolean.False;
                 // The dtStart and dtEnd placeholders in the RTF page header are replaced with the
-                // text of the date pickers.
-                gridView.OptionsPrint.RtfPageHeader = gridView.OptionsPrint.RtfPageHeader.Replace("dtStart", dtStart.Text).Replace("dtEnd", dtEnd.Text);
+                // text of the date pickers for this export; the header with the placeholders is
+                // put back afterwards.
+                string rtfPageHeader = gridView.OptionsPrint.RtfPageHeader;
+                gridView.OptionsPrint.RtfPageHeader = rtfPageHeader.Replace("dtStart", dtStart.Text).Replace("dtEnd", dtEnd.Text);
                 gridView.OptionsPrint.EnableAppearanceOddRow = true;
                 // AutoWidth shrinks the columns to fit the page width.
                 gridView.OptionsPrint.AutoWidth = true;
@@ -343,6 +345,7 @@ namespace fenmeLia
                 {
                     ProcessHelper.Log.Write("Exception: " + ex.Message, LogStatus.Error, "SaveAsPdfButton_Click");
                 }
+                gridView.OptionsPrint.RtfPageHeader = rtfPageHeader;
             }
         }
 
@@ -362,7 +365,8 @@ namespace fenmeLia
                 ProcessHelper.Log.Write("Exporting as excel...", LogStatus.Info, "SaveAsExcel_Click");
 
                 gridView.OptionsSelection.ShowCheckBoxSelectorInPrintExport = DefaultBoolean.False;
-                gridView.OptionsPrint.RtfPageHeader = gridView.OptionsPrint.RtfPageHeader.Replace("dtStart", dtStart.Text).Replace("dtEnd", dtEnd.Text);
+                string rtfPageHeader = gridView.OptionsPrint.RtfPageHeader;
+                gridView.OptionsPrint.RtfPageHeader = rtfPageHeader.Replace("dtStart", dtStart.Text).Replace("dtEnd", dtEnd.Text);
                 gridView.OptionsPrint.EnableAppearanceOddRow = true;
 
                 // These columns are made printable so they appear in the workbook.
@@ -381,6 +385,7 @@ namespace fenmeLia
                 {
                     ProcessHelper.Log.Write("Exception: " + ex.Message, LogStatus.Error, "SaveAsExcel_Click");
                 }
+                gridView.OptionsPrint.RtfPageHeader = rtfPageHeader;
             }
         }
         #endregion
