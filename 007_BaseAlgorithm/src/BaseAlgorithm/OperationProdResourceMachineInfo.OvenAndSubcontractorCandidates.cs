@@ -865,6 +865,9 @@ namespace BaseAlgorithm
                                         throw new BaseAlgorithmException("Makine ve kaynaklar için ortak uygun zaman bulunamadı",
                                                                     "FindCandidateJobUsageAndAvailableTimesForInfinitySubcontractor");
                                 }
+                                else
+                                    throw new BaseAlgorithmException("Makine ve kaynaklar için ortak uygun zaman bulunamadı",
+                                                                "FindCandidateJobUsageAndAvailableTimesForInfinitySubcontractor");
                             }
                             else
                             {

@@ -261,7 +261,8 @@ namespace BaseAlgorithm
                     }
                 }
                 // The order matters: quantities first, then times, then availability and lot
-                // records, then scheduling, then the S_YEDEK2 clearing.
+                // records, then scheduling, then the machines' own times are put back and
+                // S_YEDEK2 is cleared.
                 FindRunAndCycleTimeOfContinuousOvenSet(tmpBestGroup, OperationProdResourceMachineInfoItem, tmpOprmiListOfCurrentCycle);
 
                 CheckPreRequrimentsFindCandidateJobUsageAndAvailableTimesOfContinuousOven(OperationProdResourceMachineInfoItem, tmpOprmiListOfCurrentCycle, tmpCurrentSchedulingPolicy);
@@ -321,7 +322,8 @@ namespace BaseAlgorithm
         /// Machine run and cycle times are converted to seconds and combined. A simultaneous set
         /// takes the maximum; any other set adds them up. Example: item 60 s and companions 40 s
         /// and 90 s give 90 s simultaneous or 190 s summed. The result overwrites the values and
-        /// units on the machine of the item and of every companion.
+        /// units on the machine of the item and of every companion until
+        /// ResetRuntimesOfContinuousOven puts the machines' own values back.
         /// </summary>
         private static void FindRunAndCycleTimeOfContinuousOvenSet(RobotProductGroup tmpBestGroup, OperationProdResourceMachineInfo pOprmi, List<OperationProdResourceMachineInfo> pSimultaneouslyProductJobOperationList)
         {
@@ -343,6 +345,13 @@ namespace BaseAlgorithm
                 }
             }
 
+            foreach (var oprmiItem in pSimultaneouslyProductJobOperationList.Concat(new[] { pOprmi }))
+            {
+                IMachine machine = oprmiItem.MachineItem.Machine;
+                if (!_continuousOvenMachineTimes.ContainsKey(machine))
+                    _continuousOvenMachineTimes.Add(machine, Tuple.Create(machine.RunTime, machine.RunTimeUnit, machine.CycleTime, machine.CycleTimeUnit));
+            }
+
             pOprmi.MachineItem.Machine.RunTime = tmpMaxRunTime;
             pOprmi.MachineItem.Machine.RunTimeUnit = TTimeUnit.tuSecond;
             pOprmi.MachineItem.Machine.CycleTime = tmpMaxCycleTimeOfProduct;
@@ -360,11 +369,25 @@ namespace BaseAlgorithm
         }
 
         /// <summary>
-        /// Only S_YEDEK2 is cleared here. The run and cycle times written by
-        /// FindRunAndCycleTimeOfContinuousOvenSet stay on the machines.
+        /// The machines' run and cycle times as they were before
+        /// FindRunAndCycleTimeOfContinuousOvenSet combined them for a pass.
+        /// </summary>
+        private static readonly Dictionary<IMachine, Tuple<double, TTimeUnit, double, TTimeUnit>> _continuousOvenMachineTimes = new Dictionary<IMachine, Tuple<double, TTimeUnit, double, TTimeUnit>>();
+
+        /// <summary>
+        /// Puts back the run and cycle times that FindRunAndCycleTimeOfContinuousOvenSet
+        /// overwrote, so the next pass combines the machines' own times, and clears S_YEDEK2.
         /// </summary>
         private static void ResetRuntimesOfContinuousOven(OperationProdResourceMachineInfo pOprmi, List<OperationProdResourceMachineInfo> pSimultaneouslyProductJobOperationList)
         {
+            foreach (var item in _continuousOvenMachineTimes)
+            {
+                item.Key.RunTime = item.Value.Item1;
+                item.Key.RunTimeUnit = item.Value.Item2;
+                item.Key.CycleTime = item.Value.Item3;
+                item.Key.CycleTimeUnit = item.Value.Item4;
+            }
+            _continuousOvenMachineTimes.Clear();
             pOprmi.MachineItem.Machine.S_YEDEK2 = "";
             foreach (var oprmiItem in pSimultaneouslyProductJobOperationList)
             {
